@@ -1,0 +1,11 @@
+namespace MC4CommCore
+{
+  public class BaseChannelParams
+  {
+    public BaseChannelParams()
+    {
+
+    }
+
+  }
+}

@@ -1,0 +1,7 @@
+namespace MC4Core
+{
+  public interface IHasDoUnloaded
+  {
+    void DoUnloaded();
+  }
+}

@@ -1,0 +1,9 @@
+namespace MC4Core
+{
+  public enum NavigationEventMessageType
+  {
+    HostViews,
+    TargetViews,
+    ConfigTargetViews,
+  }
+}

@@ -1,0 +1,41 @@
+namespace MC4Data_Target
+{
+    public enum RegisterEncoding
+    {
+        none,
+        bitmapbit,
+        bitmapbitinvert,
+        bitmapreg,
+        constant,
+        convert_f,
+        convert_f_us,
+        convert_ui,
+        convert_us,
+        date1M,
+        date1Y,
+        dateMM_YYYY,
+        datetime1,
+        datetime2,
+        direct,
+        directro,
+        formattimeintvl,
+        formattimeintvlmin,
+        internaldata,
+        ipaddress1uid,
+        ipaddress4uid,
+        macaddress2uid,
+        rdate,
+        resolveenum,
+        resolveenumbits,
+        resolvehartunits,
+        resolveregname,
+        resolveregnamearch,
+        unitsstring,
+        special,
+        timespanH,
+        timespanM,
+        timespanS,
+        unitsdata,
+        unitsdataro
+    }
+}

@@ -1,0 +1,28 @@
+/*
+ * POCO view model for the support dialog with a fixed title; Back closes the hosting window via
+ * the window service that the DevExpress-generated subclass supplies.
+ */
+using DevExpress.Mvvm;
+using DevExpress.Mvvm.DataAnnotations;
+
+namespace MC4Views_Host
+{
+    [POCOViewModel]
+
+    public class TechSupportViewModel
+    {
+
+        public virtual string Title { get { return "Technical Support"; } }
+
+        public virtual ICurrentWindowService WindowService { get { return null; } }
+
+        public TechSupportViewModel()
+        {
+        }
+
+        public void Back()
+        {
+            this.WindowService.Close();
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace MC4Views_Target
+{
+    public enum ArchiveDataFileNamingMode
+    {
+        Automatic,
+        Manual
+    }
+}

@@ -1,0 +1,16 @@
+using LanguageResourceFile;
+using MC4Core;
+
+
+namespace MC4Views_Target
+{
+    public class CalibrateAnalogOutputViewModel
+    {
+        public string PageObjectViewName = "CalibrateAnalogOutput";
+
+        public CalibrateAnalogOutputViewModel()
+        {
+        }
+    }
+
+}

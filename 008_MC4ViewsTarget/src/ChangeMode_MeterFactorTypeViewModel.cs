@@ -1,0 +1,75 @@
+using System.Windows.Controls;
+
+using DevExpress.Mvvm;
+using DevExpress.Mvvm.DataAnnotations;
+using DevExpress.Mvvm.UI;
+
+using MC4Data_Target;
+using MC4DebugLogs;
+using MC4Core;
+using System.Windows;
+
+namespace MC4Views_Target
+{
+    [POCOViewModel]
+    public class ChangeMode_MeterFactorTypeViewModel : DialogBaseViewModel
+    {
+        public virtual IMessageBoxService MessageBoxService { get { return null; } }
+        public virtual IDialogService DialogService { get { return null; } }
+
+        /// <summary>
+        /// Callback to finalize the initialization of the view-model.
+        /// </summary>
+        public void Initialized()
+        {
+        }
+
+        /// <summary>
+        /// Callback to complete the display of the view.
+        /// </summary>
+        public void Loaded()
+        {
+            // Read the MC4DataStore values into the view model.
+            ReadFieldValuesFromDataStore();
+
+            // Tell the view to handle the data display.
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.CustomizeFieldsDisplay, this));
+        }
+
+        public ChangeMode_MeterFactorTypeViewModel()
+        {
+        }
+
+        /// <summary>
+        /// Gets the dialog box title.
+        /// </summary>
+        public virtual string Title { get { return "Change Mode"; } }
+        /// <summary>
+        /// Gets or sets the value selected in the dialog.
+        /// </summary>
+        public MeterFactor_t CurrentOption
+        {
+            get;
+            set;
+        }
+
+        protected override void DoBeforeOK()
+        {
+            // Tell the view to handle the data persistence.
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.ReturnFieldsData, this));
+        }
+
+        protected override void DoBeforeCancel()
+        {
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.CancelFieldsData, this));
+        }
+
+        /// <summary>
+        /// Performs the OK action by double-clicking on a radiobutton.
+        /// </summary>
+        public void RadioButtonDoubleClick()
+        {
+            OK();
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace MC4Views_Target
+{
+    /***************************************************/
+    public enum ChangeReportEventMessageType
+    {
+        DeviceChangeReportLayoutUpdated,
+        FileChangeReportLayoutUpdated
+    };
+}

@@ -1,0 +1,8 @@
+using MC4Data_Target;
+
+namespace MC4Views_Target
+{
+    public class ChangeReportItemProxy : ChangeReportItem
+    {
+    }
+}

@@ -1,0 +1,31 @@
+/*
+ * Code-behind only loads the XAML, which declares the HART item's variable combo box and text
+ * fields.
+ */
+using DevExpress.Xpf.Bars;
+using DevExpress.Xpf.Grid;
+using DevExpress.Xpf.Grid.LookUp;
+using MC4Core;
+using MC4Data_Target;
+using MC4Views_Host;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace MC4Views_Target
+{
+    /// <summary>
+    /// Interaction logic for EditHARTItemView.xaml
+    /// </summary>
+    public partial class EditHARTItemView : UserControl
+    {
+        /// <summary>
+        /// Returns this same instance, not a copy or wrapper.
+        /// </summary>
+        public UserControl View { get { return this; } }
+
+        public EditHARTItemView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using MC4Data_Host;
+using System.Reflection;
+using MC4Data_Target;
+
+namespace MC4Views_Target.ExtensionMethods_DASRegisterBase
+{
+    public static class DASRegisterExtensionMethods
+    {
+        public static DDSMetaData GetMetaData(this DASRegisterBase ARegister)
+        {
+            return ARegister.MetaData as DDSMetaData;
+        }
+
+        public static void LogToDebugFile(this DASRegisterBase ARegister, string AFileName)
+        {
+            Type BaseType = ARegister.GetType();
+            PropertyInfo tPInfo = BaseType.GetProperty("Value");
+            string StrVal = string.Format("[{0}]", tPInfo.GetValue(ARegister));
+            string HexStr = "[" + ARegister.GetHexByteString() + "]";
+            ARegister.Log_DebugFile(AFileName, string.Format("{0,-20} {1,-100} {2,-16} {3,-16} {4}", BaseType.Name, ARegister.GetMetaData().RegIndex, StrVal, HexStr, ARegister.Name));
+        }
+    }
+}

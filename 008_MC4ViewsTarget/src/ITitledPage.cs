@@ -1,0 +1,10 @@
+namespace MC4Views_Target
+{
+    internal interface ITitledPage
+    {
+        string Title
+        {
+            get;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+using DevExpress.Mvvm;
+using DevExpress.Xpf.Grid;
+
+namespace MC4Views_Target
+{
+    public enum StatusGlyphType { DefaultOK, Green, Amber, Red, LowLow, Low, High, HighHigh };
+}

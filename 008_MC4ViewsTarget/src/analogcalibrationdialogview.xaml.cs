@@ -1,0 +1,75 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+
+using DevExpress.Xpf.Grid;
+using DevExpress.Xpf.Grid.TreeList;
+using DevExpress.Xpf.Editors;
+using DevExpress.Xpf.Editors.Internal;
+using DevExpress.Xpf.Editors.Settings;
+using Color = System.Windows.Media.Color;
+
+using DevExpress.Mvvm;
+using DevExpress.Mvvm.POCO;
+using FENMETRO.Data;
+using MC4Core;
+using LanguageResourceFile;
+using FENMETRO4.Data;
+using MC4Device_Target;
+
+
+namespace MC4Views_Target
+{
+    public partial class AnalogCalibrationDialogView : UserControl
+    {
+        #region Variables
+
+        #endregion
+
+
+        #region Initialization
+
+
+        public AnalogCalibrationDialogView()
+        {
+            InitializeComponent();
+
+            //--Register for calibration dialog command messages
+            Messenger.Default.Register<AnalogCalibrationDialogCommandMessage>(this, msg => this.ProcessAnalogCalibrationDialogCommandMessage(msg));
+  
+
+            //--A "Dialog" must entirely cover parent window
+            stkOverlay.BringIntoView();
+
+        }
+
+
+        private void ProcessAnalogCalibrationDialogCommandMessage(AnalogCalibrationDialogCommandMessage AMsg)
+        {
+            switch (AMsg.MsgType)
+            {
+                case AnalogCalibrationDialogCommandMessageType.DoFocusMeasuredLowValue:
+                    edtMeasuredLowOutput.Focus();
+                    edtMeasuredLowOutput.SelectAll();
+                    break;
+
+                case AnalogCalibrationDialogCommandMessageType.DoFocusMeasuredHighValue:
+                    edtMeasuredHighOutput.Focus();
+                    edtMeasuredHighOutput.SelectAll();
+                    break;
+            }
+        }
+
+
+        #endregion
+
+
+        #region Public Access
+
+
+        public UserControl View { get { return this; } }
+
+
+        #endregion
+    }
+}
