@@ -3,8 +3,6 @@
  * construction. Each property queries the assembly on every read. Missing data falls back to a
  * fixed text, the file name, or null.
  */
-using MC4Debug;
-using MC4Localization;
 using System;
 using System.Reflection;
 

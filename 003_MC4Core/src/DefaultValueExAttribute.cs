@@ -4,8 +4,6 @@
  */
 using System;
 using System.Diagnostics.CodeAnalysis;
-using MC4Localization;
-using MC4Debug;
 using BaseAttribute = System.Attribute;
 
 namespace MC4Core

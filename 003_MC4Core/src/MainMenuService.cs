@@ -3,8 +3,8 @@
  * CurrentMainMenu. InitializeMainMenuCollection rebuilds the groups from scratch.
  * UpdateMainMenuCollection and UpdateMainMenuGroup replace groups by MenuID in place or append new
  * ones, then refill CurrentMainMenu from TopLevelMenusList. Every group added is walked to index
- * its leaf MenuItemInfo entries by MenuID in MenuItemsDictionary, and that index is what lets an
- * InvokeMenuAction message run a command. A separate Registry stores named groups that can be
+ * its leaf MenuItemInfo entries by MenuID in MenuItemsDictionary, and that index is what lets a
+ * MenuCommandClicked message run a command. A separate Registry stores named groups that can be
  * fetched or copied.
  */
 using DevExpress.Mvvm;
@@ -54,7 +54,7 @@ namespace MC4Core {
 
     /// <summary>
     /// Registering in the constructor is how the shared Default instance comes to handle
-    /// InvokeMenuAction messages; any instance created directly registers as well.
+    /// MenuCommandClicked messages; any instance created directly registers as well.
     /// </summary>
     public MainMenuService() {
       // MainMenuCommandMessage   - request to invoke a menu action
@@ -230,7 +230,7 @@ namespace MC4Core {
      */
     void ProcessMainMenuCommandMessage(MainMenuCommandMessage AMsg) {
       switch (AMsg.MsgType) {
-        case MainMenuCommandMessageType.InvokeMenuAction:
+        case MainMenuCommandMessageType.MenuCommandClicked:
           // Activate the menu item
           var key = AMsg.MenuID;
           MenuItemInfo mi;

@@ -5,7 +5,6 @@
 using System;
 using System.Windows.Controls;
 using DevExpress.Mvvm;
-using DevExpress.Mvvm.Native;
 
 namespace MC4Core
 {

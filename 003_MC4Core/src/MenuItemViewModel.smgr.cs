@@ -4,7 +4,6 @@
  * drop-down groups holding mixed items, and a bar view model holding command items. Constructors
  * set non-null defaults and make items visible.
  */
-using MC4Font;
 
 using System;
 using System.Windows.Media;

@@ -4,7 +4,6 @@
  */
 using System.Windows.Controls;
 using DevExpress.Mvvm;
-using DevExpress.Mvvm.Native;
 
 namespace MC4Core
 {

@@ -7,8 +7,6 @@
  * types, so a view model can check whether its view or its own type is the one currently shown.
  * The Get...ViewModel helpers need their slot to be set first.
  */
-using MC4Debug;
-using MC4Localization;
 using Raize.CodeSiteLogging;
 using System;
 using System.Linq;

@@ -19,5 +19,13 @@ namespace MC4Core.GlobalServices
     SerialCommChannel                         = 0x0000000000000800,
     ModelViewValues_MC4DataStore              = 0x0000000000001000,
     WaitForEmptyTransmitQueue                 = 0x0000000000002000,
+    Busy                                      = 0x0000000000004000,
+    Comm                                      = 0x0000000000008000,
+    CommDetail                                = 0x0000000000010000,
+    MethodEntry                               = 0x0000000000020000,
+    MainWindowCommand                         = 0x0000000000040000,
+    HomePageViewModel                         = 0x0000000000080000,
+    UnitsConversion                           = 0x0000000000100000,
+    Diagnostics_C                             = 0x0000000000200000,
   }
 }

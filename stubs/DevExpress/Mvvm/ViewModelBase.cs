@@ -1,0 +1,39 @@
+/*
+ * Stand-in for DevExpress.Mvvm's BindableBase and ViewModelBase: property change notification,
+ * and the run-time initialization hook that the view models override.
+ */
+using System.ComponentModel;
+
+namespace DevExpress.Mvvm
+{
+  public abstract class BindableBase : INotifyPropertyChanged
+  {
+    public event PropertyChangedEventHandler PropertyChanged;
+
+    protected void RaisePropertyChanged(string propertyName)
+    {
+      PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+    }
+
+    protected void RaisePropertiesChanged(params string[] propertyNames)
+    {
+      if (propertyNames == null || propertyNames.Length == 0)
+        RaisePropertyChanged(string.Empty);
+      else
+        foreach (var name in propertyNames)
+          RaisePropertyChanged(name);
+    }
+  }
+
+  public abstract class ViewModelBase : BindableBase
+  {
+    protected ViewModelBase()
+    {
+      OnInitializeInRuntime();
+    }
+
+    protected virtual void OnInitializeInRuntime()
+    {
+    }
+  }
+}
