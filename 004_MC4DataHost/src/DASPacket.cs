@@ -34,7 +34,7 @@ namespace MC4Data_Host {
         public int PopulateRegistersFromPayloadExt(byte[] AData)
         {
             var tempStreamIn = new MemoryStream(AData);
-            int tempLastSuccessfulIndex = 0;
+            int tempLastSuccessfulIndex = -1;
             try {
                 for (int i = 0; i < this.Registers.Count; i++) {
                     CodeSite.Write("PopulateRegistersFromPayloadExt Registers[i]", string.Format("[{0}] {1}", i, Registers[i].Name));

@@ -1,5 +1,4 @@
 using MC4DebugLogs;
-using MC4DebugLogs.ViewModels;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using Raize.CodeSiteLogging;

@@ -1,5 +1,4 @@
 using MC4DebugLogs;
-using MC4DebugLogs.ViewModels;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using Raize.CodeSiteLogging;
@@ -20,7 +19,7 @@ namespace MC4Data_Host {
             TypedValue = (ushort)AValue;
         }
 
-        public DASRegister_uint16(string AName, object AData) : base(AName, AData) {
+        public DASRegister_uint16(string AName, object AData = null) : base(AName, AData) {
         }
         public override void ReadFromData(MemoryStream AMemStream)
         {

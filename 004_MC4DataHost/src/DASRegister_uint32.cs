@@ -1,5 +1,4 @@
 using MC4DebugLogs;
-using MC4DebugLogs.ViewModels;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using Raize.CodeSiteLogging;
@@ -19,7 +18,7 @@ namespace MC4Data_Host {
         protected override void SetValue(object AValue) {
             TypedValue = (uint)AValue;
         }
-        public DASRegister_uint32(string AName, object AData) : base(AName, AData) {
+        public DASRegister_uint32(string AName, object AData = null) : base(AName, AData) {
         }
         public override void ReadFromData(MemoryStream AMemStream)
         {

@@ -197,7 +197,7 @@ namespace MC4Data_Host
 
             switch (msg.MsgType)
             {
-                case ApplicationEventMessageType.ApplicationClosing:
+                case ApplicationEventMessageType.ApplicationShutdown:
                     SaveToDisk();
                     break;
             }
