@@ -19,7 +19,7 @@ namespace MC4Data_Host {
             TypedValue = (ushort)AValue;
         }
 
-        public DASRegister_uint16(string AName, object AData = null) : base(AName, AData) {
+        public DASRegister_uint16(string name, object metaData = null) : base(name, metaData) {
         }
         public override void ReadFromData(MemoryStream AMemStream)
         {

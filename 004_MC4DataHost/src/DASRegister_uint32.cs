@@ -18,7 +18,7 @@ namespace MC4Data_Host {
         protected override void SetValue(object AValue) {
             TypedValue = (uint)AValue;
         }
-        public DASRegister_uint32(string AName, object AData = null) : base(AName, AData) {
+        public DASRegister_uint32(string name, object metaData = null) : base(name, metaData) {
         }
         public override void ReadFromData(MemoryStream AMemStream)
         {

@@ -1,7 +1,6 @@
 using System;
 
 using MC4File;
-using MC4ComLib;
 
 using MC4Data_Target;
 

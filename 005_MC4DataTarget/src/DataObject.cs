@@ -11,8 +11,6 @@ using MC4Data_Host;
 using MC4Data_Target.ExtensionMethods_Enum;
 using MC4Data_Target.ExtensionMethods_Generics;
 using MC4Data_Target.ExtensionMethods_Int;
-using MC4Data_Target.ExtensionMethods_Guid;
-using MC4Data_Target.ExtensionMethods_RegAddr;
 using Raize.CodeSiteLogging;
 
 namespace MC4Data_Target
@@ -372,7 +370,7 @@ namespace MC4Data_Target
 
             string itemtype = type.Name + "." + p.Name;
             string valstring = String.Format("[{0}]", p.GetValue(this));
-            if (new[] { RegisterEncoding.unitsdataro, RegisterEncoding.unitsdata }.In( fielddef.RegEncoding ))
+            if (fielddef.RegEncoding.In( RegisterEncoding.unitsdataro, RegisterEncoding.unitsdata ))
             {
                 uint testval = (uint)p.GetValue( this );
                 valstring += " [" + BitConverter.ToString( BitConverter.GetBytes( testval ).Reverse().ToArray() ) + "]";
@@ -405,7 +403,7 @@ namespace MC4Data_Target
           FieldDefinition fielddef = link.FieldDef;
 
           string txtrow = String.Format( "{0,-25} {1,-30} {2,-50} [{3}]", p.PropertyType, type.Name, p.Name, p.GetValue(this) );
-          if (new[] { RegisterEncoding.unitsdataro, RegisterEncoding.unitsdata }.In( fielddef.RegEncoding ))
+          if (fielddef.RegEncoding.In( RegisterEncoding.unitsdataro, RegisterEncoding.unitsdata ))
           {
               uint testval = (uint)p.GetValue( this );
               txtrow += " [" + BitConverter.ToString( BitConverter.GetBytes( testval ).Reverse().ToArray() ) + "]";
@@ -652,7 +650,7 @@ namespace MC4Data_Target
 
         string itemtype = type.Name + "." + p.Name;
         string valstring = String.Format("[{0}]", p.GetValue(this));
-        if (new[] { RegisterEncoding.unitsdataro, RegisterEncoding.unitsdata }.In( fielddef.RegEncoding ))
+        if (fielddef.RegEncoding.In( RegisterEncoding.unitsdataro, RegisterEncoding.unitsdata ))
         {
             uint testval = (uint)p.GetValue( this );
             valstring += " [" + BitConverter.ToString( BitConverter.GetBytes( testval ).Reverse().ToArray() ) + "]";

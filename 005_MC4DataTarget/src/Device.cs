@@ -1,8 +1,6 @@
 using System.ComponentModel;
 
 using MC4Core;
-using MC4Host;
-using MC4Data;
 using MC4Data_Host;
 
 namespace MC4Data_Target

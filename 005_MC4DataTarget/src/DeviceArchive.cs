@@ -4,7 +4,7 @@ namespace MC4Data_Target
     using System;
     using System.Linq;
 
-    public class DeviceArchive : MC4Data_Host.DataObject
+    public class DeviceArchive : DataObject
     {
         [UID("9538c52c-3e45-4605-923d-603e7d558fa5")]
         public System.UInt16 ContractHour { get; set; }
@@ -204,7 +204,7 @@ namespace MC4Data_Target
         [UID("e5b614b9-eeb8-4530-b023-11f473581ae6")]
         public System.UInt32 Events_Previous_Polling { get; set; }
 
-        public DeviceArchive(MC4Data_Host.MC4DataStore AOwner) : base(AOwner)
+        public DeviceArchive(MC4DataStore AOwner) : base(AOwner)
         {
             Name = $"Device Archive";
 

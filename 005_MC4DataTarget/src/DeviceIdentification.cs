@@ -1,4 +1,3 @@
-using MC4ComLib;
 using MC4Data_Host;
 using MC4Data_Target;
 using System;

@@ -5,7 +5,7 @@ using System.Text;
 
 namespace MC4Data_Target
 {
-    public partial class DeviceRealTimeData : MC4Core.DataObject
+    public partial class DeviceRealTimeData : DataObject
     {
         
         public byte[] AsByteArray()

@@ -1,7 +1,6 @@
 namespace MC4Data_Target
 {
     using System;
-    using MC4_Common;
 
     public partial class DeviceRealTimeData : DataObject
     {

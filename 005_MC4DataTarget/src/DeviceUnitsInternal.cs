@@ -4,12 +4,8 @@ namespace MC4Data_Target
     using System.Text;
     using System.Collections.Generic;
     using System.Data;
-    using MC4Core.Devices.Data;
-    using MC4Core.Types;
     using MC4Core;
     using MC4File;
-    using MC4DataTypes;
-    using MC4DeviceControl;
 
 
     public class DeviceUnitsInternal : DataObject

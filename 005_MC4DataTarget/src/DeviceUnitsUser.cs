@@ -3,143 +3,143 @@ using System.Collections.Generic;
 
 namespace MC4Data_Target
 {
-    public class DeviceUnitsUser : MC4Data_Host.DataObject
+    public class DeviceUnitsUser : DataObject
     {
-        [MC4Data_Host.UID("017efa7b-8839-4f2e-946e-114b75111f82")]
+        [UID("017efa7b-8839-4f2e-946e-114b75111f82")]
 		public System.UInt16 DefaultUnitsSystem { get; set; }
-        [MC4Data_Host.UID("46e9d41d-a771-4419-8a9f-24e01add49cc")]
+        [UID("46e9d41d-a771-4419-8a9f-24e01add49cc")]
 		public System.String DefaultUnitsSystemString { get; set; }
-        [MC4Data_Host.UID("61069868-699e-4563-8445-0f78c34345c9")]
+        [UID("61069868-699e-4563-8445-0f78c34345c9")]
 		public System.String T1_VOLUME_Units_Name { get; set; }
-        [MC4Data_Host.UID("0280e566-a1be-46b4-986b-9a18ffd839f0")]
+        [UID("0280e566-a1be-46b4-986b-9a18ffd839f0")]
 		public System.UInt32 T1_VOLUME_UnitsData { get; set; }
-        [MC4Data_Host.UID("c872313d-7509-40c5-8715-698130535a75")]
+        [UID("c872313d-7509-40c5-8715-698130535a75")]
 		public System.UInt32 T1_VOLUME_Category { get; set; }
-        [MC4Data_Host.UID("13122739-af88-40c7-98bd-e333c84ad192")]
+        [UID("13122739-af88-40c7-98bd-e333c84ad192")]
 		public System.UInt32 T1_VOLUME_Numerator { get; set; }
-        [MC4Data_Host.UID("545f0e66-29c4-45b1-9cdd-135de8b52551")]
+        [UID("545f0e66-29c4-45b1-9cdd-135de8b52551")]
 		public System.UInt32 T1_VOLUME_Denominator { get; set; }
-        [MC4Data_Host.UID("d438fbd1-affc-41f2-8e4d-7d76e3e4cd9d")]
+        [UID("d438fbd1-affc-41f2-8e4d-7d76e3e4cd9d")]
 		public System.UInt32 T1_VOLUME_IsRate { get; set; }
-        [MC4Data_Host.UID("bc2d84ae-b9aa-4ef1-b78c-188b7f2ad169")]
+        [UID("bc2d84ae-b9aa-4ef1-b78c-188b7f2ad169")]
 		public System.UInt32 T1_VOLUME_RateScalar { get; set; }
-        [MC4Data_Host.UID("2cb5893c-e803-4d34-8f14-0ec404fbdcba")]
+        [UID("2cb5893c-e803-4d34-8f14-0ec404fbdcba")]
 		public System.UInt32 T1_VOLUME_IsStandardized { get; set; }
-        [MC4Data_Host.UID("1b5e7894-ed3f-4c4d-bede-51c959febaad")]
+        [UID("1b5e7894-ed3f-4c4d-bede-51c959febaad")]
 		public System.UInt32 T1_VOLUME_IsX1000 { get; set; }
-        [MC4Data_Host.UID("91458656-a60f-45ca-aad2-da7603219600")]
+        [UID("91458656-a60f-45ca-aad2-da7603219600")]
 		public System.UInt32 T1_VOLUME_Decimals { get; set; }
-        [MC4Data_Host.UID("ebeb790e-2513-40ec-8506-eb3dc522af24")]
+        [UID("ebeb790e-2513-40ec-8506-eb3dc522af24")]
 		public System.String T1_VOLUME_UnitsString { get; set; }
-        [MC4Data_Host.UID("76219585-6c24-4c05-842a-715437389ab9")]
+        [UID("76219585-6c24-4c05-842a-715437389ab9")]
 		public System.String T1_RATE_Units_Name { get; set; }
-        [MC4Data_Host.UID("73ab9dc7-9ba9-4446-af9c-6eb101a281c0")]
+        [UID("73ab9dc7-9ba9-4446-af9c-6eb101a281c0")]
 		public System.UInt32 T1_RATE_UnitsData { get; set; }
-        [MC4Data_Host.UID("bd6bbf52-2e66-4556-b99e-e9e241ed409f")]
+        [UID("bd6bbf52-2e66-4556-b99e-e9e241ed409f")]
 		public System.UInt32 T1_RATE_Category { get; set; }
-        [MC4Data_Host.UID("bf938814-065b-40e4-b50e-3ac9b33c8080")]
+        [UID("bf938814-065b-40e4-b50e-3ac9b33c8080")]
 		public System.UInt32 T1_RATE_Numerator { get; set; }
-        [MC4Data_Host.UID("c602ec4f-3a82-4fd1-abc6-e96304e97a9f")]
+        [UID("c602ec4f-3a82-4fd1-abc6-e96304e97a9f")]
 		public System.UInt32 T1_RATE_Denominator { get; set; }
-        [MC4Data_Host.UID("f63545af-7153-4471-9660-ba1658235dca")]
+        [UID("f63545af-7153-4471-9660-ba1658235dca")]
 		public System.UInt32 T1_RATE_IsRate { get; set; }
-        [MC4Data_Host.UID("1a791f09-aa62-4834-9de4-53e575d640ed")]
+        [UID("1a791f09-aa62-4834-9de4-53e575d640ed")]
 		public System.UInt32 T1_RATE_RateScalar { get; set; }
-        [MC4Data_Host.UID("a9ab0c87-75bc-4957-86c4-16da65c3d5ef")]
+        [UID("a9ab0c87-75bc-4957-86c4-16da65c3d5ef")]
 		public System.UInt32 T1_RATE_IsStandardized { get; set; }
-        [MC4Data_Host.UID("369c94df-21ce-4b73-8cf7-7dedc123b092")]
+        [UID("369c94df-21ce-4b73-8cf7-7dedc123b092")]
 		public System.UInt32 T1_RATE_IsX1000 { get; set; }
-        [MC4Data_Host.UID("31475dc7-a591-4187-835a-6ff9f36f5390")]
+        [UID("31475dc7-a591-4187-835a-6ff9f36f5390")]
 		public System.UInt32 T1_RATE_Decimals { get; set; }
-        [MC4Data_Host.UID("93fd8f1f-5bb3-4fcb-adbf-f37a9d3e4676")]
+        [UID("93fd8f1f-5bb3-4fcb-adbf-f37a9d3e4676")]
 		public System.String T1_RATE_UnitsString { get; set; }
-        [MC4Data_Host.UID("79b5d20f-53e3-4c87-847b-6ae34f7f20a0")]
+        [UID("79b5d20f-53e3-4c87-847b-6ae34f7f20a0")]
 		public System.String T1_KFACT_Units_Name { get; set; }
-        [MC4Data_Host.UID("d6dcd4b2-5ca7-4713-a2d4-d140ce1b886d")]
+        [UID("d6dcd4b2-5ca7-4713-a2d4-d140ce1b886d")]
 		public System.UInt32 T1_KFACT_UnitsData { get; set; }
-        [MC4Data_Host.UID("5a3752fb-ad3c-4149-8ff6-9baf45564909")]
+        [UID("5a3752fb-ad3c-4149-8ff6-9baf45564909")]
 		public System.UInt32 T1_KFACT_Category { get; set; }
-        [MC4Data_Host.UID("abd16cd9-2194-4b61-bdc7-f1562187aa1d")]
+        [UID("abd16cd9-2194-4b61-bdc7-f1562187aa1d")]
 		public System.UInt32 T1_KFACT_Numerator { get; set; }
-        [MC4Data_Host.UID("a34590df-b3bb-4e33-a118-1b92299bc31f")]
+        [UID("a34590df-b3bb-4e33-a118-1b92299bc31f")]
 		public System.UInt32 T1_KFACT_Denominator { get; set; }
-        [MC4Data_Host.UID("630b9922-27da-49ea-a98d-b4c70a4667a8")]
+        [UID("630b9922-27da-49ea-a98d-b4c70a4667a8")]
 		public System.UInt32 T1_KFACT_IsRate { get; set; }
-        [MC4Data_Host.UID("52f70562-e6da-4771-94bf-a24a60f30458")]
+        [UID("52f70562-e6da-4771-94bf-a24a60f30458")]
 		public System.UInt32 T1_KFACT_RateScalar { get; set; }
-        [MC4Data_Host.UID("3e23b4ee-f4bd-4abf-8c84-0e515b383cd0")]
+        [UID("3e23b4ee-f4bd-4abf-8c84-0e515b383cd0")]
 		public System.UInt32 T1_KFACT_IsStandardized { get; set; }
-        [MC4Data_Host.UID("94949069-969d-4258-8e10-1b5b0d9533d8")]
+        [UID("94949069-969d-4258-8e10-1b5b0d9533d8")]
 		public System.UInt32 T1_KFACT_IsX1000 { get; set; }
-        [MC4Data_Host.UID("b4ea69e3-2abd-4544-8322-396dfcc87a19")]
+        [UID("b4ea69e3-2abd-4544-8322-396dfcc87a19")]
 		public System.UInt32 T1_KFACT_Decimals { get; set; }
-        [MC4Data_Host.UID("1f101357-1c25-45a3-93a5-637dbd4bf0b5")]
+        [UID("1f101357-1c25-45a3-93a5-637dbd4bf0b5")]
 		public System.String T1_KFACT_UnitsString { get; set; }
-        [MC4Data_Host.UID("a92f62cf-7d40-454d-b63d-d9c4edd639cd")]
+        [UID("a92f62cf-7d40-454d-b63d-d9c4edd639cd")]
 		public System.String T1_METER_Units_Name { get; set; }
-        [MC4Data_Host.UID("f3fe2890-c738-4849-adc3-54bcecbe0dcf")]
+        [UID("f3fe2890-c738-4849-adc3-54bcecbe0dcf")]
 		public System.UInt32 T1_METER_UnitsData { get; set; }
-        [MC4Data_Host.UID("c7de7e00-44c9-4b7d-8324-8c3f67ffbc8e")]
+        [UID("c7de7e00-44c9-4b7d-8324-8c3f67ffbc8e")]
 		public System.UInt32 T1_METER_Category { get; set; }
-        [MC4Data_Host.UID("eb51ccef-0f56-4acb-b3e2-149562a11728")]
+        [UID("eb51ccef-0f56-4acb-b3e2-149562a11728")]
 		public System.UInt32 T1_METER_Numerator { get; set; }
-        [MC4Data_Host.UID("922e1109-ada1-440b-99e9-118ba260f9a3")]
+        [UID("922e1109-ada1-440b-99e9-118ba260f9a3")]
 		public System.UInt32 T1_METER_Denominator { get; set; }
-        [MC4Data_Host.UID("3eb32dc2-cbdb-48a0-9112-12434c2bfc78")]
+        [UID("3eb32dc2-cbdb-48a0-9112-12434c2bfc78")]
 		public System.UInt32 T1_METER_IsRate { get; set; }
-        [MC4Data_Host.UID("57844286-51fa-4e3e-93ac-ac913fb01b93")]
+        [UID("57844286-51fa-4e3e-93ac-ac913fb01b93")]
 		public System.UInt32 T1_METER_RateScalar { get; set; }
-        [MC4Data_Host.UID("29d9e8e3-7bfd-49dc-94f6-dbbd6eeaabbd")]
+        [UID("29d9e8e3-7bfd-49dc-94f6-dbbd6eeaabbd")]
 		public System.UInt32 T1_METER_IsStandardized { get; set; }
-        [MC4Data_Host.UID("3fc0bcd7-f092-4125-b143-dff083c5d0b1")]
+        [UID("3fc0bcd7-f092-4125-b143-dff083c5d0b1")]
 		public System.UInt32 T1_METER_IsX1000 { get; set; }
-        [MC4Data_Host.UID("b730f615-f6e9-49d8-add8-0ae72c64dfa1")]
+        [UID("b730f615-f6e9-49d8-add8-0ae72c64dfa1")]
 		public System.UInt32 T1_METER_Decimals { get; set; }
-        [MC4Data_Host.UID("0fc5b64c-482b-4c7a-a35b-399f7777aad4")]
+        [UID("0fc5b64c-482b-4c7a-a35b-399f7777aad4")]
 		public System.String T1_METER_UnitsString { get; set; }
-        [MC4Data_Host.UID("3550654b-8f51-4c4e-b46c-a8b136e858c3")]
+        [UID("3550654b-8f51-4c4e-b46c-a8b136e858c3")]
 		public System.String TCR_KFACT_Units_Name { get; set; }
-        [MC4Data_Host.UID("5450ee73-434e-4a51-9c5c-4425e5543301")]
+        [UID("5450ee73-434e-4a51-9c5c-4425e5543301")]
 		public System.UInt32 TCR_KFACT_UnitsData { get; set; }
-        [MC4Data_Host.UID("e1dc30b1-2b26-41cf-aed7-16aaebd056f6")]
+        [UID("e1dc30b1-2b26-41cf-aed7-16aaebd056f6")]
 		public System.UInt32 TCR_KFACT_Category { get; set; }
-        [MC4Data_Host.UID("54ff62f1-1a1f-4102-94a8-a707e2de2878")]
+        [UID("54ff62f1-1a1f-4102-94a8-a707e2de2878")]
 		public System.UInt32 TCR_KFACT_Numerator { get; set; }
-        [MC4Data_Host.UID("6a9d9678-c374-4cb0-9e60-042a5ac11e91")]
+        [UID("6a9d9678-c374-4cb0-9e60-042a5ac11e91")]
 		public System.UInt32 TCR_KFACT_Denominator { get; set; }
-        [MC4Data_Host.UID("82b5b7f0-a8c5-4bac-af06-09d02dbe814d")]
+        [UID("82b5b7f0-a8c5-4bac-af06-09d02dbe814d")]
 		public System.UInt32 TCR_KFACT_IsRate { get; set; }
-        [MC4Data_Host.UID("54079420-1e2b-49c8-b649-f08f4e625503")]
+        [UID("54079420-1e2b-49c8-b649-f08f4e625503")]
 		public System.UInt32 TCR_KFACT_RateScalar { get; set; }
-        [MC4Data_Host.UID("1cd8b53f-9357-4c52-99dc-2d08f6cac331")]
+        [UID("1cd8b53f-9357-4c52-99dc-2d08f6cac331")]
 		public System.UInt32 TCR_KFACT_IsStandardized { get; set; }
-        [MC4Data_Host.UID("b7962e76-71bf-4f05-9e9a-74d90e936146")]
+        [UID("b7962e76-71bf-4f05-9e9a-74d90e936146")]
 		public System.UInt32 TCR_KFACT_IsX1000 { get; set; }
-        [MC4Data_Host.UID("94821100-ef75-484a-ac01-5908103cfb7f")]
+        [UID("94821100-ef75-484a-ac01-5908103cfb7f")]
 		public System.UInt32 TCR_KFACT_Decimals { get; set; }
-        [MC4Data_Host.UID("fb40683f-c34c-43fa-953f-6b7b84b77689")]
+        [UID("fb40683f-c34c-43fa-953f-6b7b84b77689")]
 		public System.String TCR_KFACT_UnitsString { get; set; }
-        [MC4Data_Host.UID("c2e9f63f-1c71-4c52-a194-8a1c2a7cfab6")]
+        [UID("c2e9f63f-1c71-4c52-a194-8a1c2a7cfab6")]
 		public System.String TCR_METER_Units_Name { get; set; }
-        [MC4Data_Host.UID("163cea31-1ecf-4248-92f9-bfa70859b89d")]
+        [UID("163cea31-1ecf-4248-92f9-bfa70859b89d")]
 		public System.UInt32 TCR_METER_UnitsData { get; set; }
-        [MC4Data_Host.UID("f8622e8c-8f59-490d-9e85-fe1098225946")]
+        [UID("f8622e8c-8f59-490d-9e85-fe1098225946")]
 		public System.UInt32 TCR_METER_Category { get; set; }
-        [MC4Data_Host.UID("1750327b-5279-42bd-a8eb-5b3dfb01673f")]
+        [UID("1750327b-5279-42bd-a8eb-5b3dfb01673f")]
 		public System.UInt32 TCR_METER_Numerator { get; set; }
-        [MC4Data_Host.UID("8900c827-a0f7-447b-bf2c-fb52b9bc0373")]
+        [UID("8900c827-a0f7-447b-bf2c-fb52b9bc0373")]
 		public System.UInt32 TCR_METER_Denominator { get; set; }
-        [MC4Data_Host.UID("d623dc85-1de0-4790-b933-5ae62f80e6b3")]
+        [UID("d623dc85-1de0-4790-b933-5ae62f80e6b3")]
 		public System.UInt32 TCR_METER_IsRate { get; set; }
-        [MC4Data_Host.UID("7fec4c83-039d-4146-be06-56cab564e6ce")]
+        [UID("7fec4c83-039d-4146-be06-56cab564e6ce")]
 		public System.UInt32 TCR_METER_RateScalar { get; set; }
-        [MC4Data_Host.UID("1aa163ec-399a-4692-abce-4f9be614ca82")]
+        [UID("1aa163ec-399a-4692-abce-4f9be614ca82")]
 		public System.UInt32 TCR_METER_IsStandardized { get; set; }
-        [MC4Data_Host.UID("983e63a3-0dc9-4c02-870d-38bd6d48aa8e")]
+        [UID("983e63a3-0dc9-4c02-870d-38bd6d48aa8e")]
 		public System.UInt32 TCR_METER_IsX1000 { get; set; }
-        [MC4Data_Host.UID("cd5ffb90-3ceb-49a6-8eb9-c3fffdcde2a5")]
+        [UID("cd5ffb90-3ceb-49a6-8eb9-c3fffdcde2a5")]
 		public System.UInt32 TCR_METER_Decimals { get; set; }
-        [MC4Data_Host.UID("d69b305b-69fc-4e29-af3f-05a41de5ab09")]
+        [UID("d69b305b-69fc-4e29-af3f-05a41de5ab09")]
 		public System.String TCR_METER_UnitsString { get; set; }
         private byte[] DefaultUnitsSystemString_bytes = new byte[20];
         private byte[] T1_VOLUME_Units_Name_bytes = new byte[50];
@@ -154,7 +154,7 @@ namespace MC4Data_Target
         private byte[] TCR_KFACT_UnitsString_bytes = new byte[50];
         private byte[] TCR_METER_Units_Name_bytes = new byte[50];
         private byte[] TCR_METER_UnitsString_bytes = new byte[50];
-        public DeviceUnitsUser(MC4Data_Host.MC4DataStore AOwner) : base (AOwner)
+        public DeviceUnitsUser(MC4DataStore AOwner) : base (AOwner)
         {
 			Name = "Device Units User";
 			FieldMapNames.Add("Configuration");

@@ -3,20 +3,7 @@ using System.ComponentModel;
 
 namespace MC4Data_Target
   {
-  /// <summary>DataStore data source enum (static).  Used by both dataset and data provider (abstract?)</summary>
-  public enum DataStoreDataSource
-    {
-    OfflineFile,
-    ConnectedDevice
-    };
-
-  public enum DataStoreEventMessageType
-    {
-    DeviceDataStoreLoaded,
-    MC4DataStoreLoaded,
-    DEVICEDATASTORETableLoaded,
-    MC4DATASTORETableLoaded
-    }
+  // DataStoreDataSource and DataStoreEventMessageType stand once, in MC4DataStoreCollection.cs.
 
   #region SENSOR BOARD
   // MC4OS\sensorboard.h

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using MC4Core;
-using System.Windows;
 
 namespace MC4Data_Target
 {

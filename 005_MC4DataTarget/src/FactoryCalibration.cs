@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System;
-using MC4Core.DataHandling;
 using MC4Data_Host;
 
 namespace MC4Data_Target

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using MC4DataStoreGirderLib;
 
 
 namespace MC4Data_Target

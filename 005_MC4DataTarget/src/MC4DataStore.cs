@@ -9,7 +9,6 @@ using System.Reflection;
 using DevExpress.Mvvm;
 using MC4DebugLogs;
 using MC4Data_Target.ExtensionMethods_Object;
-using HART_Interface;
 using System.Security.Cryptography;
 
 namespace MC4Data_Target

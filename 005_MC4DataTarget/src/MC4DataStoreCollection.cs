@@ -11,7 +11,13 @@ namespace MC4Data_Target
     {
         Device_MoreData, // _MoreData: provide more complete register data
         Device_NameOnly, // _NameOnly: provide only Register Name for selection; others are default values
-        OfflineFile      // Local file from
+        OfflineFile,     // Local file from
+        ConnectedDevice,
+        DeviceDataStore,       // the device data store read from the device
+        DataAccessStructure,   // a data access structure read from the device
+        NotSpecified,
+        ddsds_Device,
+        ddsds_SRF
     }
     public enum DataStoreEventMessageType
     {
@@ -25,7 +31,14 @@ namespace MC4Data_Target
         ProceedWithMateFinishQuery=100,  // All measurement units are OK; OK to proceed
         AbortMateFinish=98,
         ProceedWithDataQuery=99,         // All measurement units are OK; OK to proceed
-        AbortDataQuery=97 
+        AbortDataQuery=97,
+        DeviceDataStoreLoaded = 101,
+        DEVICEDATASTORETableLoaded,
+        MC4DATASTORETableLoaded,
+        InitalReadComplete,
+        ConnectToDeviceComplete,
+        PostReadComplete,
+        PostWriteComplete
     }
     public class MC4DataStoreService
     {

@@ -2,8 +2,6 @@ using System;
 
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Windows;
-using Microsoft.Win32;
 using Raize.CodeSiteLogging;
 
 using MC4Core;

@@ -40,7 +40,7 @@ namespace MC4Data_Target
         public bool IsForDisplay;
         public bool IsForHART;
         public bool IsForINC;
-        public MC4Core.BaseMeasurementCategory Category;
+        public BaseMeasurementCategory Category;
         public string FilteredDisplayName
         {
             get

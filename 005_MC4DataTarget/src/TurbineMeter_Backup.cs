@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using MC4Core;
-using MC4Data.Sources;
 using System.Text;
-using System.Data.SqlClient;
 using System.Linq;
 
 namespace MC4Data_Target

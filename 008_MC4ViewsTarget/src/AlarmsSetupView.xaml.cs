@@ -14,7 +14,7 @@ using System.Windows.Media;
 using System.Windows.Controls;
 
 using MC4Data_Target;
-using MC4Views_Target.ExtensionMethods_Generics;
+using MC4Data_Target.ExtensionMethods_Generics;
 using MC4Views_Target.ExtensionMethods_WPF;
 using MC4Views_Host;
 

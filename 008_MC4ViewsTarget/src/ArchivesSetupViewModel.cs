@@ -6,7 +6,7 @@ using DevExpress.Mvvm.DataAnnotations;
 using DevExpress.Mvvm.POCO;
 using MC4Core;
 using MC4Data_Target;
-using MC4Views_Target.ExtensionMethods_Int;
+using MC4Data_Target.ExtensionMethods_Int;
 using System.Windows.Forms;
 
 namespace MC4Views_Target

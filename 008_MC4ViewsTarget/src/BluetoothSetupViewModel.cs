@@ -4,7 +4,7 @@ using MC4Data_Target;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using DevExpress.Mvvm.POCO;
-using MC4Views_Target.ExtensionMethods_Int;
+using MC4Data_Target.ExtensionMethods_Int;
 
 namespace MC4Views_Target
 {

@@ -15,7 +15,7 @@ using System.Collections;
 using DevExpress.Mvvm.POCO;
 using MC4DebugLogs;
 using System.Windows.Threading;
-using MC4Views_Target.ExtensionMethods_Object;
+using MC4Data_Target.ExtensionMethods_Object;
 
 #endregion 
 

@@ -15,7 +15,7 @@ using MC4Core;
 using Raize.CodeSiteLogging;
 using MC4Data_Host;
 using MC4Data_Target;
-using MC4Views_Target.ExtensionMethods_Enum;
+using MC4Data_Target.ExtensionMethods_Enum;
 
 #endregion Using directives
 

@@ -8,7 +8,7 @@ using System.Windows.Threading;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using MC4Data_Target;
-using MC4Views_Target.ExtensionMethods_UShort;
+using MC4Data_Target.ExtensionMethods_UShort;
 
 namespace MC4Views_Target
 {

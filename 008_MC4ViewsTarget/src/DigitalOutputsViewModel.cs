@@ -15,7 +15,7 @@ using DevExpress.Mvvm.POCO;
 using System.Windows;
 
 using MC4Data_Target;
-using MC4Views_Target.ExtensionMethods_Enum;
+using MC4Data_Target.ExtensionMethods_Enum;
 
 namespace MC4Views_Target
 {

@@ -6,7 +6,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using MC4Models_Target;
-using MC4Views_Target.ExtensionMethods_Generics;
+using MC4Data_Target.ExtensionMethods_Generics;
 
 
 namespace MC4Views_Target

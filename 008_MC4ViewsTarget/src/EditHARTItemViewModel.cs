@@ -15,7 +15,7 @@ namespace MC4Views_Target {
     using DevExpress.Mvvm.POCO;
     using MC4Core;
     using MC4Data_Target;
-    using MC4Views_Target.ExtensionMethods_Enum;
+    using MC4Data_Target.ExtensionMethods_Enum;
 
     /// <summary>
     /// DevExpress builds a runtime subclass of a POCOViewModel, which gives its virtual properties

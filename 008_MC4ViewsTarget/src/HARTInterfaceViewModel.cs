@@ -11,7 +11,7 @@ using DevExpress.Mvvm.ModuleInjection;
 using DevExpress.Mvvm.POCO;
 using MC4Core;
 using MC4Device;
-using MC4Views_Target.ExtensionMethods_Enum;
+using MC4Data_Target.ExtensionMethods_Enum;
 using MC4Views_Target.ExtensionMethods_System;
 using MC4CommCore;
 using Raize.CodeSiteLogging;

@@ -12,7 +12,7 @@ namespace MC4Views_Target
     using MC4Core;
     using MC4Data_Target;
     using MC4Device_Target;
-    using MC4Views_Target.ExtensionMethods_Enum;
+    using MC4Data_Target.ExtensionMethods_Enum;
     using Raize.CodeSiteLogging;
 
     public class KFactorEntryViewModel : ConfigPageBaseViewModel, ITitledPage

@@ -25,8 +25,8 @@ using static Raize.CodeSiteLogging.CodeSiteMsgType;
 using static MC4Core.DevUnitConversionServices;
 using static MC4Core.ErrorDialogService;
 
-using MC4Views_Target.ExtensionMethods_Generics;
-using MC4Views_Target.ExtensionMethods_Object;
+using MC4Data_Target.ExtensionMethods_Generics;
+using MC4Data_Target.ExtensionMethods_Object;
 using MC4Views_Target.ExtensionMethods_WPF;
 
 namespace MC4Views_Target

@@ -12,7 +12,7 @@ using MC4Device_Target;
 using MC4File;
 using MC4Views_Host;
 using MC4Views_Target.ExtensionMethods_DASRegister;
-using MC4Views_Target.ExtensionMethods_DASRegisterBase;
+using MC4Data_Target.ExtensionMethods_DASRegisterBase;
 using MC4Views_Target.ExtensionMethods_SDFFile;
 using MC4DebugLogs;
 using System.IO;

@@ -5,8 +5,8 @@ using DevExpress.Mvvm.DataAnnotations;
 using DevExpress.Mvvm.POCO;
 using MC4Core;
 using MC4Data_Target;
-using MC4Views_Target.ExtensionMethods_Enum;
-using MC4Views_Target.ExtensionMethods_Generics;
+using MC4Data_Target.ExtensionMethods_Enum;
+using MC4Data_Target.ExtensionMethods_Generics;
 
 namespace MC4Views_Target
 {

@@ -9,7 +9,7 @@ using DevExpress.Mvvm.POCO;
 using Raize.CodeSiteLogging;
 using MC4Core;
 using MC4Data_Target;
-using MC4Views_Target.ExtensionMethods_Enum;
+using MC4Data_Target.ExtensionMethods_Enum;
 
 namespace MC4Views_Target
 {

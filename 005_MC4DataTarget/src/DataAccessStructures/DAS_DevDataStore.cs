@@ -1,4 +1,3 @@
-using System.Data.SqlClient;
 using MC4Core;
 using MC4Data_Host;
 

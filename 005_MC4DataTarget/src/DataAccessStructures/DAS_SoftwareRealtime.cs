@@ -1,9 +1,7 @@
 using System;
-using System.Windows;
 using MC4Core;
 using MC4File;
 using MC4Data_Host;
-using Target_00400001.TableSpecific;
 
 namespace MC4Data_Target.DataAccessStructures
 {

@@ -1,6 +1,6 @@
 using System;
 
-namespace MC4Views_Target.ExtensionMethods_UShort
+namespace MC4Data_Target.ExtensionMethods_UShort
 {
     public static class UShortExtensionMethods/// extending class UShort
     {

@@ -1,6 +1,6 @@
 using System;
 
-namespace MC4Views_Target.ExtensionMethods_Int
+namespace MC4Data_Target.ExtensionMethods_Int
 {
     public static class IntExtensionMethods
     {
@@ -45,6 +45,23 @@ namespace MC4Views_Target.ExtensionMethods_Int
                 result += string.Format("{0} second{1}", restOfSeconds, restOfSeconds == 1 ? "" : "s");
 
             return result.Trim();
+        }
+
+        public static bool IsBitSet(this uint val, int pos)
+        {
+            return (val & (1u << pos)) != 0;
+        }
+
+        public static uint WriteBits(this uint val, int start, int count, uint input)
+        {
+            uint mask = (count >= 32 ? uint.MaxValue : ((1u << count) - 1)) << start;
+            return (val & ~mask) | ((input << start) & mask);
+        }
+
+        public static uint ReadBits(this uint val, int start, int count)
+        {
+            uint mask = count >= 32 ? uint.MaxValue : ((1u << count) - 1);
+            return (val >> start) & mask;
         }
     }
 }

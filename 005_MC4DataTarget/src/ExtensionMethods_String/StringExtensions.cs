@@ -2,7 +2,7 @@ using System;
 using System.Globalization;
 using System.IO;
 
-namespace MC4Views_Target.ExtensionMethods_String
+namespace MC4Data_Target.ExtensionMethods_String
 {
     public static class StringExtensions
     {
@@ -37,6 +37,11 @@ namespace MC4Views_Target.ExtensionMethods_String
                 }
             }
             return count == 1;
+        }
+
+        public static string Truncate(this string text, int maxLength)
+        {
+            return text.Length <= maxLength ? text : text.Substring(0, maxLength);
         }
     }
 }

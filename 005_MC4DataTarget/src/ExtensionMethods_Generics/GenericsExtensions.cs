@@ -4,7 +4,7 @@ using System.Linq;
 using System.Collections.ObjectModel;
 
 
-namespace MC4Views_Target.ExtensionMethods_Generics
+namespace MC4Data_Target.ExtensionMethods_Generics
 {
     public static class GenericsExtensions
     {

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using Raize.CodeSiteLogging;
 using System.Runtime.CompilerServices;
 
-namespace MC4Views_Target.ExtensionMethods_Enum
+namespace MC4Data_Target.ExtensionMethods_Enum
 {
     public static class EnumExtensionMethods
     {

@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 
-namespace MC4Views_Target.ExtensionMethods_Object
+namespace MC4Data_Target.ExtensionMethods_Object
 {
     public static class ObjectExtensionMethods
     {

@@ -3,7 +3,7 @@ using MC4Data_Host;
 using System.Reflection;
 using MC4Data_Target;
 
-namespace MC4Views_Target.ExtensionMethods_DASRegisterBase
+namespace MC4Data_Target.ExtensionMethods_DASRegisterBase
 {
     public static class DASRegisterExtensionMethods
     {
