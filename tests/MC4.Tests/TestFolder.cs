@@ -19,6 +19,15 @@ namespace MC4.Tests
 
     public string File(string AName) => System.IO.Path.Combine(Path, AName);
 
+    /// <summary>
+    /// Starts the debug logs in the temporary folder, as the program does at its start before any
+    /// data store is built.
+    /// </summary>
+    public static void StartDebugLogs()
+    {
+      MC4DebugLogs.DebugLogsService.Default.Initialize(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "mc4tests_logs"));
+    }
+
     public void Dispose()
     {
       try { Directory.Delete(Path, true); } catch (IOException) { }

@@ -42,6 +42,31 @@ namespace MC4Data_Target.DataAccessStructures
     #region METHODS
     public virtual void InitializePacketList() { }
 
+    ///<summary>Largest packet payload in bytes, as in the other structures.</summary>
+    public const int MaxPacketPayload = 236;
+
+    ///<summary>Adds packets holding a register like each given one, in order, no packet over MaxPacketPayload bytes.</summary>
+    protected void AddPacketsForRegisters(IEnumerable<DASRegisterBase> ARegisters)
+      {
+      var packet = new DASPacket();
+      int payload = 0;
+      foreach (var item in ARegisters)
+        {
+        int itemsize = item.GetValueBytes().Count;
+        if (payload + itemsize > MaxPacketPayload)
+          {
+          AddPacket(packet);
+          packet = new DASPacket();
+          payload = 0;
+          }
+        var metadata = new DDSMetaData() { RegIndex = item.GetMetaData().RegIndex, DefaultValue = item.GetMetaData().DefaultValue };
+        packet.AddRegister((DASRegisterBase)Activator.CreateInstance(item.GetType(), item.Name, metadata));
+        payload += itemsize;
+        }
+      if (packet.Registers.Count > 0)
+        AddPacket(packet);
+      }
+
     #region STATIC METHODS
     public static bool IsLittleEndianNetworkOrder_UInt32 { get => true; }
     public static bool IsLittleEndianNetworkOrder_Float32 { get => true; }
