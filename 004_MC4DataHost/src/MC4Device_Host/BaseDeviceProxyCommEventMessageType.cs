@@ -1,0 +1,8 @@
+namespace MC4Device_Host
+{
+    public enum BaseDeviceProxyCommEventMessageType
+    {
+        CommProgress,
+        GenericStatus,
+    }
+}

@@ -1,0 +1,8 @@
+namespace MC4Device_Host
+{
+    public enum CommProtocolEventMessageType
+    {
+        NormalDeviceComm,
+        DeviceCommProgress,
+    }
+}
