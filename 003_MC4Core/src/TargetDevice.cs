@@ -18,6 +18,12 @@ namespace MC4Core {
 
     public string ProductName { get; set; } = "";
 
+    public Assembly TargetViewAssembly { get; set; }
+
+    public IMC4ViewsFactory ViewsFactory { get; set; }
+
+    public IMC4ViewsDialogs DialogsService { get; set; }
+
     public string TargetIDString {
       get { return string.Format("{0:X4}{1:X4}_{2:D4}", ProductCode, ProductRev, RegisterTableNumber); }
     }
