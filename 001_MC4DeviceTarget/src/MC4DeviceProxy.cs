@@ -232,6 +232,7 @@ namespace MC4Device_Target
                 TaskProgressService.ProgressStep("MC4DeviceProxy.WriteStructureAsync_DeviceDataStore", 1);
 
                 int packetloopcount = 0; //Send data packets, then ask for CRC - NAK resend
+                int crcmismatchcount = 0;
 
                 //Send all data regardless
                 List<byte> packetstowrite = new List<byte>();
@@ -259,7 +260,7 @@ namespace MC4Device_Target
                     }
 
                     CommProtocol.EndTransmitBlockFlowControl();
-                    int crcmismatchcount = await GetPacketCRCs_InRetryLoop(MC4AccessStructureID.ImpDataStore, DASImpDataStore, packetstowrite);
+                    crcmismatchcount = await GetPacketCRCs_InRetryLoop(MC4AccessStructureID.ImpDataStore, DASImpDataStore, packetstowrite);
                     if (crcmismatchcount < 0) //failed to communicate getting CRCs
                         return false;
                     if (crcmismatchcount == 0)
@@ -268,7 +269,7 @@ namespace MC4Device_Target
                     TaskProgressService.ProgressStep("MC4DeviceProxy.WriteStructureAsync_DeviceDataStore", 1);
                 }
                 while (packetloopcount <= CommProtocol.DeviceCommandAttempts);
-                if (packetloopcount > CommProtocol.DeviceCommandAttempts)
+                if (crcmismatchcount != 0)
                 {
                     DoCommStatus("Failed to write data packets - too many failed attempts");
                     return false;
@@ -303,6 +304,7 @@ namespace MC4Device_Target
                 TaskProgressService.ProgressStep("MC4DeviceProxy.WriteStructureAsync_DynaCat", 1);
 
                 int packetloopcount = 0; //Send data packets, then ask for CRC - NAK resend
+                int crcmismatchcount = 0;
 
                 //Send all data regardless
                 List<byte> packetstowrite = new List<byte>();
@@ -330,7 +332,7 @@ namespace MC4Device_Target
                     }
 
                     CommProtocol.EndTransmitBlockFlowControl();
-                    int crcmismatchcount = await GetPacketCRCs_InRetryLoop(MC4AccessStructureID.DynaCat, DASDynaCat, packetstowrite);
+                    crcmismatchcount = await GetPacketCRCs_InRetryLoop(MC4AccessStructureID.DynaCat, DASDynaCat, packetstowrite);
                     if (crcmismatchcount < 0) //failed to communicate getting CRCs
                         return false;
                     if (crcmismatchcount == 0)
@@ -339,7 +341,7 @@ namespace MC4Device_Target
                     TaskProgressService.ProgressStep("MC4DeviceProxy.WriteStructureAsync_DynaCat", 1);
                 }
                 while (packetloopcount <= CommProtocol.DeviceCommandAttempts);
-                if (packetloopcount > CommProtocol.DeviceCommandAttempts)
+                if (crcmismatchcount != 0)
                 {
                     DoCommStatus("Failed to write data packets - too many failed attempts");
                     return false;
@@ -374,6 +376,7 @@ namespace MC4Device_Target
                 TaskProgressService.ProgressStep("MC4DeviceProxy.WriteStructureAsync_Communication", 1);
 
                 int packetloopcount = 0; //Send data packets, then ask for CRC - NAK resend
+                int crcmismatchcount = 0;
 
                 //Send all data regardless
                 List<byte> packetstowrite = new List<byte>();
@@ -401,7 +404,7 @@ namespace MC4Device_Target
                     }
 
                     CommProtocol.EndTransmitBlockFlowControl();
-                    int crcmismatchcount = await GetPacketCRCs_InRetryLoop(MC4AccessStructureID.Communications, DASCommunications, packetstowrite);
+                    crcmismatchcount = await GetPacketCRCs_InRetryLoop(MC4AccessStructureID.Communications, DASCommunications, packetstowrite);
                     if (crcmismatchcount < 0) //failed to communicate getting CRCs
                         return false;
                     if (crcmismatchcount == 0)
@@ -410,7 +413,7 @@ namespace MC4Device_Target
                     TaskProgressService.ProgressStep("MC4DeviceProxy.WriteStructureAsync_Communication", 1);
                 }
                 while (packetloopcount <= CommProtocol.DeviceCommandAttempts);
-                if (packetloopcount > CommProtocol.DeviceCommandAttempts)
+                if (crcmismatchcount != 0)
                 {
                     DoCommStatus("Failed to write data packets - too many failed attempts");
                     return false;
@@ -445,6 +448,7 @@ namespace MC4Device_Target
                 TaskProgressService.ProgressStep("MC4DeviceProxy.WriteStructureAsync_FC_MeterCal", 1);
 
                 int packetloopcount = 0; //Send data packets, then ask for CRC - NAK resend
+                int crcmismatchcount = 0;
 
                 //Send all data regardless
                 List<byte> packetstowrite = new List<byte>();
@@ -472,7 +476,7 @@ namespace MC4Device_Target
                     }
 
                     CommProtocol.EndTransmitBlockFlowControl();
-                    int crcmismatchcount = await GetPacketCRCs_InRetryLoop(MC4AccessStructureID.FC_MeterCal, DASFCMeterCal, packetstowrite);
+                    crcmismatchcount = await GetPacketCRCs_InRetryLoop(MC4AccessStructureID.FC_MeterCal, DASFCMeterCal, packetstowrite);
                     if (crcmismatchcount < 0) //failed to communicate getting CRCs
                         return false;
                     if (crcmismatchcount == 0)
@@ -481,7 +485,7 @@ namespace MC4Device_Target
                     TaskProgressService.ProgressStep("MC4DeviceProxy.WriteStructureAsync_FC_MeterCal", 1);
                 }
                 while (packetloopcount <= CommProtocol.DeviceCommandAttempts);
-                if (packetloopcount > CommProtocol.DeviceCommandAttempts)
+                if (crcmismatchcount != 0)
                 {
                     DoCommStatus("Failed to write data packets - too many failed attempts");
                     return false;
@@ -516,6 +520,7 @@ namespace MC4Device_Target
                 TaskProgressService.ProgressStep("MC4DeviceProxy.WriteStructureAsync_FC_HartConfig", 1);
 
                 int packetloopcount = 0; //Send data packets, then ask for CRC - NAK resend
+                int crcmismatchcount = 0;
 
                 //Send all data regardless
                 List<byte> packetstowrite = new List<byte>();
@@ -543,7 +548,7 @@ namespace MC4Device_Target
                     }
 
                     CommProtocol.EndTransmitBlockFlowControl();
-                    int crcmismatchcount = await GetPacketCRCs_InRetryLoop(MC4AccessStructureID.FC_HartConfig, DASFCHartConfig, packetstowrite);
+                    crcmismatchcount = await GetPacketCRCs_InRetryLoop(MC4AccessStructureID.FC_HartConfig, DASFCHartConfig, packetstowrite);
                     if (crcmismatchcount < 0) //failed to communicate getting CRCs
                         return false;
                     if (crcmismatchcount == 0)
@@ -552,7 +557,7 @@ namespace MC4Device_Target
                     TaskProgressService.ProgressStep("MC4DeviceProxy.WriteStructureAsync_FC_HartConfig", 1);
                 }
                 while (packetloopcount <= CommProtocol.DeviceCommandAttempts);
-                if (packetloopcount > CommProtocol.DeviceCommandAttempts)
+                if (crcmismatchcount != 0)
                 {
                     DoCommStatus("Failed to write data packets - too many failed attempts");
                     return false;

@@ -4,8 +4,7 @@ using MC4Core;
 using MC4Data_Target;
 using MC4Data_Target.DataAccessStructures;
 using MC4Device_Host;
-using MC4Device_Target.ExtensionMethods_Enum;
-using MC4Device_Target.Properties;
+using MC4Data_Target.ExtensionMethods_Enum;
 using Raize.CodeSiteLogging;
 using System;
 using System.Collections.Generic;
@@ -14,7 +13,6 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows;
-using static MC4Data_Host.DAC_Base;
 
 namespace MC4Device_Target
 {
@@ -67,7 +65,7 @@ namespace MC4Device_Target
                 return false;
             }
 
-            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.ShowKioskMessage, "Downloading..."));
+            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Downloading..."));
             WaitIndicatorService.ShowIndicator("Connecting");
             TaskProgressService.ProgressInitialize(ACallerName);
 
@@ -111,7 +109,7 @@ namespace MC4Device_Target
                 TaskProgressService.ProgressStep(ACallerName, 1);
 
                 Messenger.Default.Send(new DeviceServiceEventMessage(DeviceServiceEventMessageType.DataRetrievedFromDevice, ASource));
-                Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.ShowKioskMessage, "DataStore read"));
+                Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "DataStore read"));
             }
             catch (Exception ex)
             {
@@ -143,7 +141,7 @@ namespace MC4Device_Target
                     return false;
                 }
 
-                Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.ShowKioskMessage, "Downloading..."));
+                Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Downloading..."));
                 WaitIndicatorService.ShowIndicator("Connecting");
                 TaskProgressService.ProgressInitialize(ACallerName);
 
@@ -187,7 +185,7 @@ namespace MC4Device_Target
                     TaskProgressService.ProgressStep(ACallerName, 1);
 
                     Messenger.Default.Send(new DeviceServiceEventMessage(DeviceServiceEventMessageType.RealtimeRetrievedFromDevice, ASource));
-                    Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.ShowKioskMessage, "SoftwareRealtime read"));
+                    Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "SoftwareRealtime read"));
                 }
                 catch (Exception ex)
                 {
@@ -352,7 +350,7 @@ namespace MC4Device_Target
                 }
                 WaitIndicatorService.ShowIndicator("Sending device command");
                 await MC4.WriteCommandRegisters_InRetryLoop(ACommand);
-                Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.ShowKioskMessage, $"{ADesc} command sent"));
+                Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, $"{ADesc} command sent"));
                 return true;
             }
             catch (Exception ex)
@@ -404,11 +402,11 @@ namespace MC4Device_Target
 
             if (TaskProgressService.InProgress)
             {
-                AlertDialogService.Show("Communications already in progress. Try again after current task completes.", "Communications services in use");
+                AlertDialogService.Show("Communications services in use", "Communications already in progress. Try again after current task completes.");
                 return;
             }
 
-            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.ShowKioskMessage, "Downloading..."));
+            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Downloading..."));
             WaitIndicatorService.ShowIndicator("Connecting");
             TaskProgressService.ProgressInitialize(ACallerName);
 
@@ -455,7 +453,7 @@ namespace MC4Device_Target
                 TaskProgressService.ProgressStep(ACallerName, 1);
 
                 Messenger.Default.Send(new DeviceServiceEventMessage(DeviceServiceEventMessageType.DataRetrievedFromDevice, ASource));
-                Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.ShowKioskMessage, "Configuration downloaded"));
+                Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Configuration downloaded"));
             }
             catch (Exception ex)
             {
@@ -481,7 +479,7 @@ namespace MC4Device_Target
         {
             CodeSite.EnterMethod($"UploadDeviceDataStoreAsync() in {ACallerName}");
 
-            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.ShowKioskMessage, "Uploading..."));
+            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Uploading..."));
 
             FieldsChangeReportService.Device.ProduceFieldsChangeReport();
 
@@ -524,7 +522,7 @@ namespace MC4Device_Target
                 MC4DataStoreService.BackupCurrentToDeviceOriginal();
                 TaskProgressService.ProgressStep(ACallerName, 1);
 
-                Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.ShowKioskMessage, "Configuration uploaded"));
+                Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Configuration uploaded"));
             }
             catch (Exception ex)
             {
@@ -548,7 +546,7 @@ namespace MC4Device_Target
         {
             CodeSite.EnterMethod($"UploadRT6ConfigurationAsync() in {ACallerName}");
 
-            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.ShowKioskMessage, "Uploading..."));
+            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Uploading..."));
             FieldsChangeReportService.Device.ProduceFieldsChangeReport();
 
             MC4DeviceProxy MC4 = MC4DeviceProxyService.Device;
@@ -632,7 +630,7 @@ namespace MC4Device_Target
                 MC4DataStoreService.BackupCurrentToDeviceOriginal();
                 TaskProgressService.ProgressStep(ACallerName, 1);
 
-                Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.ShowKioskMessage, "Configuration uploaded"));
+                Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Configuration uploaded"));
             }
             catch (Exception ex)
             {
@@ -658,7 +656,7 @@ namespace MC4Device_Target
 
             switch (ActivePortID)
             {
-                case (ushort)PortIdentifier_t.RS232_Port1:
+                case (ushort)PortIdentifier_t.COM1:
                     {
                         var serialport1 = MC4DataStoreService.Current.ConfigDataObjects.Where(d => d is SerialPort1).First() as SerialPort1;
                         var baudratestr = serialport1.BaudRate;
@@ -668,7 +666,7 @@ namespace MC4Device_Target
                         MC4.SerialParameters.SlaveAddress = serialport1.SlaveAddress;
                         break;
                     }
-                case (ushort)PortIdentifier_t.RS232_Port2:
+                case (ushort)PortIdentifier_t.COM2:
                     {
                         var serialport2 = MC4DataStoreService.Current.ConfigDataObjects.Where(d => d is SerialPort2).First() as SerialPort2;
                         var baudratestr = serialport2.BaudRate;
@@ -712,11 +710,11 @@ namespace MC4Device_Target
                 {
                     TransferBlocksCalcCRCList.Add(ArchiveDataTransferBlockList[i].CalculateCRC());
                 }
-                TaskProgressService.ProgressStep("MC4DeviceProxy.DownloadARCHImageAsync", 1);
+                TaskProgressService.ProgressStep("MC4DeviceProxyService.DownloadARCHImageAsync", 1);
                 List<int> crcmismatchindexes = MC4.DASARCHImageBufferCRCs.CheckARCHImageBlockCRCs(TransferBlocksCalcCRCList);
                 var expectedpacketcount = (crcmismatchindexes.Count * 10) + 3 + 1;
-                TaskProgressService.ProgressSetTotalSteps("MC4DeviceProxy.DownloadARCHImageAsync", expectedpacketcount);
-                TaskProgressService.ProgressStep("MC4DeviceProxy.DownloadARCHImageAsync", 1);
+                TaskProgressService.ProgressSetTotalSteps("MC4DeviceProxyService.DownloadARCHImageAsync", expectedpacketcount);
+                TaskProgressService.ProgressStep("MC4DeviceProxyService.DownloadARCHImageAsync", 1);
                 do
                 {
                     MC4.DoCommStatus("");
