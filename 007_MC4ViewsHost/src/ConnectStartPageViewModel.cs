@@ -18,7 +18,7 @@ using Newtonsoft.Json;
 using System.Management;
 using MC4Data_Host;
 using System.Collections;
-using MC4Views_Host.ExtensionMethods_Object;
+using MC4Core.ExtensionMethods_Object;
 
 namespace MC4Views_Host
 {

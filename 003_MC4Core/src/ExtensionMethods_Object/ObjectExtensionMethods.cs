@@ -13,7 +13,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 
-namespace MC4Views_Host.ExtensionMethods_Object
+namespace MC4Core.ExtensionMethods_Object
 {
   public static class ObjectExtensionMethods
   {
