@@ -1,5 +1,3 @@
-using MC4Core.EventHandlingExtensions;
-using MC4CommCore.ExtensionMethods;
 using MC4CommCore.ExtensionMethods_Observable;
 using Raize.CodeSiteLogging;
 using System;

@@ -1,4 +1,3 @@
-using MC4CommCore.ExtensionMethods;
 using MC4CommCore.ExtensionMethods_Observable;
 using MC4Core.GlobalServices;
 using Raize.CodeSiteLogging;

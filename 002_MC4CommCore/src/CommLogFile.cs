@@ -1,7 +1,5 @@
-using MC4CommCore.ExtensionMethods;
 using MC4CommCore.ExtensionMethods_Byte;
 using MC4DebugLogs;
-using MC4DebugLogs.CommData;
 using Raize.CodeSiteLogging;
 using System;
 using System.Collections.Generic;

@@ -34,7 +34,7 @@ namespace MC4CommCore
     public static TransmitQueueItem InitializeRTSQueueItem(bool AState)
     {
       var newitem = new TransmitQueueItem();
-      newitem.ItemType = (AState) ? TransmitQueueItemType.RTSHigh : TransmitQueueItemType.RTSLow; 
+      newitem.ItemType = (AState) ? TransmitQueueItemType.RTSEnable : TransmitQueueItemType.RTSDisable; 
       return newitem;
     }
 
