@@ -264,7 +264,14 @@ namespace MC4CommCore
                         System.Diagnostics.Debug.Assert(serialport != null);
                         System.Diagnostics.Debug.Assert(recvbuffer != null);
 
-                        int recvsize = await serialport.BaseStream.ReadAsync(recvbuffer, 0, recvbuffer.Length, canceltoken);
+                        int recvsize = 0;
+                        try
+                        {
+                            recvsize = await serialport.BaseStream.ReadAsync(recvbuffer, 0, recvbuffer.Length, canceltoken);
+                        }
+                        catch (TimeoutException)
+                        {
+                        }
                         if (recvsize > 0)
                         {
                             byte[] recvdata = new byte[recvsize];
@@ -399,7 +406,7 @@ namespace MC4CommCore
                                     OnBytesTransmitted(segmentbuf.Take(segmentlength).ToArray());
                                     System.Diagnostics.Stopwatch swpackettime = new System.Diagnostics.Stopwatch();
                                     swpackettime.Start();
-                                    int minTxTime = CalculateMinimumByteTransmissionTime(segmentlength);
+                                    int minTxTime = CalculateMinimumByteTransmissionTime(segmentlength, TransmitWaitFactor);
                                     GlobalServices.DebugMessageService.Send( DebugMessageTag.CommDetail, $"Expected tx time: {new TimeSpan(0, 0, 0, 0, minTxTime)}");
                                     await serialport.BaseStream.WriteAsync(segmentbuf, 0, segmentlength);
                                     swpackettime.Stop();
@@ -422,6 +429,8 @@ namespace MC4CommCore
                         }
                         DequeueItem(bIsPriorityItem, queueitem);
                     }
+                    else
+                        await Task.Delay(10);
                 }
 
             }
