@@ -919,9 +919,9 @@ namespace MC4DebugLogs
         {
             CodeSite.Send("Entering WriteToLogFilesTask");
 
-            try
+            do
             {
-                do
+                try
                 {
                     CodeSite.Write("LogFilesTask", DateTime.Now.ToString());
 
@@ -982,14 +982,15 @@ namespace MC4DebugLogs
                         }
                     }
 
-                    await Task.Delay(1000);
+                }
+                catch (Exception ex)
+                {
+                    CodeSite.SendException("WriteToLogFilesTask", ex);
+                }
 
-                } while (!canceltoken.IsCancellationRequested);
-            }
-            catch (Exception ex)
-            {
-                CodeSite.SendException("WriteToLogFilesTask", ex);
-            }
+                await Task.Delay(1000);
+
+            } while (!canceltoken.IsCancellationRequested);
 
             CodeSite.Send("Leaving WriteToLogFilesTask");
         }
