@@ -5,23 +5,13 @@ using System.IO.Ports;
 using System.Linq;
 using System.Threading.Tasks;
 using MC4CommCore;
+using MC4Device_Host;
 using Xunit;
 
 namespace MC4.Tests
 {
   public class SerialLinkTests
   {
-    /// <summary>
-    /// The device protocol over BaseCommProtocol comes with a later issue; this one only takes the channel.
-    /// </summary>
-    class ChannelProtocol : BaseCommProtocol
-    {
-      public override void Initialize(BaseCommChannel AChannel)
-      {
-        CommChannel = AChannel;
-      }
-    }
-
     /// <summary>
     /// Collects the program's log lines (the CodeSite stand-in writes them through Trace).
     /// </summary>
@@ -71,7 +61,7 @@ namespace MC4.Tests
       using (var otherend = OpenOtherEnd(pty.PortB))
       {
         var channel = await OpenChannel(SendingParams(pty.PortA, 19200));
-        var protocol = new ChannelProtocol();
+        var protocol = new MC4CommProtocol();
         protocol.Initialize(channel);
         byte[] msg = { 0x01, 0x41, 0x07, 0x00, 0x10, 0xAA, 0x55 };
 
@@ -160,7 +150,7 @@ namespace MC4.Tests
         var serialparams = SendingParams(pty.PortA, 9600);
         serialparams.TransmitWaitFactor = 4.0f;
         var channel = await OpenChannel(serialparams);
-        var protocol = new ChannelProtocol();
+        var protocol = new MC4CommProtocol();
         protocol.Initialize(channel);
         byte[] msg = new byte[240];
 

@@ -1,0 +1,194 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using DevExpress.Mvvm;
+using MC4Core;
+using MC4Data_Host;
+using MC4Data_Target;
+using MC4Device_Host;
+using MC4Device_Target;
+using Xunit;
+
+namespace MC4.Tests
+{
+  /// <summary>
+  /// The device jobs through the program's own device classes, against the flow-computer stand-in
+  /// on a pseudo-terminal.
+  /// </summary>
+  public class DeviceLinkTests : IDisposable
+  {
+    readonly TestFolder folder = new TestFolder();
+    readonly List<string> dialogs = new List<string>();
+
+    public DeviceLinkTests()
+    {
+      TestFolder.StartDebugLogs();
+      Messenger.Default.Register<DialogServiceEventMessage>(this, msg => dialogs.Add(msg.MessageBoxText));
+      // the platform the target views module supplies when the program discovers its targets
+      if (TargetPlatformService.Default.FindTarget(64, 7) == null)
+        TargetPlatformService.Default.SupportedTargets.Add(new TargetDevice(64, 1, 7) { ProductName = "Totalizer" });
+      DeviceDataStoreService.Current.CopyFrom(DeviceDataStoreService.Defaults);
+    }
+
+    public void Dispose()
+    {
+      Messenger.Default.Unregister(this);
+      folder.Dispose();
+    }
+
+    static T Object<T>() where T : DataObject => MC4DataStoreService.Current.DataObjects.OfType<T>().Single();
+
+    [Fact]
+    public async Task ConnectionCheckIdentifiesTheDeviceAndItsPlatform()
+    {
+      using (var device = new DeviceStandIn())
+      {
+        await MC4DeviceCoreService.CheckDeviceConnection(device.Params);
+
+        MC4MsgResponse_DeviceID id = MC4DeviceCore.DefaultCore.DeviceIDResponse;
+        Assert.Equal((1009u, (ushort)64, (ushort)7, 100234u), (id.FirmwareVersion, id.ProductCode, id.RegisterTableVersion, id.SerialNumber1));
+        Assert.Equal("00400001_0007", TargetPlatformService.CurrentTargetDevice.TargetIDString);
+        Assert.Equal(1.009f, TargetPlatformService.CurrentTargetDevice.FirmwareVersion, 3);
+        Assert.Empty(dialogs);
+      }
+    }
+
+    [Fact]
+    public async Task DataStoreIsReadIntoTheDataObjectsAndAnEditIsWrittenBack()
+    {
+      using (var device = new DeviceStandIn())
+      {
+        Assert.True(await MC4DeviceProxyService.ReadDeviceDataStore(this, "test"));
+        Assert.Equal(12345.5f, Object<DeviceRealTimeData>().T1GrandTotal);
+        Assert.Equal(23.5f, Object<DeviceRealTimeData>().InternalTemperature_degC);
+        Assert.Equal(1.009f, MC4DeviceProxyService.FirmwareVersion, 3);
+
+        Object<TurbineMeter>().KF2_Factor = 1234.5f;
+        Assert.True(await MC4DeviceProxyService.UploadRT6ConfigurationAsync("test"));
+
+        DeviceDataStoreService.Current.CopyFrom(DeviceDataStoreService.Defaults);
+        Assert.True(await MC4DeviceProxyService.ReadDeviceDataStore(this, "test"));
+        Assert.Equal(1234.5f, Object<TurbineMeter>().KF2_Factor);
+        Assert.Empty(dialogs);
+      }
+    }
+
+    [Fact]
+    public async Task RealTimeValuesFollowADeviceCommand()
+    {
+      using (var device = new DeviceStandIn())
+      {
+        Assert.True(await MC4DeviceProxyService.DownloadSoftwareRealtimeAsync(this, "test"));
+        Assert.Equal(12345.5f, MC4DeviceProxyService.Device.DASSoftwareRealtime.ReadFloat32AtDASRegisterIndex(RegisterIndex.RTdata_DeviceData_HoldingRegsExt_T1GrandTotal));
+
+        Assert.True(await MC4DeviceProxyService.SendDeviceCommand(MC4DeviceCommandType.ResetGrandTotal));
+        Assert.True(await MC4DeviceProxyService.DownloadSoftwareRealtimeAsync(this, "test"));
+        Assert.Equal(0f, Object<DeviceRealTimeData>().T1GrandTotal);
+      }
+    }
+
+    [Fact]
+    public async Task DeviceClockIsSetAndReadBack()
+    {
+      using (var device = new DeviceStandIn())
+      {
+        Assert.True(await MC4DeviceProxyService.DownloadSoftwareRealtimeAsync(this, "test"));
+        var settime = new DateTime(2030, 6, 15, 10, 20, 30);
+        Assert.True(await MC4DeviceProxyService.SynchronizeDeviceTime(settime));
+        Assert.True(await MC4DeviceProxyService.DownloadTimeSyncAsync(this, "test"));
+
+        DateTime devicetime = MC4DeviceProxyService.Device.DASTimeSync.ReadRDateRTimeAtDASRegisterIndex(RegisterIndex.RDate, RegisterIndex.RTime);
+        Assert.InRange((devicetime - settime).TotalSeconds, 0, 30);
+      }
+    }
+
+    [Fact]
+    public async Task ArchiveImageIsDownloadedBlockByBlock()
+    {
+      using (var device = new DeviceStandIn())
+      {
+        MC4DeviceProxy proxy = MC4DeviceProxyService.Device;
+        proxy.SerialParameters = device.Params;
+        proxy.ArchiveData = null;
+        await proxy.ConnectToDeviceAsync(true);
+        try
+        {
+          Assert.True(await MC4DeviceProxyService.DownloadARCHImageAsync());
+        }
+        finally
+        {
+          await proxy.DisconnectDeviceAsync();
+        }
+        Assert.Equal(3 * 2048, proxy.ArchiveData.Length);
+        Assert.Contains(proxy.ArchiveData, b => b != 0xFF);
+      }
+    }
+
+    [Fact]
+    public async Task FirmwareIsUploadedAndActivated()
+    {
+      using (var device = new DeviceStandIn())
+      {
+        MC4DeviceProxy proxy = MC4DeviceProxyService.Device;
+        proxy.SerialParameters = device.Params;
+        await proxy.ConnectToDeviceAsync(true);
+        ushort bank = proxy.DeviceIDResponse.ActiveROMBankID;
+        var image = new MemoryStream(Enumerable.Range(0, 5000).Select(i => (byte)(i * 7)).ToArray());
+
+        await MC4DeviceCoreService.UploadROMImageAsync(image);
+        Assert.True(MC4DeviceCoreService.DeviceCore.ROMImageUploaded);
+        await MC4DeviceCoreService.DeviceCore.ActivateROMIMageAsync();
+        await proxy.GetDeviceIdentificationAsync();
+        await proxy.DisconnectDeviceAsync();
+
+        Assert.NotEqual(bank, proxy.DeviceIDResponse.ActiveROMBankID);
+      }
+    }
+
+    [Fact]
+    public async Task PacketWhoseCrcDoesNotMatchIsFoundAndResent()
+    {
+      using (var device = new DeviceStandIn())
+      {
+        MC4DeviceProxy proxy = MC4DeviceProxyService.Device;
+        proxy.SerialParameters = device.Params;
+        await proxy.ConnectToDeviceAsync(false);
+        try
+        {
+          var structure = proxy.DASFCMeterCal;
+          Assert.True(await proxy.PrepareWriteStructure_InRetryLoop(MC4AccessStructureID.FC_MeterCal));
+          foreach (DASPacket packet in structure.Packets)
+            await proxy.CommProtocol.WritePacketSync(MC4AccessStructureID.FC_MeterCal, (byte)packet.Index, packet.GeneratePayloadFromRegisters());
+
+          // the second packet changes after it was sent: its CRC no longer matches
+          structure.Packets[1].Registers[0].SetValueFromString("7");
+          var resend = new List<byte>();
+          Assert.Equal(1, await proxy.GetPacketCRCs_InRetryLoop(MC4AccessStructureID.FC_MeterCal, structure, resend));
+          Assert.Equal(new byte[] { 1 }, resend);
+          Assert.False(await proxy.AcceptStructure_InRetryLoop(MC4AccessStructureID.FC_MeterCal, structure.CalculateCRC()));
+
+          await proxy.CommProtocol.WritePacketSync(MC4AccessStructureID.FC_MeterCal, 2, structure.Packets[1].GeneratePayloadFromRegisters());
+          Assert.Equal(0, await proxy.GetPacketCRCs_InRetryLoop(MC4AccessStructureID.FC_MeterCal, structure, resend));
+          Assert.True(await proxy.AcceptStructure_InRetryLoop(MC4AccessStructureID.FC_MeterCal, structure.CalculateCRC()));
+        }
+        finally
+        {
+          await proxy.DisconnectDeviceAsync();
+        }
+      }
+    }
+
+    [Fact]
+    public async Task NoDeviceOnThePortEndsInTheErrorDialog()
+    {
+      using (var nodevice = new DeviceStandIn(false))
+      {
+        Assert.False(await MC4DeviceProxyService.ReadDeviceDataStore(this, "test"));
+        Assert.Contains(dialogs, d => d.Contains("No answer from the device"));
+        Assert.False(TaskProgressService.InProgress);
+      }
+    }
+  }
+}
