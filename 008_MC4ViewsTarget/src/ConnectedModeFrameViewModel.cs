@@ -119,10 +119,10 @@ namespace MC4Views_Target
           WaitIndicatorService.ShowIndicator("Reading device data");
 
           // Read MC4DataStore (.SDF Laptop) values from device (RT6)
-          await MC4DeviceProxyService.ReadDataStoreFromDevice(this, Name_Class: "ConnectedModeFrameViewModel.DoLoaded");
+          await MC4DeviceProxyService.ReadDataStoreFromDevice(this, ACallerName: "ConnectedModeFrameViewModel.DoLoaded");
           MC4DataStoreService.Current.LogAllFieldsToDebugFile("MC4DataStore_AfterRead_A0_OnlyRead");
 
-          await MC4DeviceProxyService.DownloadTimeSyncAsync(this, UniquenessString_Class: "ConnectedModeFrameViewModel.DoLoaded");
+          await MC4DeviceProxyService.DownloadTimeSyncAsync(this, ACallerName: "ConnectedModeFrameViewModel.DoLoaded");
 
           // Update all ModelView values to match MC4DataStore (.SDF Laptop) values
           ReadModelViewValuesFromMC4DataStore ();
@@ -782,7 +782,7 @@ namespace MC4Views_Target
         // from the MC4DataStoreProxy.
         if (ok)
           {
-          await MC4DeviceProxyService.ReadDataStoreFromDevice(this, Name_Class: "ConnectedModeFrameViewModel.UploadToDevice");
+          await MC4DeviceProxyService.ReadDataStoreFromDevice(this, ACallerName: "ConnectedModeFrameViewModel.UploadToDevice");
           MC4DataStoreService.Current.LogAllFieldsToDebugFile("MC4DataStore_AfterRead_A2");
           FirmwareVersion = MC4DeviceProxyService.FirmwareVersionString;
           SetChangeStatus (false);
@@ -912,7 +912,7 @@ namespace MC4Views_Target
         {
         if (MC4DataStoreService.IsDataStoreOutOfDate)    // Something may have written to the device... Re-Read
           {
-          await MC4DeviceProxyService.ReadDataStoreFromDevice( this, Name_Class: "ConnectedModeFrameViewModel.GoToConfigMenu");     // Read MC4DataStore (.SDF Laptop) values from device (RT6)
+          await MC4DeviceProxyService.ReadDataStoreFromDevice( this, ACallerName: "ConnectedModeFrameViewModel.GoToConfigMenu");     // Read MC4DataStore (.SDF Laptop) values from device (RT6)
           MC4DataStoreService.Current.LogAllFieldsToDebugFile("MC4DataStore_AfterRead_A3_OnlyRead");
           MC4DataStoreService.IsDataStoreOutOfDate = false;
           }
@@ -942,7 +942,7 @@ namespace MC4Views_Target
             }
           else if (result == MessageResult.No)
             {
-            await MC4DeviceProxyService.ReadDataStoreFromDevice(this, Name_Class: "ConnectedModeFrameViewModel.ReadDataStoreFromDevice");
+            await MC4DeviceProxyService.ReadDataStoreFromDevice(this, ACallerName: "ConnectedModeFrameViewModel.ReadDataStoreFromDevice");
             MC4DataStoreService.Current.LogAllFieldsToDebugFile("MC4DataStore_AfterRead_A4_OnlyRead");
             SetChangeStatus(false);
             }
@@ -968,7 +968,7 @@ namespace MC4Views_Target
             }
           else if (result == MessageResult.No)
             {
-            await MC4DeviceProxyService.ReadDataStoreFromDevice(this, Name_Class: "ConnectedModeFrameViewModel.ReadDataStoreFromDevice");
+            await MC4DeviceProxyService.ReadDataStoreFromDevice(this, ACallerName: "ConnectedModeFrameViewModel.ReadDataStoreFromDevice");
             MC4DataStoreService.Current.LogAllFieldsToDebugFile("MC4DataStore_AfterRead_A5_OnlyRead");
             SetChangeStatus(false);
             }
