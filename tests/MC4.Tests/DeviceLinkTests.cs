@@ -127,11 +127,12 @@ namespace MC4.Tests
     }
 
     [Fact]
-    public async Task FirmwareIsUploadedAndActivated()
+    public async Task FirmwareIsUploadedWithOneCommandAttemptAndActivated()
     {
       using (var device = new DeviceStandIn())
       {
         MC4DeviceProxy proxy = MC4DeviceProxyService.Device;
+        device.Params.DeviceCommandRetries = 1;
         proxy.SerialParameters = device.Params;
         await proxy.ConnectToDeviceAsync(true);
         ushort bank = proxy.DeviceIDResponse.ActiveROMBankID;

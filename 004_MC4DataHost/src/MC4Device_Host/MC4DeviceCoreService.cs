@@ -160,7 +160,7 @@ namespace MC4Device_Host
                 await core.CommProtocol.EraseROMImageBuffer();
 
             var buffercrcs = new DAS_ROMImageBufferCRCs();
-            for (int pass = 1; pass <= core.CommProtocol.DeviceCommandAttempts; pass++)
+            for (int pass = 1; pass <= core.CommProtocol.DeviceCommandAttempts + 1; pass++)
             {
                 List<MC4MsgResponse> responses = await core.ReadStructurePackets_WithRetries(MC4AccessStructureID.ROMImageBufferCRCs, 0);
                 if (responses == null)
@@ -174,6 +174,8 @@ namespace MC4Device_Host
                     core.DoCommStatus("> Firmware image uploaded");
                     return;
                 }
+                if (pass > core.CommProtocol.DeviceCommandAttempts)
+                    break;
                 int done = 0;
                 foreach (int i in mismatches.Where(i => i < blockcount))
                 {
