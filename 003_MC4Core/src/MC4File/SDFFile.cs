@@ -21,7 +21,7 @@ namespace MC4File {
     public List<SDF_DeviceRecord> DeviceRecords = new List<SDF_DeviceRecord>() { new SDF_DeviceRecord() };
 
     public TargetDevice Target {
-      get { return new TargetDevice(Header.ProductCode, Header.ProductRev, Header.RegisterTableNumber) { FirmwareVersion = Header.FirmwareVersion }; }
+      get { return new TargetDevice(Header.ProductCode, Header.ProductRev, Header.RegisterTableNumber) { FirmwareVersion = Header.FirmwareVersion, ProductName = TargetPlatformService.Default.FindTarget(Header.ProductCode, Header.RegisterTableNumber)?.ProductName ?? "" }; }
     }
 
     public SDFFile() {
