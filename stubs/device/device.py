@@ -8,9 +8,10 @@ independently of the program's own protocol code, with the Python standard libra
 
 It keeps every structure as a list of packets (bytes), loaded at start from its data file
 (device.json: identity, structures, register locations, archive image). Reads answer from the
-kept packets; TimeSync is built from its clock (host clock plus an offset the date/time commands
-set). Writes are kept per structure until accepted (CRC checked), then become the structure's
-data (an accepted ImpDataStore replaces DeviceDataStore). It carries out the date/time,
+kept packets, with the real date and time registers set from its clock (host clock plus an offset
+the date/time commands set) and the interval archive's head and records stored from the records of
+its archive image. Writes are kept per structure until accepted (CRC checked), then become the
+structure's data (an accepted ImpDataStore replaces DeviceDataStore). It carries out the date/time,
 grand-total reset, alarm acknowledge and ROM bank commands, acknowledges the other known commands,
 and keeps a 256-block firmware buffer.
 
@@ -60,8 +61,9 @@ class Device:
         self.address = address
         self.identity = data["identity"]
         self.store = {int(k): [bytes.fromhex(p) for p in v["packets"]] for k, v in data["structures"].items()}
-        self.fields = data["fields"]
+        self.fields = data["fields"] + data["live_fields"]["fields"]
         self.arch_count = len(data["archive"]["blocks"])
+        self.arch_records = sum(len(b.get("records", [])) for b in data["archive"]["blocks"])
         for i, b in enumerate(data["archive"]["blocks"]):
             if "pattern" in b:
                 raw = bytes.fromhex(b["pattern"]) * (BLOCK // (len(b["pattern"]) // 2) + 1)
@@ -85,15 +87,6 @@ class Device:
 
     def packets(self, sid):
         """Current packets of a structure, or None when the device has no such structure."""
-        if sid == 8 and 8 in self.store:
-            now = self.clock()
-            pk = list(self.store[8])
-            for f in self.fields:
-                if f["structure"] == 8:
-                    poke(pk, f, "<I", (now.year << 16) | (now.month << 8) | now.day
-                         if f["register"].endswith("RealDate")
-                         else (now.hour << 24) | (now.minute << 16) | (now.second << 8))
-            return pk
         if sid == 10:
             crcs = b"".join(struct.pack("<I", crc32(b"".join(self.packets(ARCH_FIRST + i))))
                             for i in range(self.arch_count))
@@ -104,7 +97,23 @@ class Device:
             return split(crcs, [232] * 4 + [96])
         if ARCH_FIRST <= sid < ARCH_FIRST + ARCH_MAX and sid not in self.store:
             return block_packets(ERASED)
-        return self.store.get(sid)
+        if sid not in self.store:
+            return None
+        now, pk = self.clock(), list(self.store[sid])
+        for f in (f for f in self.fields if f["structure"] == sid):
+            name, real = f["register"], f["type"] == "float32"
+            if name.endswith(("RealDate", "RDate")):
+                value = now.month * 10000 + now.day * 100 + now.year % 100 if real \
+                    else (now.year << 16) | (now.month << 8) | now.day
+            elif name.endswith(("RealTime", "RTime")):
+                value = now.hour * 10000 + now.minute * 100 + now.second if real \
+                    else (now.hour << 24) | (now.minute << 16) | (now.second << 8)
+            elif name.endswith(("IntervalHead", "IntervalRecStored")):
+                value = self.arch_records
+            else:
+                continue
+            poke(pk, f, "<f" if real else "<I", value)
+        return pk
 
     def command(self, code, args):
         if code not in COMMANDS:
