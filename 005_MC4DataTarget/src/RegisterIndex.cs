@@ -1163,13 +1163,1123 @@ namespace MC4Data_Target
         RTdata_DeviceData_HoldingRegsExt_T1IncAccum_GAL = 855,
         [Description("CPU Percentage")]
         RTdata_DeviceData_RealTime_CpuPercentage = 857,
+        [Description("Product Name (50 char)")]
+        RTdata_DeviceInfo_MainBoardInfo_ProductName01 = 859,
+        [Description("Product Name 2")]
+        RTdata_DeviceInfo_MainBoardInfo_ProductName02 = 860,
+        [Description("Product Name 3")]
+        RTdata_DeviceInfo_MainBoardInfo_ProductName03 = 861,
+        [Description("Product Name 4")]
+        RTdata_DeviceInfo_MainBoardInfo_ProductName04 = 862,
+        [Description("Product Name 5")]
+        RTdata_DeviceInfo_MainBoardInfo_ProductName05 = 863,
+        [Description("Product Name 6")]
+        RTdata_DeviceInfo_MainBoardInfo_ProductName06 = 864,
+        [Description("Product Name 7")]
+        RTdata_DeviceInfo_MainBoardInfo_ProductName07 = 865,
+        [Description("Product Name 8")]
+        RTdata_DeviceInfo_MainBoardInfo_ProductName08 = 866,
+        [Description("Product Name 9")]
+        RTdata_DeviceInfo_MainBoardInfo_ProductName09 = 867,
+        [Description("Product Name 10")]
+        RTdata_DeviceInfo_MainBoardInfo_ProductName10 = 868,
+        [Description("Product Name 11")]
+        RTdata_DeviceInfo_MainBoardInfo_ProductName11 = 869,
+        [Description("Product Name 12")]
+        RTdata_DeviceInfo_MainBoardInfo_ProductName12 = 870,
+        [Description("Product Name 13")]
+        RTdata_DeviceInfo_MainBoardInfo_ProductName13 = 871,
+        [Description("Product Name 14")]
+        RTdata_DeviceInfo_MainBoardInfo_ProductName14 = 872,
+        [Description("Product Name 15")]
+        RTdata_DeviceInfo_MainBoardInfo_ProductName15 = 873,
+        [Description("Product Name 16")]
+        RTdata_DeviceInfo_MainBoardInfo_ProductName16 = 874,
+        [Description("Product Name 17")]
+        RTdata_DeviceInfo_MainBoardInfo_ProductName17 = 875,
+        [Description("Product Name 18")]
+        RTdata_DeviceInfo_MainBoardInfo_ProductName18 = 876,
+        [Description("Product Name 19")]
+        RTdata_DeviceInfo_MainBoardInfo_ProductName19 = 877,
+        [Description("Product Name 20")]
+        RTdata_DeviceInfo_MainBoardInfo_ProductName20 = 878,
+        [Description("Product Name 21")]
+        RTdata_DeviceInfo_MainBoardInfo_ProductName21 = 879,
+        [Description("Product Name 22")]
+        RTdata_DeviceInfo_MainBoardInfo_ProductName22 = 880,
+        [Description("Product Name 23")]
+        RTdata_DeviceInfo_MainBoardInfo_ProductName23 = 881,
+        [Description("Product Name 24")]
+        RTdata_DeviceInfo_MainBoardInfo_ProductName24 = 882,
+        [Description("Product Name 25")]
+        RTdata_DeviceInfo_MainBoardInfo_ProductName25 = 883,
+        [Description("Manufacture Date")]
+        RTdata_DeviceInfo_MainBoardInfo_ManufactureDate = 884,
+        [Description("Sales Date")]
+        RTdata_DeviceInfo_MainBoardInfo_SalesDate = 886,
+        [Description("Product Revision")]
+        RTdata_DeviceInfo_MainBoardInfo_ProductRevision = 888,
+        [Description("HART Data Queries")]
+        RTdata_DeviceInfo_MainBoardInfo_HARTDataQueries = 890,
+        [Description("Analog Output Support")]
+        RTdata_DeviceInfo_MainBoardInfo_AnalogOutputSupport = 891,
+        [Description("Board Type")]
+        RTdata_DeviceInfo_ExBoardInfo_BoardType = 892,
+        [Description("Firmware Version")]
+        RTdata_DeviceInfo_ExBoardInfo_FirmwareVersion = 893,
+        [Description("Firmware Hash")]
+        RTdata_DeviceInfo_ExBoardInfo_FirmwareHash = 895,
+        [Description("Serial Number")]
+        RTdata_DeviceInfo_ExBoardInfo_SerialNumber = 897,
+        [Description("Manufacture Date")]
+        RTdata_DeviceInfo_ExBoardInfo_ManufactureDate = 899,
+        [Description("Sales Date")]
+        RTdata_DeviceInfo_ExBoardInfo_SalesDate = 901,
+        [Description("Wireless Mode")]
+        RTdata_DeviceData_WHARTInfo_WirelessMode = 903,
+        [Description("Join Status")]
+        RTdata_DeviceData_WHARTInfo_JoinStatus = 904,
+        [Description("Available Neighbors")]
+        RTdata_DeviceData_WHARTInfo_AvailableNeighbors = 905,
+        [Description("Advertising Packets Received")]
+        RTdata_DeviceData_WHARTInfo_AdvertisingPacketsReceived = 906,
+        [Description("Join Attempts")]
+        RTdata_DeviceData_WHARTInfo_JoinAttempts = 907,
+        [Description("Join Retry Timer")]
+        RTdata_DeviceData_WHARTInfo_JoinRetryTimer = 908,
+        [Description("Network Search Timer")]
+        RTdata_DeviceData_WHARTInfo_NetworkSearchTimer = 909,
+        [Description("Network Packets Heard")]
+        RTdata_DeviceData_WHARTInfo_NetworkPacketsHeard = 910,
+        [Description("ASN Acquired")]
+        RTdata_DeviceData_WHARTInfo_ASNAcquired = 911,
+        [Description("Synchronizedto Time Slot")]
+        RTdata_DeviceData_WHARTInfo_SynchronizedtoTimeSlot = 912,
+        [Description("Advertisement Heard")]
+        RTdata_DeviceData_WHARTInfo_AdvertisementHeard = 913,
+        [Description("Join Requested")]
+        RTdata_DeviceData_WHARTInfo_JoinRequested = 914,
+        [Description("Join Retrying")]
+        RTdata_DeviceData_WHARTInfo_JoinRetrying = 915,
+        [Description("Join Failed")]
+        RTdata_DeviceData_WHARTInfo_JoinFailed = 916,
+        [Description("Authenticated")]
+        RTdata_DeviceData_WHARTInfo_Authenticated = 917,
+        [Description("Network Joined")]
+        RTdata_DeviceData_WHARTInfo_NetworkJoined = 918,
+        [Description("Negotiated Network Properties")]
+        RTdata_DeviceData_WHARTInfo_NegotiatedNetworkProperties = 919,
+        [Description("Normal Operation Commenced")]
+        RTdata_DeviceData_WHARTInfo_NormalOperationCommenced = 920,
+        [Description("Packets Generated")]
+        RTdata_DeviceData_WHARTInfo_PacketsGenerated = 921,
+        [Description("Packets Terminated")]
+        RTdata_DeviceData_WHARTInfo_PacketsTerminated = 922,
+        [Description("MACMIC Failures")]
+        RTdata_DeviceData_WHARTInfo_MACMICFailures = 923,
+        [Description("Network MIC Failures")]
+        RTdata_DeviceData_WHARTInfo_NetworkMICFailures = 924,
+        [Description("Power Status")]
+        RTdata_DeviceData_WHARTInfo_PowerStatus = 925,
+        [Description("Battery Life Remaining")]
+        RTdata_DeviceData_WHARTInfo_BatteryLifeRemaining = 926,
+        [Description("Default Units System")]
+        Configuration_DeviceConfig_SysConfig_DefaultUnitsSystem = 927,
+        [Description("T1 - Rate Damping Factor")]
+        Configuration_DeviceConfig_TurbineConfig_T1_RateDampingFactor = 928,
+        [Description("T1 - Low Input Frequency Cutoff")]
+        Configuration_DeviceConfig_TurbineConfig_T1_LowInputFrequencyCutoff = 929,
+        [Description("T1 - Low Flow Rate Cutoff")]
+        Configuration_DeviceConfig_TurbineConfig_T1_LowFlowRateCutoff = 930,
+        [Description("T1 - Health Test Period")]
+        Configuration_DeviceConfig_TurbineConfig_T1_HealthTestPeriod = 932,
+        [Description("T1 - Bent Blade Count")]
+        Configuration_DeviceConfig_TurbineConfig_T1_BentBladeCount = 933,
+        [Description("T1 - Bent Blade Time")]
+        Configuration_DeviceConfig_TurbineConfig_T1_BentBladeTime = 934,
+        [Description("T1 - Missing Blade Count")]
+        Configuration_DeviceConfig_TurbineConfig_T1_MissingBladeCount = 935,
+        [Description("T1 - Missing Blade Time")]
+        Configuration_DeviceConfig_TurbineConfig_T1_MissingBladeTime = 936,
+        [Description("T1 - Erratic Signal Count")]
+        Configuration_DeviceConfig_TurbineConfig_T1_ErraticSignalCount = 937,
+        [Description("T1 - Erratic Signal Time")]
+        Configuration_DeviceConfig_TurbineConfig_T1_ErraticSignalTime = 938,
+        [Description("DO1 - Register Selection")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_RegisterSelection = 939,
+        [Description("DO1 - Output Latching")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_OutputLatching = 940,
+        [Description("DO1 - Enable Events")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_EnableEvents = 941,
+        [Description("DO1 - User Alarm Condition 1")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_UserAlarmCondition1 = 942,
+        [Description("DO1 - User Alarm Condition 2")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_UserAlarmCondition2 = 943,
+        [Description("DO1 - User Alarm Condition 3")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_UserAlarmCondition3 = 944,
+        [Description("DO1 - User Alarm Condition 4")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_UserAlarmCondition4 = 945,
+        [Description("DO1 - User Alarm Condition 5")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_UserAlarmCondition5 = 946,
+        [Description("DO1 - User Alarm Condition 6")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_UserAlarmCondition6 = 947,
+        [Description("DO1 - User Alarm Condition 7")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_UserAlarmCondition7 = 948,
+        [Description("DO1 - User Alarm Condition 8")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_UserAlarmCondition8 = 949,
+        [Description("DO1 - User Alarm Trigger Mode")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_UserAlarmTriggerMode = 950,
+        [Description("DO1 - System Alarm Trigger Mode")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_SystemAlarmTriggerMode = 951,
+        [Description("DO1 - Turbine Alarm Trigger Mode")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_TurbineAlarmTriggerMode = 952,
+        [Description("DO1 - Time Not Entered")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_TimeNotEntered = 953,
+        [Description("DO1 - Supply Voltage")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_SupplyVoltage = 954,
+        [Description("DO1 - Expan Voltage")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_ExpanVoltage = 955,
+        [Description("DO1 - BAT1 Voltage")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_BAT1Voltage = 956,
+        [Description("DO1 - BAT1 Percent")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_BAT1Percent = 957,
+        [Description("DO1 - BAT2 Voltage")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_BAT2Voltage = 958,
+        [Description("DO1 - BAT2 Percent")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_BAT2Percent = 959,
+        [Description("DO1 - Low Low Flow")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_LowLowFlow = 960,
+        [Description("DO1 - Low Flow")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_LowFlow = 961,
+        [Description("DO1 - High Flow")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_HighFlow = 962,
+        [Description("DO1 - High High Flow")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_HighHighFlow = 963,
+        [Description("DO1 - Flow Stability Warning")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_FlowStabilityWarning = 964,
+        [Description("DO1 - Kfactor Error")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_KfactorError = 965,
+        [Description("DO1 - Mfactor Error")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_MfactorError = 966,
+        [Description("DO1 - Bent Blade")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_BentBlade = 967,
+        [Description("DO1 - Missing Blade")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_MissingBlade = 968,
+        [Description("DO1 - Erratic Signal")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_ErraticSignal = 969,
+        [Description("DO1 - Replace Kit")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO1_ReplaceKit = 970,
+        [Description("DO2 - Register Selection")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_RegisterSelection = 971,
+        [Description("DO2 - Pulse Duration")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_PulseDuration = 972,
+        [Description("DO2 - Output State")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_OutputState = 973,
+        [Description("DO2 - Output Latching")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_OutputLatching = 974,
+        [Description("DO2 - Enable Events")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_EnableEvents = 975,
+        [Description("DO2 - User Alarm Condition 1")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_UserAlarmCondition1 = 976,
+        [Description("DO2 - User Alarm Condition 2")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_UserAlarmCondition2 = 977,
+        [Description("DO2 - User Alarm Condition 3")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_UserAlarmCondition3 = 978,
+        [Description("DO2 - User Alarm Condition 4")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_UserAlarmCondition4 = 979,
+        [Description("DO2 - User Alarm Condition 5")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_UserAlarmCondition5 = 980,
+        [Description("DO2 - User Alarm Condition 6")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_UserAlarmCondition6 = 981,
+        [Description("DO2 - User Alarm Condition 7")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_UserAlarmCondition7 = 982,
+        [Description("DO2 - User Alarm Condition 8")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_UserAlarmCondition8 = 983,
+        [Description("DO2 - User Alarm Trigger Mode")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_UserAlarmTriggerMode = 984,
+        [Description("DO2 - System Alarm Trigger Mode")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_SystemAlarmTriggerMode = 985,
+        [Description("DO2 - Turbine Alarm Trigger Mode")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_TurbineAlarmTriggerMode = 986,
+        [Description("DO2 - Time Not Entered")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_TimeNotEntered = 987,
+        [Description("DO2 - Supply Voltage")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_SupplyVoltage = 988,
+        [Description("DO2 - Expan Voltage")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_ExpanVoltage = 989,
+        [Description("DO2 - BAT1 Voltage")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_BAT1Voltage = 990,
+        [Description("DO2 - BAT1 Percent")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_BAT1Percent = 991,
+        [Description("DO2 - BAT2 Voltage")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_BAT2Voltage = 992,
+        [Description("DO2 - BAT2 Percent")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_BAT2Percent = 993,
+        [Description("DO2 - Low Low Flow")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_LowLowFlow = 994,
+        [Description("DO2 - Low Flow")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_LowFlow = 995,
+        [Description("DO2 - High Flow")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_HighFlow = 996,
+        [Description("DO2 - High High Flow")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_HighHighFlow = 997,
+        [Description("DO2 - Flow Stability Warning")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_FlowStabilityWarning = 998,
+        [Description("DO2 - Kfactor Error")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_KfactorError = 999,
+        [Description("DO2 - Mfactor Error")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_MfactorError = 1000,
+        [Description("DO2 - Bent Blade")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_BentBlade = 1001,
+        [Description("DO2 - Missing Blade")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_MissingBlade = 1002,
+        [Description("DO2 - Erratic Signal")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_ErraticSignal = 1003,
+        [Description("DO2 - Replace Kit")]
+        Configuration_DeviceConfig_DigitalOutputConfig_DO2_ReplaceKit = 1004,
+        [Description("Number Of Alarm Items")]
+        Configuration_DeviceConfig_AlarmConfig_NumberOfAlarmItems = 1005,
+        [Description("Alarm 1 - Enabled")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm1_Enabled = 1006,
+        [Description("Alarm 1 - Register Selection")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm1_RegisterSelection = 1007,
+        [Description("Alarm 1 - Threshold Type")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm1_ThresholdType = 1008,
+        [Description("Alarm 1 - High Threshold")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm1_HighThreshold = 1009,
+        [Description("Alarm 1 - Low Threshold")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm1_LowThreshold = 1011,
+        [Description("Alarm 1 - Deadband")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm1_Deadband = 1013,
+        [Description("Alarm 1 - Hold Off Period")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm1_HoldOffPeriod = 1015,
+        [Description("Alarm 2 - Enabled")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm2_Enabled = 1016,
+        [Description("Alarm 2 - Register Selection")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm2_RegisterSelection = 1017,
+        [Description("Alarm 2 - Threshold Type")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm2_ThresholdType = 1018,
+        [Description("Alarm 2 - High Threshold")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm2_HighThreshold = 1019,
+        [Description("Alarm 2 - Low Threshold")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm2_LowThreshold = 1021,
+        [Description("Alarm 2 - Deadband")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm2_Deadband = 1023,
+        [Description("Alarm 2 - Hold Off Period")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm2_HoldOffPeriod = 1025,
+        [Description("Alarm 3 - Enabled")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm3_Enabled = 1026,
+        [Description("Alarm 3 - Register Selection")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm3_RegisterSelection = 1027,
+        [Description("Alarm 3 - Threshold Type")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm3_ThresholdType = 1028,
+        [Description("Alarm 3 - High Threshold")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm3_HighThreshold = 1029,
+        [Description("Alarm 3 - Low Threshold")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm3_LowThreshold = 1031,
+        [Description("Alarm 3 - Deadband")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm3_Deadband = 1033,
+        [Description("Alarm 3 - Hold Off Period")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm3_HoldOffPeriod = 1035,
+        [Description("Alarm 4 - Enabled")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm4_Enabled = 1036,
+        [Description("Alarm 4 - Register Selection")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm4_RegisterSelection = 1037,
+        [Description("Alarm 4 - Threshold Type")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm4_ThresholdType = 1038,
+        [Description("Alarm 4 - High Threshold")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm4_HighThreshold = 1039,
+        [Description("Alarm 4 - Low Threshold")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm4_LowThreshold = 1041,
+        [Description("Alarm 4 - Deadband")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm4_Deadband = 1043,
+        [Description("Alarm 4 - Hold Off Period")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm4_HoldOffPeriod = 1045,
+        [Description("Alarm 5 - Enabled")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm5_Enabled = 1046,
+        [Description("Alarm 5 - Register Selection")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm5_RegisterSelection = 1047,
+        [Description("Alarm 5 - Threshold Type")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm5_ThresholdType = 1048,
+        [Description("Alarm 5 - High Threshold")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm5_HighThreshold = 1049,
+        [Description("Alarm 5 - Low Threshold")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm5_LowThreshold = 1051,
+        [Description("Alarm 5 - Deadband")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm5_Deadband = 1053,
+        [Description("Alarm 5 - Hold Off Period")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm5_HoldOffPeriod = 1055,
+        [Description("Alarm 6 - Enabled")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm6_Enabled = 1056,
+        [Description("Alarm 6 - Register Selection")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm6_RegisterSelection = 1057,
+        [Description("Alarm 6 - Threshold Type")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm6_ThresholdType = 1058,
+        [Description("Alarm 6 - High Threshold")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm6_HighThreshold = 1059,
+        [Description("Alarm 6 - Low Threshold")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm6_LowThreshold = 1061,
+        [Description("Alarm 6 - Deadband")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm6_Deadband = 1063,
+        [Description("Alarm 6 - Hold Off Period")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm6_HoldOffPeriod = 1065,
+        [Description("Alarm 7 - Enabled")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm7_Enabled = 1066,
+        [Description("Alarm 7 - Register Selection")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm7_RegisterSelection = 1067,
+        [Description("Alarm 7 - Threshold Type")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm7_ThresholdType = 1068,
+        [Description("Alarm 7 - High Threshold")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm7_HighThreshold = 1069,
+        [Description("Alarm 7 - Low Threshold")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm7_LowThreshold = 1071,
+        [Description("Alarm 7 - Deadband")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm7_Deadband = 1073,
+        [Description("Alarm 7 - Hold Off Period")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm7_HoldOffPeriod = 1075,
+        [Description("Alarm 8 - Enabled")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm8_Enabled = 1076,
+        [Description("Alarm 8 - Register Selection")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm8_RegisterSelection = 1077,
+        [Description("Alarm 8 - Threshold Type")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm8_ThresholdType = 1078,
+        [Description("Alarm 8 - High Threshold")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm8_HighThreshold = 1079,
+        [Description("Alarm 8 - Low Threshold")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm8_LowThreshold = 1081,
+        [Description("Alarm 8 - Deadband")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm8_Deadband = 1083,
+        [Description("Alarm 8 - Hold Off Period")]
+        Configuration_DeviceConfig_AlarmConfig_Alarm8_HoldOffPeriod = 1085,
+        [Description("Archive 1 - Register Selection")]
+        Configuration_DeviceConfig_ArchiveConfig_Archive1_RegisterSelection = 1086,
+        [Description("Archive 2 - Register Selection")]
+        Configuration_DeviceConfig_ArchiveConfig_Archive2_RegisterSelection = 1087,
+        [Description("Archive 3 - Register Selection")]
+        Configuration_DeviceConfig_ArchiveConfig_Archive3_RegisterSelection = 1088,
+        [Description("Archive 4 - Register Selection")]
+        Configuration_DeviceConfig_ArchiveConfig_Archive4_RegisterSelection = 1089,
+        [Description("Archive 5 - Register Selection")]
+        Configuration_DeviceConfig_ArchiveConfig_Archive5_RegisterSelection = 1090,
+        [Description("Archive 6 - Register Selection")]
+        Configuration_DeviceConfig_ArchiveConfig_Archive6_RegisterSelection = 1091,
+        [Description("Archive 7 - Register Selection")]
+        Configuration_DeviceConfig_ArchiveConfig_Archive7_RegisterSelection = 1092,
+        [Description("Archive 8 - Register Selection")]
+        Configuration_DeviceConfig_ArchiveConfig_Archive8_RegisterSelection = 1093,
+        [Description("Display Cycle Period")]
+        Configuration_PrivateConfig_DisplayConfig_DisplayCyclePeriod = 1094,
+        [Description("Number Of Display Items")]
+        Configuration_PrivateConfig_DisplayConfig_NumberOfDisplayItems = 1095,
+        [Description("LCD Display Mode")]
+        Configuration_PrivateConfig_DisplayConfig_LCDDisplayMode = 1096,
+        [Description("Display 1 - Register Selection")]
+        Configuration_PrivateConfig_DisplayConfig_Display1_RegisterSelection = 1097,
+        [Description("Display 1 - Item Label (16 char)")]
+        Configuration_PrivateConfig_DisplayConfig_Display1_ItemLabel01 = 1098,
+        [Description("Display 1 - Item Label 2")]
+        Configuration_PrivateConfig_DisplayConfig_Display1_ItemLabel02 = 1099,
+        [Description("Display 1 - Item Label 3")]
+        Configuration_PrivateConfig_DisplayConfig_Display1_ItemLabel03 = 1100,
+        [Description("Display 1 - Item Label 4")]
+        Configuration_PrivateConfig_DisplayConfig_Display1_ItemLabel04 = 1101,
+        [Description("Display 1 - Item Label 5")]
+        Configuration_PrivateConfig_DisplayConfig_Display1_ItemLabel05 = 1102,
+        [Description("Display 1 - Item Label 6")]
+        Configuration_PrivateConfig_DisplayConfig_Display1_ItemLabel06 = 1103,
+        [Description("Display 1 - Item Label 7")]
+        Configuration_PrivateConfig_DisplayConfig_Display1_ItemLabel07 = 1104,
+        [Description("Display 1 - Item Label 8")]
+        Configuration_PrivateConfig_DisplayConfig_Display1_ItemLabel08 = 1105,
+        [Description("Display 1 - Decimal Position")]
+        Configuration_PrivateConfig_DisplayConfig_Display1_DecimalPosition = 1106,
+        [Description("Display 2 - Register Selection")]
+        Configuration_PrivateConfig_DisplayConfig_Display2_RegisterSelection = 1107,
+        [Description("Display 2 - Item Label (16 char)")]
+        Configuration_PrivateConfig_DisplayConfig_Display2_ItemLabel01 = 1108,
+        [Description("Display 2 - Item Label 2")]
+        Configuration_PrivateConfig_DisplayConfig_Display2_ItemLabel02 = 1109,
+        [Description("Display 2 - Item Label 3")]
+        Configuration_PrivateConfig_DisplayConfig_Display2_ItemLabel03 = 1110,
+        [Description("Display 2 - Item Label 4")]
+        Configuration_PrivateConfig_DisplayConfig_Display2_ItemLabel04 = 1111,
+        [Description("Display 2 - Item Label 5")]
+        Configuration_PrivateConfig_DisplayConfig_Display2_ItemLabel05 = 1112,
+        [Description("Display 2 - Item Label 6")]
+        Configuration_PrivateConfig_DisplayConfig_Display2_ItemLabel06 = 1113,
+        [Description("Display 2 - Item Label 7")]
+        Configuration_PrivateConfig_DisplayConfig_Display2_ItemLabel07 = 1114,
+        [Description("Display 2 - Item Label 8")]
+        Configuration_PrivateConfig_DisplayConfig_Display2_ItemLabel08 = 1115,
+        [Description("Display 2 - Decimal Position")]
+        Configuration_PrivateConfig_DisplayConfig_Display2_DecimalPosition = 1116,
+        [Description("Display 3 - Register Selection")]
+        Configuration_PrivateConfig_DisplayConfig_Display3_RegisterSelection = 1117,
+        [Description("Display 3 - Item Label (16 char)")]
+        Configuration_PrivateConfig_DisplayConfig_Display3_ItemLabel01 = 1118,
+        [Description("Display 3 - Item Label 2")]
+        Configuration_PrivateConfig_DisplayConfig_Display3_ItemLabel02 = 1119,
+        [Description("Display 3 - Item Label 3")]
+        Configuration_PrivateConfig_DisplayConfig_Display3_ItemLabel03 = 1120,
+        [Description("Display 3 - Item Label 4")]
+        Configuration_PrivateConfig_DisplayConfig_Display3_ItemLabel04 = 1121,
+        [Description("Display 3 - Item Label 5")]
+        Configuration_PrivateConfig_DisplayConfig_Display3_ItemLabel05 = 1122,
+        [Description("Display 3 - Item Label 6")]
+        Configuration_PrivateConfig_DisplayConfig_Display3_ItemLabel06 = 1123,
+        [Description("Display 3 - Item Label 7")]
+        Configuration_PrivateConfig_DisplayConfig_Display3_ItemLabel07 = 1124,
+        [Description("Display 3 - Item Label 8")]
+        Configuration_PrivateConfig_DisplayConfig_Display3_ItemLabel08 = 1125,
+        [Description("Display 3 - Decimal Position")]
+        Configuration_PrivateConfig_DisplayConfig_Display3_DecimalPosition = 1126,
+        [Description("Display 4 - Register Selection")]
+        Configuration_PrivateConfig_DisplayConfig_Display4_RegisterSelection = 1127,
+        [Description("Display 4 - Item Label (16 char)")]
+        Configuration_PrivateConfig_DisplayConfig_Display4_ItemLabel01 = 1128,
+        [Description("Display 4 - Item Label 2")]
+        Configuration_PrivateConfig_DisplayConfig_Display4_ItemLabel02 = 1129,
+        [Description("Display 4 - Item Label 3")]
+        Configuration_PrivateConfig_DisplayConfig_Display4_ItemLabel03 = 1130,
+        [Description("Display 4 - Item Label 4")]
+        Configuration_PrivateConfig_DisplayConfig_Display4_ItemLabel04 = 1131,
+        [Description("Display 4 - Item Label 5")]
+        Configuration_PrivateConfig_DisplayConfig_Display4_ItemLabel05 = 1132,
+        [Description("Display 4 - Item Label 6")]
+        Configuration_PrivateConfig_DisplayConfig_Display4_ItemLabel06 = 1133,
+        [Description("Display 4 - Item Label 7")]
+        Configuration_PrivateConfig_DisplayConfig_Display4_ItemLabel07 = 1134,
+        [Description("Display 4 - Item Label 8")]
+        Configuration_PrivateConfig_DisplayConfig_Display4_ItemLabel08 = 1135,
+        [Description("Display 4 - Decimal Position")]
+        Configuration_PrivateConfig_DisplayConfig_Display4_DecimalPosition = 1136,
+        [Description("Display 5 - Register Selection")]
+        Configuration_PrivateConfig_DisplayConfig_Display5_RegisterSelection = 1137,
+        [Description("Display 5 - Item Label (16 char)")]
+        Configuration_PrivateConfig_DisplayConfig_Display5_ItemLabel01 = 1138,
+        [Description("Display 5 - Item Label 2")]
+        Configuration_PrivateConfig_DisplayConfig_Display5_ItemLabel02 = 1139,
+        [Description("Display 5 - Item Label 3")]
+        Configuration_PrivateConfig_DisplayConfig_Display5_ItemLabel03 = 1140,
+        [Description("Display 5 - Item Label 4")]
+        Configuration_PrivateConfig_DisplayConfig_Display5_ItemLabel04 = 1141,
+        [Description("Display 5 - Item Label 5")]
+        Configuration_PrivateConfig_DisplayConfig_Display5_ItemLabel05 = 1142,
+        [Description("Display 5 - Item Label 6")]
+        Configuration_PrivateConfig_DisplayConfig_Display5_ItemLabel06 = 1143,
+        [Description("Display 5 - Item Label 7")]
+        Configuration_PrivateConfig_DisplayConfig_Display5_ItemLabel07 = 1144,
+        [Description("Display 5 - Item Label 8")]
+        Configuration_PrivateConfig_DisplayConfig_Display5_ItemLabel08 = 1145,
+        [Description("Display 5 - Decimal Position")]
+        Configuration_PrivateConfig_DisplayConfig_Display5_DecimalPosition = 1146,
+        [Description("Display 6 - Register Selection")]
+        Configuration_PrivateConfig_DisplayConfig_Display6_RegisterSelection = 1147,
+        [Description("Display 6 - Item Label (16 char)")]
+        Configuration_PrivateConfig_DisplayConfig_Display6_ItemLabel01 = 1148,
+        [Description("Display 6 - Item Label 2")]
+        Configuration_PrivateConfig_DisplayConfig_Display6_ItemLabel02 = 1149,
+        [Description("Display 6 - Item Label 3")]
+        Configuration_PrivateConfig_DisplayConfig_Display6_ItemLabel03 = 1150,
+        [Description("Display 6 - Item Label 4")]
+        Configuration_PrivateConfig_DisplayConfig_Display6_ItemLabel04 = 1151,
+        [Description("Display 6 - Item Label 5")]
+        Configuration_PrivateConfig_DisplayConfig_Display6_ItemLabel05 = 1152,
+        [Description("Display 6 - Item Label 6")]
+        Configuration_PrivateConfig_DisplayConfig_Display6_ItemLabel06 = 1153,
+        [Description("Display 6 - Item Label 7")]
+        Configuration_PrivateConfig_DisplayConfig_Display6_ItemLabel07 = 1154,
+        [Description("Display 6 - Item Label 8")]
+        Configuration_PrivateConfig_DisplayConfig_Display6_ItemLabel08 = 1155,
+        [Description("Display 6 - Decimal Position")]
+        Configuration_PrivateConfig_DisplayConfig_Display6_DecimalPosition = 1156,
+        [Description("Display 7 - Register Selection")]
+        Configuration_PrivateConfig_DisplayConfig_Display7_RegisterSelection = 1157,
+        [Description("Display 7 - Item Label (16 char)")]
+        Configuration_PrivateConfig_DisplayConfig_Display7_ItemLabel01 = 1158,
+        [Description("Display 7 - Item Label 2")]
+        Configuration_PrivateConfig_DisplayConfig_Display7_ItemLabel02 = 1159,
+        [Description("Display 7 - Item Label 3")]
+        Configuration_PrivateConfig_DisplayConfig_Display7_ItemLabel03 = 1160,
+        [Description("Display 7 - Item Label 4")]
+        Configuration_PrivateConfig_DisplayConfig_Display7_ItemLabel04 = 1161,
+        [Description("Display 7 - Item Label 5")]
+        Configuration_PrivateConfig_DisplayConfig_Display7_ItemLabel05 = 1162,
+        [Description("Display 7 - Item Label 6")]
+        Configuration_PrivateConfig_DisplayConfig_Display7_ItemLabel06 = 1163,
+        [Description("Display 7 - Item Label 7")]
+        Configuration_PrivateConfig_DisplayConfig_Display7_ItemLabel07 = 1164,
+        [Description("Display 7 - Item Label 8")]
+        Configuration_PrivateConfig_DisplayConfig_Display7_ItemLabel08 = 1165,
+        [Description("Display 7 - Decimal Position")]
+        Configuration_PrivateConfig_DisplayConfig_Display7_DecimalPosition = 1166,
+        [Description("Display 8 - Register Selection")]
+        Configuration_PrivateConfig_DisplayConfig_Display8_RegisterSelection = 1167,
+        [Description("Display 8 - Item Label (16 char)")]
+        Configuration_PrivateConfig_DisplayConfig_Display8_ItemLabel01 = 1168,
+        [Description("Display 8 - Item Label 2")]
+        Configuration_PrivateConfig_DisplayConfig_Display8_ItemLabel02 = 1169,
+        [Description("Display 8 - Item Label 3")]
+        Configuration_PrivateConfig_DisplayConfig_Display8_ItemLabel03 = 1170,
+        [Description("Display 8 - Item Label 4")]
+        Configuration_PrivateConfig_DisplayConfig_Display8_ItemLabel04 = 1171,
+        [Description("Display 8 - Item Label 5")]
+        Configuration_PrivateConfig_DisplayConfig_Display8_ItemLabel05 = 1172,
+        [Description("Display 8 - Item Label 6")]
+        Configuration_PrivateConfig_DisplayConfig_Display8_ItemLabel06 = 1173,
+        [Description("Display 8 - Item Label 7")]
+        Configuration_PrivateConfig_DisplayConfig_Display8_ItemLabel07 = 1174,
+        [Description("Display 8 - Item Label 8")]
+        Configuration_PrivateConfig_DisplayConfig_Display8_ItemLabel08 = 1175,
+        [Description("Display 8 - Decimal Position")]
+        Configuration_PrivateConfig_DisplayConfig_Display8_DecimalPosition = 1176,
+        [Description("Suppress System Alarms")]
+        Configuration_PrivateConfig_PanelConfig_SuppressSystemAlarms = 1177,
+        [Description("Suppress Turbine Alarms")]
+        Configuration_PrivateConfig_PanelConfig_SuppressTurbineAlarms = 1178,
+        [Description("Suppress User Alarms")]
+        Configuration_PrivateConfig_PanelConfig_SuppressUserAlarms = 1179,
+        [Description("Enable Card Reader TCR")]
+        Configuration_PrivateConfig_PanelConfig_EnableCardReaderTCR = 1180,
+        [Description("Disable Auto Rate Decimal")]
+        Configuration_PrivateConfig_PanelConfig_DisableAutoRateDecimal = 1181,
+        [Description("Enable Clear Totals")]
+        Configuration_PrivateConfig_PanelConfig_EnableClearTotals = 1182,
+        [Description("Enable Ack Alarms")]
+        Configuration_PrivateConfig_PanelConfig_EnableAckAlarms = 1183,
+        [Description("Enable Create Archive Partials")]
+        Configuration_PrivateConfig_PanelConfig_EnableCreateArchivePartials = 1184,
+        [Description("Enable Publish Polling")]
+        Configuration_PrivateConfig_PanelConfig_EnablePublishPolling = 1185,
+        [Description("Flow Correction Mode")]
+        Configuration_PrivateConfig_CorrectionConfig_FlowCorrectionMode = 1186,
+        [Description("AGA8 Calculation Type")]
+        Configuration_PrivateConfig_CorrectionConfig_AGA8CalculationType = 1187,
+        [Description("Atmospheric Pressure")]
+        Configuration_PrivateConfig_CorrectionConfig_AtmosphericPressure = 1188,
+        [Description("Base Pressure")]
+        Configuration_PrivateConfig_CorrectionConfig_BasePressure = 1190,
+        [Description("Base Temperature")]
+        Configuration_PrivateConfig_CorrectionConfig_BaseTemperature = 1192,
+        [Description("Base Density Specification Type")]
+        Configuration_PrivateConfig_CorrectionConfig_BaseDensitySpecificationType = 1194,
+        [Description("Base Absolute Density")]
+        Configuration_PrivateConfig_CorrectionConfig_BaseAbsoluteDensity = 1195,
+        [Description("Base Specific Gravity")]
+        Configuration_PrivateConfig_CorrectionConfig_BaseSpecificGravity = 1197,
+        [Description("Base API Gravity")]
+        Configuration_PrivateConfig_CorrectionConfig_BaseAPIGravity = 1199,
+        [Description("Base Compressibility Factor")]
+        Configuration_PrivateConfig_CorrectionConfig_BaseCompressibilityFactor = 1201,
+        [Description("Flowing Pressure")]
+        Configuration_PrivateConfig_CorrectionConfig_FlowingPressure = 1203,
+        [Description("Flowing Pressure Basis")]
+        Configuration_PrivateConfig_CorrectionConfig_FlowingPressureBasis = 1205,
+        [Description("Flowing Temperature")]
+        Configuration_PrivateConfig_CorrectionConfig_FlowingTemperature = 1206,
+        [Description("Flowing Density Specification Type")]
+        Configuration_PrivateConfig_CorrectionConfig_FlowingDensitySpecificationType = 1208,
+        [Description("Flowing Absolute Density")]
+        Configuration_PrivateConfig_CorrectionConfig_FlowingAbsoluteDensity = 1209,
+        [Description("Flowing Specific Gravity")]
+        Configuration_PrivateConfig_CorrectionConfig_FlowingSpecificGravity = 1211,
+        [Description("Flowing API Gravity")]
+        Configuration_PrivateConfig_CorrectionConfig_FlowingAPIGravity = 1213,
+        [Description("Flowing Compressibility Factor")]
+        Configuration_PrivateConfig_CorrectionConfig_FlowingCompressibilityFactor = 1215,
+        [Description("Hydrocarbon Liquid Type")]
+        Configuration_PrivateConfig_CorrectionConfig_HydrocarbonLiquidType = 1217,
+        [Description("Coefficient Of Thermal Expansion")]
+        Configuration_PrivateConfig_CorrectionConfig_CoefficientOfThermalExpansion = 1218,
+        [Description("Reference Density Selection")]
+        Configuration_PrivateConfig_CorrectionConfig_ReferenceDensitySelection = 1220,
+        [Description("Reference Density Specification Type")]
+        Configuration_PrivateConfig_CorrectionConfig_ReferenceDensitySpecificationType = 1221,
+        [Description("Reference Absolute Density")]
+        Configuration_PrivateConfig_CorrectionConfig_ReferenceAbsoluteDensity = 1222,
+        [Description("Reference Specific Gravity")]
+        Configuration_PrivateConfig_CorrectionConfig_ReferenceSpecificGravity = 1224,
+        [Description("Reference API Gravity")]
+        Configuration_PrivateConfig_CorrectionConfig_ReferenceAPIGravity = 1226,
+        [Description("Water Density At Reference Conditions")]
+        Configuration_PrivateConfig_CorrectionConfig_WaterDensityAtReferenceConditions = 1228,
+        [Description("Computed Molar Fraction Total")]
+        Configuration_PrivateConfig_CorrectionConfig_ComputedMolarFractionTotal = 1230,
+        [Description("Computed Base Compressibility Factor")]
+        Configuration_PrivateConfig_CorrectionConfig_ComputedBaseCompressibilityFactor = 1232,
+        [Description("Computed Flowing Compressibility Factor")]
+        Configuration_PrivateConfig_CorrectionConfig_ComputedFlowingCompressibilityFactor = 1234,
+        [Description("Computed Composite Correction On Liquid")]
+        Configuration_PrivateConfig_CorrectionConfig_ComputedCompositeCorrectionOnLiquid = 1236,
+        [Description("Computed Correction For Temperature On Liquid")]
+        Configuration_PrivateConfig_CorrectionConfig_ComputedCorrectionForTemperatureOnLiquid = 1238,
+        [Description("Computed Correction For Pressure On Liquid")]
+        Configuration_PrivateConfig_CorrectionConfig_ComputedCorrectionForPressureOnLiquid = 1240,
+        [Description("Computed Base Density")]
+        Configuration_PrivateConfig_CorrectionConfig_ComputedBaseDensity = 1242,
+        [Description("Computed Flowing Density")]
+        Configuration_PrivateConfig_CorrectionConfig_ComputedFlowingDensity = 1244,
+        [Description("Company Name (20 char)")]
+        Configuration_InterfaceConfig_UserConfig1_CompanyName01 = 1246,
+        [Description("Company Name 2")]
+        Configuration_InterfaceConfig_UserConfig1_CompanyName02 = 1247,
+        [Description("Company Name 3")]
+        Configuration_InterfaceConfig_UserConfig1_CompanyName03 = 1248,
+        [Description("Company Name 4")]
+        Configuration_InterfaceConfig_UserConfig1_CompanyName04 = 1249,
+        [Description("Company Name 5")]
+        Configuration_InterfaceConfig_UserConfig1_CompanyName05 = 1250,
+        [Description("Company Name 6")]
+        Configuration_InterfaceConfig_UserConfig1_CompanyName06 = 1251,
+        [Description("Company Name 7")]
+        Configuration_InterfaceConfig_UserConfig1_CompanyName07 = 1252,
+        [Description("Company Name 8")]
+        Configuration_InterfaceConfig_UserConfig1_CompanyName08 = 1253,
+        [Description("Company Name 9")]
+        Configuration_InterfaceConfig_UserConfig1_CompanyName09 = 1254,
+        [Description("Company Name 10")]
+        Configuration_InterfaceConfig_UserConfig1_CompanyName10 = 1255,
+        [Description("Field Lease Name (20 char)")]
+        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName01 = 1256,
+        [Description("Field Lease Name 2")]
+        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName02 = 1257,
+        [Description("Field Lease Name 3")]
+        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName03 = 1258,
+        [Description("Field Lease Name 4")]
+        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName04 = 1259,
+        [Description("Field Lease Name 5")]
+        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName05 = 1260,
+        [Description("Field Lease Name 6")]
+        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName06 = 1261,
+        [Description("Field Lease Name 7")]
+        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName07 = 1262,
+        [Description("Field Lease Name 8")]
+        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName08 = 1263,
+        [Description("Field Lease Name 9")]
+        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName09 = 1264,
+        [Description("Field Lease Name 10")]
+        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName10 = 1265,
+        [Description("Location Name (20 char)")]
+        Configuration_InterfaceConfig_UserConfig2_LocationName01 = 1266,
+        [Description("Location Name 2")]
+        Configuration_InterfaceConfig_UserConfig2_LocationName02 = 1267,
+        [Description("Location Name 3")]
+        Configuration_InterfaceConfig_UserConfig2_LocationName03 = 1268,
+        [Description("Location Name 4")]
+        Configuration_InterfaceConfig_UserConfig2_LocationName04 = 1269,
+        [Description("Location Name 5")]
+        Configuration_InterfaceConfig_UserConfig2_LocationName05 = 1270,
+        [Description("Location Name 6")]
+        Configuration_InterfaceConfig_UserConfig2_LocationName06 = 1271,
+        [Description("Location Name 7")]
+        Configuration_InterfaceConfig_UserConfig2_LocationName07 = 1272,
+        [Description("Location Name 8")]
+        Configuration_InterfaceConfig_UserConfig2_LocationName08 = 1273,
+        [Description("Location Name 9")]
+        Configuration_InterfaceConfig_UserConfig2_LocationName09 = 1274,
+        [Description("Location Name 10")]
+        Configuration_InterfaceConfig_UserConfig2_LocationName10 = 1275,
+        [Description("Legal Description (34 char)")]
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription01 = 1276,
+        [Description("Legal Description 2")]
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription02 = 1277,
+        [Description("Legal Description 3")]
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription03 = 1278,
+        [Description("Legal Description 4")]
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription04 = 1279,
+        [Description("Legal Description 5")]
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription05 = 1280,
+        [Description("Legal Description 6")]
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription06 = 1281,
+        [Description("Legal Description 7")]
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription07 = 1282,
+        [Description("Legal Description 8")]
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription08 = 1283,
+        [Description("Legal Description 9")]
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription09 = 1284,
+        [Description("Legal Description 10")]
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription10 = 1285,
+        [Description("Legal Description 11")]
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription11 = 1286,
+        [Description("Legal Description 12")]
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription12 = 1287,
+        [Description("Legal Description 13")]
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription13 = 1288,
+        [Description("Legal Description 14")]
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription14 = 1289,
+        [Description("Legal Description 15")]
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription15 = 1290,
+        [Description("Legal Description 16")]
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription16 = 1291,
+        [Description("Legal Description 17")]
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription17 = 1292,
+        [Description("User Note (64 char)")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote01 = 1293,
+        [Description("User Note 2")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote02 = 1294,
+        [Description("User Note 3")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote03 = 1295,
+        [Description("User Note 4")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote04 = 1296,
+        [Description("User Note 5")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote05 = 1297,
+        [Description("User Note 6")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote06 = 1298,
+        [Description("User Note 7")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote07 = 1299,
+        [Description("User Note 8")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote08 = 1300,
+        [Description("User Note 9")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote09 = 1301,
+        [Description("User Note 10")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote10 = 1302,
+        [Description("User Note 11")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote11 = 1303,
+        [Description("User Note 12")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote12 = 1304,
+        [Description("User Note 13")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote13 = 1305,
+        [Description("User Note 14")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote14 = 1306,
+        [Description("User Note 15")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote15 = 1307,
+        [Description("User Note 16")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote16 = 1308,
+        [Description("User Note 17")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote17 = 1309,
+        [Description("User Note 18")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote18 = 1310,
+        [Description("User Note 19")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote19 = 1311,
+        [Description("User Note 20")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote20 = 1312,
+        [Description("User Note 21")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote21 = 1313,
+        [Description("User Note 22")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote22 = 1314,
+        [Description("User Note 23")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote23 = 1315,
+        [Description("User Note 24")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote24 = 1316,
+        [Description("User Note 25")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote25 = 1317,
+        [Description("User Note 26")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote26 = 1318,
+        [Description("User Note 27")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote27 = 1319,
+        [Description("User Note 28")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote28 = 1320,
+        [Description("User Note 29")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote29 = 1321,
+        [Description("User Note 30")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote30 = 1322,
+        [Description("User Note 31")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote31 = 1323,
+        [Description("User Note 32")]
+        Configuration_InterfaceConfig_UserConfig2_UserNote32 = 1324,
+        [Description("Alarm 1 - Label (16 char)")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm1_Label01 = 1325,
+        [Description("Alarm 1 - Label 2")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm1_Label02 = 1326,
+        [Description("Alarm 1 - Label 3")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm1_Label03 = 1327,
+        [Description("Alarm 1 - Label 4")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm1_Label04 = 1328,
+        [Description("Alarm 1 - Label 5")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm1_Label05 = 1329,
+        [Description("Alarm 1 - Label 6")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm1_Label06 = 1330,
+        [Description("Alarm 1 - Label 7")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm1_Label07 = 1331,
+        [Description("Alarm 1 - Label 8")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm1_Label08 = 1332,
+        [Description("Alarm 2 - Label (16 char)")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm2_Label01 = 1333,
+        [Description("Alarm 2 - Label 2")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm2_Label02 = 1334,
+        [Description("Alarm 2 - Label 3")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm2_Label03 = 1335,
+        [Description("Alarm 2 - Label 4")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm2_Label04 = 1336,
+        [Description("Alarm 2 - Label 5")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm2_Label05 = 1337,
+        [Description("Alarm 2 - Label 6")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm2_Label06 = 1338,
+        [Description("Alarm 2 - Label 7")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm2_Label07 = 1339,
+        [Description("Alarm 2 - Label 8")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm2_Label08 = 1340,
+        [Description("Alarm 3 - Label (16 char)")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm3_Label01 = 1341,
+        [Description("Alarm 3 - Label 2")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm3_Label02 = 1342,
+        [Description("Alarm 3 - Label 3")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm3_Label03 = 1343,
+        [Description("Alarm 3 - Label 4")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm3_Label04 = 1344,
+        [Description("Alarm 3 - Label 5")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm3_Label05 = 1345,
+        [Description("Alarm 3 - Label 6")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm3_Label06 = 1346,
+        [Description("Alarm 3 - Label 7")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm3_Label07 = 1347,
+        [Description("Alarm 3 - Label 8")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm3_Label08 = 1348,
+        [Description("Alarm 4 - Label (16 char)")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm4_Label01 = 1349,
+        [Description("Alarm 4 - Label 2")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm4_Label02 = 1350,
+        [Description("Alarm 4 - Label 3")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm4_Label03 = 1351,
+        [Description("Alarm 4 - Label 4")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm4_Label04 = 1352,
+        [Description("Alarm 4 - Label 5")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm4_Label05 = 1353,
+        [Description("Alarm 4 - Label 6")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm4_Label06 = 1354,
+        [Description("Alarm 4 - Label 7")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm4_Label07 = 1355,
+        [Description("Alarm 4 - Label 8")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm4_Label08 = 1356,
+        [Description("Alarm 5 - Label (16 char)")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm5_Label01 = 1357,
+        [Description("Alarm 5 - Label 2")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm5_Label02 = 1358,
+        [Description("Alarm 5 - Label 3")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm5_Label03 = 1359,
+        [Description("Alarm 5 - Label 4")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm5_Label04 = 1360,
+        [Description("Alarm 5 - Label 5")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm5_Label05 = 1361,
+        [Description("Alarm 5 - Label 6")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm5_Label06 = 1362,
+        [Description("Alarm 5 - Label 7")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm5_Label07 = 1363,
+        [Description("Alarm 5 - Label 8")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm5_Label08 = 1364,
+        [Description("Alarm 6 - Label (16 char)")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm6_Label01 = 1365,
+        [Description("Alarm 6 - Label 2")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm6_Label02 = 1366,
+        [Description("Alarm 6 - Label 3")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm6_Label03 = 1367,
+        [Description("Alarm 6 - Label 4")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm6_Label04 = 1368,
+        [Description("Alarm 6 - Label 5")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm6_Label05 = 1369,
+        [Description("Alarm 6 - Label 6")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm6_Label06 = 1370,
+        [Description("Alarm 6 - Label 7")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm6_Label07 = 1371,
+        [Description("Alarm 6 - Label 8")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm6_Label08 = 1372,
+        [Description("Alarm 7 - Label (16 char)")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm7_Label01 = 1373,
+        [Description("Alarm 7 - Label 2")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm7_Label02 = 1374,
+        [Description("Alarm 7 - Label 3")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm7_Label03 = 1375,
+        [Description("Alarm 7 - Label 4")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm7_Label04 = 1376,
+        [Description("Alarm 7 - Label 5")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm7_Label05 = 1377,
+        [Description("Alarm 7 - Label 6")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm7_Label06 = 1378,
+        [Description("Alarm 7 - Label 7")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm7_Label07 = 1379,
+        [Description("Alarm 7 - Label 8")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm7_Label08 = 1380,
+        [Description("Alarm 8 - Label (16 char)")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm8_Label01 = 1381,
+        [Description("Alarm 8 - Label 2")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm8_Label02 = 1382,
+        [Description("Alarm 8 - Label 3")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm8_Label03 = 1383,
+        [Description("Alarm 8 - Label 4")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm8_Label04 = 1384,
+        [Description("Alarm 8 - Label 5")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm8_Label05 = 1385,
+        [Description("Alarm 8 - Label 6")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm8_Label06 = 1386,
+        [Description("Alarm 8 - Label 7")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm8_Label07 = 1387,
+        [Description("Alarm 8 - Label 8")]
+        Configuration_InterfaceConfig_UserAlarmLabels_Alarm8_Label08 = 1388,
+        [Description("Methane")]
+        Configuration_InterfaceConfig_GasCompConfig_Methane = 1389,
+        [Description("Nitrogen")]
+        Configuration_InterfaceConfig_GasCompConfig_Nitrogen = 1391,
+        [Description("Carbon Dioxide")]
+        Configuration_InterfaceConfig_GasCompConfig_CarbonDioxide = 1393,
+        [Description("Ethane")]
+        Configuration_InterfaceConfig_GasCompConfig_Ethane = 1395,
+        [Description("Propane")]
+        Configuration_InterfaceConfig_GasCompConfig_Propane = 1397,
+        [Description("Argon")]
+        Configuration_InterfaceConfig_GasCompConfig_Argon = 1399,
+        [Description("Water")]
+        Configuration_InterfaceConfig_GasCompConfig_Water = 1401,
+        [Description("Hydrogen Sulfide")]
+        Configuration_InterfaceConfig_GasCompConfig_HydrogenSulfide = 1403,
+        [Description("Hydrogen")]
+        Configuration_InterfaceConfig_GasCompConfig_Hydrogen = 1405,
+        [Description("Carbon Monoxide")]
+        Configuration_InterfaceConfig_GasCompConfig_CarbonMonoxide = 1407,
+        [Description("Helium")]
+        Configuration_InterfaceConfig_GasCompConfig_Helium = 1409,
+        [Description("Oxygen")]
+        Configuration_InterfaceConfig_GasCompConfig_Oxygen = 1411,
+        [Description("i Butane")]
+        Configuration_InterfaceConfig_GasCompConfig_iButane = 1413,
+        [Description("n Butane")]
+        Configuration_InterfaceConfig_GasCompConfig_nButane = 1415,
+        [Description("i Pentane")]
+        Configuration_InterfaceConfig_GasCompConfig_iPentane = 1417,
+        [Description("n Pentane")]
+        Configuration_InterfaceConfig_GasCompConfig_nPentane = 1419,
+        [Description("n Hexane")]
+        Configuration_InterfaceConfig_GasCompConfig_nHexane = 1421,
+        [Description("n Heptane")]
+        Configuration_InterfaceConfig_GasCompConfig_nHeptane = 1423,
+        [Description("n Octane")]
+        Configuration_InterfaceConfig_GasCompConfig_nOctane = 1425,
+        [Description("n Nonane")]
+        Configuration_InterfaceConfig_GasCompConfig_nNonane = 1427,
+        [Description("n Decane")]
+        Configuration_InterfaceConfig_GasCompConfig_nDecane = 1429,
+        [Description("Interval Enron")]
+        RUNdata_Arch_FlowArchive_IntervalEnron = 1431,
+        [Description("Daily Enron")]
+        RUNdata_Arch_FlowArchive_DailyEnron = 1433,
+        [Description("Monthly Enron")]
+        RUNdata_Arch_FlowArchive_MonthlyEnron = 1435,
+        [Description("Event Tail - COM1")]
+        RUNdata_Arch_EventArchive_EventTail_COM1 = 1437,
+        [Description("Event Tail - COM2")]
+        RUNdata_Arch_EventArchive_EventTail_COM2 = 1439,
+        [Description("Event Tail - TCP1")]
+        RUNdata_Arch_EventArchive_EventTail_TCP1 = 1441,
+        [Description("Event Tail - TCP2")]
+        RUNdata_Arch_EventArchive_EventTail_TCP2 = 1443,
+        [Description("Event ID")]
+        RUNdata_Arch_EventArchive_EventID = 1445,
+        [Description("Alarm Tail - COM1")]
+        RUNdata_Arch_EventArchive_AlarmTail_COM1 = 1447,
+        [Description("Alarm Tail - COM2")]
+        RUNdata_Arch_EventArchive_AlarmTail_COM2 = 1449,
+        [Description("Alarm Tail - TCP1")]
+        RUNdata_Arch_EventArchive_AlarmTail_TCP1 = 1451,
+        [Description("Alarm Tail - TCP2")]
+        RUNdata_Arch_EventArchive_AlarmTail_TCP2 = 1453,
+        [Description("Alarm ID")]
+        RUNdata_Arch_EventArchive_AlarmID = 1455,
+        [Description("Events - Daily")]
+        RUNdata_Arch_EventArchive_Events_Daily = 1457,
+        [Description("Events - Hourly")]
+        RUNdata_Arch_EventArchive_Events_Hourly = 1459,
+        [Description("Events - Monthly")]
+        RUNdata_Arch_EventArchive_Events_Monthly = 1461,
+        [Description("Events - Polling")]
+        RUNdata_Arch_EventArchive_Events_Polling = 1463,
+        [Description("Events - Previous - Day")]
+        RUNdata_Arch_EventArchive_Events_Previous_Day = 1465,
+        [Description("Events - Previous - Hour")]
+        RUNdata_Arch_EventArchive_Events_Previous_Hour = 1467,
+        [Description("Events - Previous - Month")]
+        RUNdata_Arch_EventArchive_Events_Previous_Month = 1469,
+        [Description("Events - Previous - Polling")]
+        RUNdata_Arch_EventArchive_Events_Previous_Polling = 1471,
+        [Description("Enable Static IP Config")]
+        Comms_NetConfig_NetSettings_EnableStaticIPConfig = 1473,
+        [Description("Enable MTU Fragmentation")]
+        Comms_NetConfig_NetSettings_EnableMTUFragmentation = 1474,
+        [Description("Enable VLAN")]
+        Comms_NetConfig_NetSettings_EnableVLAN = 1475,
+        [Description("Port 0 - Port Disabled")]
+        Comms_WiredConfig_PortsConfig_Port0_PortDisabled = 1476,
+        [Description("Port 0 - Parity")]
+        Comms_WiredConfig_PortsConfig_Port0_Parity = 1477,
+        [Description("Port 0 - Stop Bits")]
+        Comms_WiredConfig_PortsConfig_Port0_StopBits = 1478,
+        [Description("Port 0 - Termination Enable")]
+        Comms_WiredConfig_PortsConfig_Port0_TerminationEnable = 1479,
+        [Description("Port 0 - Enable Access Restrictions")]
+        Comms_WiredConfig_PortsConfig_Port0_EnableAccessRestrictions = 1480,
+        [Description("Port 0 - Read Access Mode")]
+        Comms_WiredConfig_PortsConfig_Port0_ReadAccessMode = 1481,
+        [Description("Port 0 - Restrict Enron Retrieval")]
+        Comms_WiredConfig_PortsConfig_Port0_RestrictEnronRetrieval = 1482,
+        [Description("Port 1 - Port Disabled")]
+        Comms_WiredConfig_PortsConfig_Port1_PortDisabled = 1483,
+        [Description("Port 1 - Parity")]
+        Comms_WiredConfig_PortsConfig_Port1_Parity = 1484,
+        [Description("Port 1 - Stop Bits")]
+        Comms_WiredConfig_PortsConfig_Port1_StopBits = 1485,
+        [Description("Port 1 - Termination Enable")]
+        Comms_WiredConfig_PortsConfig_Port1_TerminationEnable = 1486,
+        [Description("Port 1 - Enable Access Restrictions")]
+        Comms_WiredConfig_PortsConfig_Port1_EnableAccessRestrictions = 1487,
+        [Description("Port 1 - Read Access Mode")]
+        Comms_WiredConfig_PortsConfig_Port1_ReadAccessMode = 1488,
+        [Description("Port 1 - Restrict Enron Retrieval")]
+        Comms_WiredConfig_PortsConfig_Port1_RestrictEnronRetrieval = 1489,
+        [Description("TCP Port 1 - Disable TCP Port")]
+        Comms_WiredConfig_PortsConfig_TCPPort1_DisableTCPPort = 1490,
+        [Description("TCP Port 1 - TCP Port Number")]
+        Comms_WiredConfig_PortsConfig_TCPPort1_TCPPortNumber = 1491,
+        [Description("TCP Port 1 - Enable Access Restrictions")]
+        Comms_WiredConfig_PortsConfig_TCPPort1_EnableAccessRestrictions = 1492,
+        [Description("TCP Port 1 - Read Access Mode")]
+        Comms_WiredConfig_PortsConfig_TCPPort1_ReadAccessMode = 1493,
+        [Description("TCP Port 1 - Restrict Enron Retrieval")]
+        Comms_WiredConfig_PortsConfig_TCPPort1_RestrictEnronRetrieval = 1494,
+        [Description("TCP Port 2 - Disable TCP Port")]
+        Comms_WiredConfig_PortsConfig_TCPPort2_DisableTCPPort = 1495,
+        [Description("TCP Port 2 - TCP Port Number")]
+        Comms_WiredConfig_PortsConfig_TCPPort2_TCPPortNumber = 1496,
+        [Description("TCP Port 2 - Enable Access Restrictions")]
+        Comms_WiredConfig_PortsConfig_TCPPort2_EnableAccessRestrictions = 1497,
+        [Description("TCP Port 2 - Read Access Mode")]
+        Comms_WiredConfig_PortsConfig_TCPPort2_ReadAccessMode = 1498,
+        [Description("TCP Port 2 - Restrict Enron Retrieval")]
+        Comms_WiredConfig_PortsConfig_TCPPort2_RestrictEnronRetrieval = 1499,
+        [Description("Join Mode")]
+        Comms_WirelessConfig_WHARTConfig_JoinMode = 1500,
+        [Description("Meter Size (20 char)")]
+        FieldCal_MeterCal_MeterStr_MeterSize01 = 1501,
+        [Description("Meter Size 2")]
+        FieldCal_MeterCal_MeterStr_MeterSize02 = 1502,
+        [Description("Meter Size 3")]
+        FieldCal_MeterCal_MeterStr_MeterSize03 = 1503,
+        [Description("Meter Size 4")]
+        FieldCal_MeterCal_MeterStr_MeterSize04 = 1504,
+        [Description("Meter Size 5")]
+        FieldCal_MeterCal_MeterStr_MeterSize05 = 1505,
+        [Description("Meter Size 6")]
+        FieldCal_MeterCal_MeterStr_MeterSize06 = 1506,
+        [Description("Meter Size 7")]
+        FieldCal_MeterCal_MeterStr_MeterSize07 = 1507,
+        [Description("Meter Size 8")]
+        FieldCal_MeterCal_MeterStr_MeterSize08 = 1508,
+        [Description("Meter Size 9")]
+        FieldCal_MeterCal_MeterStr_MeterSize09 = 1509,
+        [Description("Meter Size 10")]
+        FieldCal_MeterCal_MeterStr_MeterSize10 = 1510,
+        [Description("Interface Enable")]
+        FieldCal_HartConfig_HartSettings_InterfaceEnable = 1511,
+        [Description("Device Armed")]
+        FieldCal_HartConfig_HartSettings_DeviceArmed = 1512,
+        [Description("Write Protected")]
+        FieldCal_HartConfig_HartSettings_WriteProtected = 1513,
+        [Description("PV - Simulated Enable")]
+        FieldCal_HartConfig_HartSettings_PV_SimulatedEnable = 1514,
         RDate = RTdata_DeviceData_RealTime_RealDate,
         RTime = RTdata_DeviceData_RealTime_RealTime,
-        ARCH_ArchiveXMLRegisterTableCode = 859,
-        ARCH_FirmwareBuild = 860,
-        Descriptor = 861,
-        DeviceID1 = 862,
-        TagName = 863,
-        RegisterForm_18 = 864,
+        ARCH_ArchiveXMLRegisterTableCode = 1515,
+        ARCH_FirmwareBuild = 1516,
+        Descriptor = 1517,
+        DeviceID1 = 1518,
+        TagName = 1519,
+        RegisterForm_18 = 1520,
     }
 }
