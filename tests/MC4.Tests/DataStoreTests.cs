@@ -101,6 +101,34 @@ namespace MC4.Tests
       }
     }
 
+    [Fact]
+    public void EditedAlarmItemAndPortSettingsAreKeptInTheConfigurationFile()
+    {
+      using (var folder = new TestFolder())
+      {
+        Build();
+        Object<DeviceAlarms>().Alarm3_HighThreshold = 75.5f;
+        Object<DeviceAlarms>().Alarm3_RegisterSelection = (regaddr)8214;
+        Object<DeviceAlarms>().Alarm3_ItemLabel = "Tank high";
+        Object<SerialPort2>().Parity = 2;
+        DeviceDataStore dds = DeviceDataStoreService.Current;
+        MC4DataStoreService.ConsolidateUserChangesToDeviceDataStore(dds);
+        var file = new SDFFile(64, 1, 7, 1.009f) { FileName = folder.File("alarms.srf") };
+        file.ImportDeviceDataStoreToGroupRecord(dds.GenerateByteArrayFromRegisters());
+        SDFFileService.File = file;
+        SDFFileService.SaveFile();
+
+        dds.CopyFrom(DeviceDataStoreService.Defaults);
+        SDFFileService.ReadFileHeader(folder.File("alarms.srf"));
+        dds.PopulateFromSDFFile(SDFFileService.File);
+        Build();
+
+        DeviceAlarms alarms = Object<DeviceAlarms>();
+        Assert.Equal((75.5f, (ushort)8214, "Tank high"), (alarms.Alarm3_HighThreshold, (ushort)alarms.Alarm3_RegisterSelection, alarms.Alarm3_ItemLabel));
+        Assert.Equal((ushort)2, Object<SerialPort2>().Parity);
+      }
+    }
+
     class IntervalItem : SelectionItem
     {
       [UID("b62c8f29-ae69-47e8-95b2-5f0ea82dad0b")]

@@ -76,6 +76,29 @@ namespace MC4.Tests
     }
 
     [Fact]
+    public async Task AlarmItemAndPortSettingsAreWrittenToTheDeviceAndReadBack()
+    {
+      using (var device = new DeviceStandIn())
+      {
+        Assert.True(await MC4DeviceProxyService.ReadDeviceDataStore(this, "test"));
+        DeviceAlarms alarms = Object<DeviceAlarms>();
+        alarms.Alarm3_HighThreshold = 75.5f;
+        alarms.Alarm3_RegisterSelection = (regaddr)8214;
+        alarms.Alarm3_ItemLabel = "Tank high";
+        Object<SerialPort2>().Parity = 2;
+        Assert.True(await MC4DeviceProxyService.UploadRT6ConfigurationAsync("test"));
+
+        DeviceDataStoreService.Current.CopyFrom(DeviceDataStoreService.Defaults);
+        Assert.True(await MC4DeviceProxyService.ReadDeviceDataStore(this, "test"));
+        alarms = Object<DeviceAlarms>();
+        Assert.Equal((75.5f, (ushort)8214, "Tank high"), (alarms.Alarm3_HighThreshold, (ushort)alarms.Alarm3_RegisterSelection, alarms.Alarm3_ItemLabel));
+        Assert.Equal((ushort)2, Object<SerialPort2>().Parity);
+        Assert.Equal((ushort)0, Object<SerialPort1>().Parity);
+        Assert.Empty(dialogs);
+      }
+    }
+
+    [Fact]
     public async Task RealTimeValuesFollowADeviceCommand()
     {
       using (var device = new DeviceStandIn())
