@@ -1575,408 +1575,408 @@ namespace MC4Data_Target
         Configuration_PrivateConfig_DisplayConfig_LCDDisplayMode = 1096,
         [Description("Display 1 - Register Selection")]
         Configuration_PrivateConfig_DisplayConfig_Display1_RegisterSelection = 1097,
-        [Description("Display 1 - Item Label (16 char)")]
-        Configuration_PrivateConfig_DisplayConfig_Display1_ItemLabel01 = 1098,
-        [Description("Display 1 - Item Label 2")]
-        Configuration_PrivateConfig_DisplayConfig_Display1_ItemLabel02 = 1099,
-        [Description("Display 1 - Item Label 3")]
-        Configuration_PrivateConfig_DisplayConfig_Display1_ItemLabel03 = 1100,
-        [Description("Display 1 - Item Label 4")]
-        Configuration_PrivateConfig_DisplayConfig_Display1_ItemLabel04 = 1101,
-        [Description("Display 1 - Item Label 5")]
-        Configuration_PrivateConfig_DisplayConfig_Display1_ItemLabel05 = 1102,
-        [Description("Display 1 - Item Label 6")]
-        Configuration_PrivateConfig_DisplayConfig_Display1_ItemLabel06 = 1103,
-        [Description("Display 1 - Item Label 7")]
-        Configuration_PrivateConfig_DisplayConfig_Display1_ItemLabel07 = 1104,
-        [Description("Display 1 - Item Label 8")]
-        Configuration_PrivateConfig_DisplayConfig_Display1_ItemLabel08 = 1105,
         [Description("Display 1 - Decimal Position")]
-        Configuration_PrivateConfig_DisplayConfig_Display1_DecimalPosition = 1106,
+        Configuration_PrivateConfig_DisplayConfig_Display1_DecimalPosition = 1098,
         [Description("Display 2 - Register Selection")]
-        Configuration_PrivateConfig_DisplayConfig_Display2_RegisterSelection = 1107,
-        [Description("Display 2 - Item Label (16 char)")]
-        Configuration_PrivateConfig_DisplayConfig_Display2_ItemLabel01 = 1108,
-        [Description("Display 2 - Item Label 2")]
-        Configuration_PrivateConfig_DisplayConfig_Display2_ItemLabel02 = 1109,
-        [Description("Display 2 - Item Label 3")]
-        Configuration_PrivateConfig_DisplayConfig_Display2_ItemLabel03 = 1110,
-        [Description("Display 2 - Item Label 4")]
-        Configuration_PrivateConfig_DisplayConfig_Display2_ItemLabel04 = 1111,
-        [Description("Display 2 - Item Label 5")]
-        Configuration_PrivateConfig_DisplayConfig_Display2_ItemLabel05 = 1112,
-        [Description("Display 2 - Item Label 6")]
-        Configuration_PrivateConfig_DisplayConfig_Display2_ItemLabel06 = 1113,
-        [Description("Display 2 - Item Label 7")]
-        Configuration_PrivateConfig_DisplayConfig_Display2_ItemLabel07 = 1114,
-        [Description("Display 2 - Item Label 8")]
-        Configuration_PrivateConfig_DisplayConfig_Display2_ItemLabel08 = 1115,
+        Configuration_PrivateConfig_DisplayConfig_Display2_RegisterSelection = 1099,
         [Description("Display 2 - Decimal Position")]
-        Configuration_PrivateConfig_DisplayConfig_Display2_DecimalPosition = 1116,
+        Configuration_PrivateConfig_DisplayConfig_Display2_DecimalPosition = 1100,
         [Description("Display 3 - Register Selection")]
-        Configuration_PrivateConfig_DisplayConfig_Display3_RegisterSelection = 1117,
-        [Description("Display 3 - Item Label (16 char)")]
-        Configuration_PrivateConfig_DisplayConfig_Display3_ItemLabel01 = 1118,
-        [Description("Display 3 - Item Label 2")]
-        Configuration_PrivateConfig_DisplayConfig_Display3_ItemLabel02 = 1119,
-        [Description("Display 3 - Item Label 3")]
-        Configuration_PrivateConfig_DisplayConfig_Display3_ItemLabel03 = 1120,
-        [Description("Display 3 - Item Label 4")]
-        Configuration_PrivateConfig_DisplayConfig_Display3_ItemLabel04 = 1121,
-        [Description("Display 3 - Item Label 5")]
-        Configuration_PrivateConfig_DisplayConfig_Display3_ItemLabel05 = 1122,
-        [Description("Display 3 - Item Label 6")]
-        Configuration_PrivateConfig_DisplayConfig_Display3_ItemLabel06 = 1123,
-        [Description("Display 3 - Item Label 7")]
-        Configuration_PrivateConfig_DisplayConfig_Display3_ItemLabel07 = 1124,
-        [Description("Display 3 - Item Label 8")]
-        Configuration_PrivateConfig_DisplayConfig_Display3_ItemLabel08 = 1125,
+        Configuration_PrivateConfig_DisplayConfig_Display3_RegisterSelection = 1101,
         [Description("Display 3 - Decimal Position")]
-        Configuration_PrivateConfig_DisplayConfig_Display3_DecimalPosition = 1126,
+        Configuration_PrivateConfig_DisplayConfig_Display3_DecimalPosition = 1102,
         [Description("Display 4 - Register Selection")]
-        Configuration_PrivateConfig_DisplayConfig_Display4_RegisterSelection = 1127,
-        [Description("Display 4 - Item Label (16 char)")]
-        Configuration_PrivateConfig_DisplayConfig_Display4_ItemLabel01 = 1128,
-        [Description("Display 4 - Item Label 2")]
-        Configuration_PrivateConfig_DisplayConfig_Display4_ItemLabel02 = 1129,
-        [Description("Display 4 - Item Label 3")]
-        Configuration_PrivateConfig_DisplayConfig_Display4_ItemLabel03 = 1130,
-        [Description("Display 4 - Item Label 4")]
-        Configuration_PrivateConfig_DisplayConfig_Display4_ItemLabel04 = 1131,
-        [Description("Display 4 - Item Label 5")]
-        Configuration_PrivateConfig_DisplayConfig_Display4_ItemLabel05 = 1132,
-        [Description("Display 4 - Item Label 6")]
-        Configuration_PrivateConfig_DisplayConfig_Display4_ItemLabel06 = 1133,
-        [Description("Display 4 - Item Label 7")]
-        Configuration_PrivateConfig_DisplayConfig_Display4_ItemLabel07 = 1134,
-        [Description("Display 4 - Item Label 8")]
-        Configuration_PrivateConfig_DisplayConfig_Display4_ItemLabel08 = 1135,
+        Configuration_PrivateConfig_DisplayConfig_Display4_RegisterSelection = 1103,
         [Description("Display 4 - Decimal Position")]
-        Configuration_PrivateConfig_DisplayConfig_Display4_DecimalPosition = 1136,
+        Configuration_PrivateConfig_DisplayConfig_Display4_DecimalPosition = 1104,
         [Description("Display 5 - Register Selection")]
-        Configuration_PrivateConfig_DisplayConfig_Display5_RegisterSelection = 1137,
-        [Description("Display 5 - Item Label (16 char)")]
-        Configuration_PrivateConfig_DisplayConfig_Display5_ItemLabel01 = 1138,
-        [Description("Display 5 - Item Label 2")]
-        Configuration_PrivateConfig_DisplayConfig_Display5_ItemLabel02 = 1139,
-        [Description("Display 5 - Item Label 3")]
-        Configuration_PrivateConfig_DisplayConfig_Display5_ItemLabel03 = 1140,
-        [Description("Display 5 - Item Label 4")]
-        Configuration_PrivateConfig_DisplayConfig_Display5_ItemLabel04 = 1141,
-        [Description("Display 5 - Item Label 5")]
-        Configuration_PrivateConfig_DisplayConfig_Display5_ItemLabel05 = 1142,
-        [Description("Display 5 - Item Label 6")]
-        Configuration_PrivateConfig_DisplayConfig_Display5_ItemLabel06 = 1143,
-        [Description("Display 5 - Item Label 7")]
-        Configuration_PrivateConfig_DisplayConfig_Display5_ItemLabel07 = 1144,
-        [Description("Display 5 - Item Label 8")]
-        Configuration_PrivateConfig_DisplayConfig_Display5_ItemLabel08 = 1145,
+        Configuration_PrivateConfig_DisplayConfig_Display5_RegisterSelection = 1105,
         [Description("Display 5 - Decimal Position")]
-        Configuration_PrivateConfig_DisplayConfig_Display5_DecimalPosition = 1146,
+        Configuration_PrivateConfig_DisplayConfig_Display5_DecimalPosition = 1106,
         [Description("Display 6 - Register Selection")]
-        Configuration_PrivateConfig_DisplayConfig_Display6_RegisterSelection = 1147,
-        [Description("Display 6 - Item Label (16 char)")]
-        Configuration_PrivateConfig_DisplayConfig_Display6_ItemLabel01 = 1148,
-        [Description("Display 6 - Item Label 2")]
-        Configuration_PrivateConfig_DisplayConfig_Display6_ItemLabel02 = 1149,
-        [Description("Display 6 - Item Label 3")]
-        Configuration_PrivateConfig_DisplayConfig_Display6_ItemLabel03 = 1150,
-        [Description("Display 6 - Item Label 4")]
-        Configuration_PrivateConfig_DisplayConfig_Display6_ItemLabel04 = 1151,
-        [Description("Display 6 - Item Label 5")]
-        Configuration_PrivateConfig_DisplayConfig_Display6_ItemLabel05 = 1152,
-        [Description("Display 6 - Item Label 6")]
-        Configuration_PrivateConfig_DisplayConfig_Display6_ItemLabel06 = 1153,
-        [Description("Display 6 - Item Label 7")]
-        Configuration_PrivateConfig_DisplayConfig_Display6_ItemLabel07 = 1154,
-        [Description("Display 6 - Item Label 8")]
-        Configuration_PrivateConfig_DisplayConfig_Display6_ItemLabel08 = 1155,
+        Configuration_PrivateConfig_DisplayConfig_Display6_RegisterSelection = 1107,
         [Description("Display 6 - Decimal Position")]
-        Configuration_PrivateConfig_DisplayConfig_Display6_DecimalPosition = 1156,
+        Configuration_PrivateConfig_DisplayConfig_Display6_DecimalPosition = 1108,
         [Description("Display 7 - Register Selection")]
-        Configuration_PrivateConfig_DisplayConfig_Display7_RegisterSelection = 1157,
-        [Description("Display 7 - Item Label (16 char)")]
-        Configuration_PrivateConfig_DisplayConfig_Display7_ItemLabel01 = 1158,
-        [Description("Display 7 - Item Label 2")]
-        Configuration_PrivateConfig_DisplayConfig_Display7_ItemLabel02 = 1159,
-        [Description("Display 7 - Item Label 3")]
-        Configuration_PrivateConfig_DisplayConfig_Display7_ItemLabel03 = 1160,
-        [Description("Display 7 - Item Label 4")]
-        Configuration_PrivateConfig_DisplayConfig_Display7_ItemLabel04 = 1161,
-        [Description("Display 7 - Item Label 5")]
-        Configuration_PrivateConfig_DisplayConfig_Display7_ItemLabel05 = 1162,
-        [Description("Display 7 - Item Label 6")]
-        Configuration_PrivateConfig_DisplayConfig_Display7_ItemLabel06 = 1163,
-        [Description("Display 7 - Item Label 7")]
-        Configuration_PrivateConfig_DisplayConfig_Display7_ItemLabel07 = 1164,
-        [Description("Display 7 - Item Label 8")]
-        Configuration_PrivateConfig_DisplayConfig_Display7_ItemLabel08 = 1165,
+        Configuration_PrivateConfig_DisplayConfig_Display7_RegisterSelection = 1109,
         [Description("Display 7 - Decimal Position")]
-        Configuration_PrivateConfig_DisplayConfig_Display7_DecimalPosition = 1166,
+        Configuration_PrivateConfig_DisplayConfig_Display7_DecimalPosition = 1110,
         [Description("Display 8 - Register Selection")]
-        Configuration_PrivateConfig_DisplayConfig_Display8_RegisterSelection = 1167,
-        [Description("Display 8 - Item Label (16 char)")]
-        Configuration_PrivateConfig_DisplayConfig_Display8_ItemLabel01 = 1168,
-        [Description("Display 8 - Item Label 2")]
-        Configuration_PrivateConfig_DisplayConfig_Display8_ItemLabel02 = 1169,
-        [Description("Display 8 - Item Label 3")]
-        Configuration_PrivateConfig_DisplayConfig_Display8_ItemLabel03 = 1170,
-        [Description("Display 8 - Item Label 4")]
-        Configuration_PrivateConfig_DisplayConfig_Display8_ItemLabel04 = 1171,
-        [Description("Display 8 - Item Label 5")]
-        Configuration_PrivateConfig_DisplayConfig_Display8_ItemLabel05 = 1172,
-        [Description("Display 8 - Item Label 6")]
-        Configuration_PrivateConfig_DisplayConfig_Display8_ItemLabel06 = 1173,
-        [Description("Display 8 - Item Label 7")]
-        Configuration_PrivateConfig_DisplayConfig_Display8_ItemLabel07 = 1174,
-        [Description("Display 8 - Item Label 8")]
-        Configuration_PrivateConfig_DisplayConfig_Display8_ItemLabel08 = 1175,
+        Configuration_PrivateConfig_DisplayConfig_Display8_RegisterSelection = 1111,
         [Description("Display 8 - Decimal Position")]
-        Configuration_PrivateConfig_DisplayConfig_Display8_DecimalPosition = 1176,
+        Configuration_PrivateConfig_DisplayConfig_Display8_DecimalPosition = 1112,
         [Description("Suppress System Alarms")]
-        Configuration_PrivateConfig_PanelConfig_SuppressSystemAlarms = 1177,
+        Configuration_PrivateConfig_PanelConfig_SuppressSystemAlarms = 1113,
         [Description("Suppress Turbine Alarms")]
-        Configuration_PrivateConfig_PanelConfig_SuppressTurbineAlarms = 1178,
+        Configuration_PrivateConfig_PanelConfig_SuppressTurbineAlarms = 1114,
         [Description("Suppress User Alarms")]
-        Configuration_PrivateConfig_PanelConfig_SuppressUserAlarms = 1179,
+        Configuration_PrivateConfig_PanelConfig_SuppressUserAlarms = 1115,
         [Description("Enable Card Reader TCR")]
-        Configuration_PrivateConfig_PanelConfig_EnableCardReaderTCR = 1180,
+        Configuration_PrivateConfig_PanelConfig_EnableCardReaderTCR = 1116,
         [Description("Disable Auto Rate Decimal")]
-        Configuration_PrivateConfig_PanelConfig_DisableAutoRateDecimal = 1181,
+        Configuration_PrivateConfig_PanelConfig_DisableAutoRateDecimal = 1117,
         [Description("Enable Clear Totals")]
-        Configuration_PrivateConfig_PanelConfig_EnableClearTotals = 1182,
+        Configuration_PrivateConfig_PanelConfig_EnableClearTotals = 1118,
         [Description("Enable Ack Alarms")]
-        Configuration_PrivateConfig_PanelConfig_EnableAckAlarms = 1183,
+        Configuration_PrivateConfig_PanelConfig_EnableAckAlarms = 1119,
         [Description("Enable Create Archive Partials")]
-        Configuration_PrivateConfig_PanelConfig_EnableCreateArchivePartials = 1184,
+        Configuration_PrivateConfig_PanelConfig_EnableCreateArchivePartials = 1120,
         [Description("Enable Publish Polling")]
-        Configuration_PrivateConfig_PanelConfig_EnablePublishPolling = 1185,
+        Configuration_PrivateConfig_PanelConfig_EnablePublishPolling = 1121,
         [Description("Flow Correction Mode")]
-        Configuration_PrivateConfig_CorrectionConfig_FlowCorrectionMode = 1186,
+        Configuration_PrivateConfig_CorrectionConfig_FlowCorrectionMode = 1122,
         [Description("AGA8 Calculation Type")]
-        Configuration_PrivateConfig_CorrectionConfig_AGA8CalculationType = 1187,
+        Configuration_PrivateConfig_CorrectionConfig_AGA8CalculationType = 1123,
         [Description("Atmospheric Pressure")]
-        Configuration_PrivateConfig_CorrectionConfig_AtmosphericPressure = 1188,
+        Configuration_PrivateConfig_CorrectionConfig_AtmosphericPressure = 1124,
         [Description("Base Pressure")]
-        Configuration_PrivateConfig_CorrectionConfig_BasePressure = 1190,
+        Configuration_PrivateConfig_CorrectionConfig_BasePressure = 1126,
         [Description("Base Temperature")]
-        Configuration_PrivateConfig_CorrectionConfig_BaseTemperature = 1192,
+        Configuration_PrivateConfig_CorrectionConfig_BaseTemperature = 1128,
         [Description("Base Density Specification Type")]
-        Configuration_PrivateConfig_CorrectionConfig_BaseDensitySpecificationType = 1194,
+        Configuration_PrivateConfig_CorrectionConfig_BaseDensitySpecificationType = 1130,
         [Description("Base Absolute Density")]
-        Configuration_PrivateConfig_CorrectionConfig_BaseAbsoluteDensity = 1195,
+        Configuration_PrivateConfig_CorrectionConfig_BaseAbsoluteDensity = 1131,
         [Description("Base Specific Gravity")]
-        Configuration_PrivateConfig_CorrectionConfig_BaseSpecificGravity = 1197,
+        Configuration_PrivateConfig_CorrectionConfig_BaseSpecificGravity = 1133,
         [Description("Base API Gravity")]
-        Configuration_PrivateConfig_CorrectionConfig_BaseAPIGravity = 1199,
+        Configuration_PrivateConfig_CorrectionConfig_BaseAPIGravity = 1135,
         [Description("Base Compressibility Factor")]
-        Configuration_PrivateConfig_CorrectionConfig_BaseCompressibilityFactor = 1201,
+        Configuration_PrivateConfig_CorrectionConfig_BaseCompressibilityFactor = 1137,
         [Description("Flowing Pressure")]
-        Configuration_PrivateConfig_CorrectionConfig_FlowingPressure = 1203,
+        Configuration_PrivateConfig_CorrectionConfig_FlowingPressure = 1139,
         [Description("Flowing Pressure Basis")]
-        Configuration_PrivateConfig_CorrectionConfig_FlowingPressureBasis = 1205,
+        Configuration_PrivateConfig_CorrectionConfig_FlowingPressureBasis = 1141,
         [Description("Flowing Temperature")]
-        Configuration_PrivateConfig_CorrectionConfig_FlowingTemperature = 1206,
+        Configuration_PrivateConfig_CorrectionConfig_FlowingTemperature = 1142,
         [Description("Flowing Density Specification Type")]
-        Configuration_PrivateConfig_CorrectionConfig_FlowingDensitySpecificationType = 1208,
+        Configuration_PrivateConfig_CorrectionConfig_FlowingDensitySpecificationType = 1144,
         [Description("Flowing Absolute Density")]
-        Configuration_PrivateConfig_CorrectionConfig_FlowingAbsoluteDensity = 1209,
+        Configuration_PrivateConfig_CorrectionConfig_FlowingAbsoluteDensity = 1145,
         [Description("Flowing Specific Gravity")]
-        Configuration_PrivateConfig_CorrectionConfig_FlowingSpecificGravity = 1211,
+        Configuration_PrivateConfig_CorrectionConfig_FlowingSpecificGravity = 1147,
         [Description("Flowing API Gravity")]
-        Configuration_PrivateConfig_CorrectionConfig_FlowingAPIGravity = 1213,
+        Configuration_PrivateConfig_CorrectionConfig_FlowingAPIGravity = 1149,
         [Description("Flowing Compressibility Factor")]
-        Configuration_PrivateConfig_CorrectionConfig_FlowingCompressibilityFactor = 1215,
+        Configuration_PrivateConfig_CorrectionConfig_FlowingCompressibilityFactor = 1151,
         [Description("Hydrocarbon Liquid Type")]
-        Configuration_PrivateConfig_CorrectionConfig_HydrocarbonLiquidType = 1217,
+        Configuration_PrivateConfig_CorrectionConfig_HydrocarbonLiquidType = 1153,
         [Description("Coefficient Of Thermal Expansion")]
-        Configuration_PrivateConfig_CorrectionConfig_CoefficientOfThermalExpansion = 1218,
+        Configuration_PrivateConfig_CorrectionConfig_CoefficientOfThermalExpansion = 1154,
         [Description("Reference Density Selection")]
-        Configuration_PrivateConfig_CorrectionConfig_ReferenceDensitySelection = 1220,
+        Configuration_PrivateConfig_CorrectionConfig_ReferenceDensitySelection = 1156,
         [Description("Reference Density Specification Type")]
-        Configuration_PrivateConfig_CorrectionConfig_ReferenceDensitySpecificationType = 1221,
+        Configuration_PrivateConfig_CorrectionConfig_ReferenceDensitySpecificationType = 1157,
         [Description("Reference Absolute Density")]
-        Configuration_PrivateConfig_CorrectionConfig_ReferenceAbsoluteDensity = 1222,
+        Configuration_PrivateConfig_CorrectionConfig_ReferenceAbsoluteDensity = 1158,
         [Description("Reference Specific Gravity")]
-        Configuration_PrivateConfig_CorrectionConfig_ReferenceSpecificGravity = 1224,
+        Configuration_PrivateConfig_CorrectionConfig_ReferenceSpecificGravity = 1160,
         [Description("Reference API Gravity")]
-        Configuration_PrivateConfig_CorrectionConfig_ReferenceAPIGravity = 1226,
+        Configuration_PrivateConfig_CorrectionConfig_ReferenceAPIGravity = 1162,
         [Description("Water Density At Reference Conditions")]
-        Configuration_PrivateConfig_CorrectionConfig_WaterDensityAtReferenceConditions = 1228,
+        Configuration_PrivateConfig_CorrectionConfig_WaterDensityAtReferenceConditions = 1164,
         [Description("Computed Molar Fraction Total")]
-        Configuration_PrivateConfig_CorrectionConfig_ComputedMolarFractionTotal = 1230,
+        Configuration_PrivateConfig_CorrectionConfig_ComputedMolarFractionTotal = 1166,
         [Description("Computed Base Compressibility Factor")]
-        Configuration_PrivateConfig_CorrectionConfig_ComputedBaseCompressibilityFactor = 1232,
+        Configuration_PrivateConfig_CorrectionConfig_ComputedBaseCompressibilityFactor = 1168,
         [Description("Computed Flowing Compressibility Factor")]
-        Configuration_PrivateConfig_CorrectionConfig_ComputedFlowingCompressibilityFactor = 1234,
+        Configuration_PrivateConfig_CorrectionConfig_ComputedFlowingCompressibilityFactor = 1170,
         [Description("Computed Composite Correction On Liquid")]
-        Configuration_PrivateConfig_CorrectionConfig_ComputedCompositeCorrectionOnLiquid = 1236,
+        Configuration_PrivateConfig_CorrectionConfig_ComputedCompositeCorrectionOnLiquid = 1172,
         [Description("Computed Correction For Temperature On Liquid")]
-        Configuration_PrivateConfig_CorrectionConfig_ComputedCorrectionForTemperatureOnLiquid = 1238,
+        Configuration_PrivateConfig_CorrectionConfig_ComputedCorrectionForTemperatureOnLiquid = 1174,
         [Description("Computed Correction For Pressure On Liquid")]
-        Configuration_PrivateConfig_CorrectionConfig_ComputedCorrectionForPressureOnLiquid = 1240,
+        Configuration_PrivateConfig_CorrectionConfig_ComputedCorrectionForPressureOnLiquid = 1176,
         [Description("Computed Base Density")]
-        Configuration_PrivateConfig_CorrectionConfig_ComputedBaseDensity = 1242,
+        Configuration_PrivateConfig_CorrectionConfig_ComputedBaseDensity = 1178,
         [Description("Computed Flowing Density")]
-        Configuration_PrivateConfig_CorrectionConfig_ComputedFlowingDensity = 1244,
+        Configuration_PrivateConfig_CorrectionConfig_ComputedFlowingDensity = 1180,
         [Description("Company Name (20 char)")]
-        Configuration_InterfaceConfig_UserConfig1_CompanyName01 = 1246,
+        Configuration_InterfaceConfig_UserConfig1_CompanyName01 = 1182,
         [Description("Company Name 2")]
-        Configuration_InterfaceConfig_UserConfig1_CompanyName02 = 1247,
+        Configuration_InterfaceConfig_UserConfig1_CompanyName02 = 1183,
         [Description("Company Name 3")]
-        Configuration_InterfaceConfig_UserConfig1_CompanyName03 = 1248,
+        Configuration_InterfaceConfig_UserConfig1_CompanyName03 = 1184,
         [Description("Company Name 4")]
-        Configuration_InterfaceConfig_UserConfig1_CompanyName04 = 1249,
+        Configuration_InterfaceConfig_UserConfig1_CompanyName04 = 1185,
         [Description("Company Name 5")]
-        Configuration_InterfaceConfig_UserConfig1_CompanyName05 = 1250,
+        Configuration_InterfaceConfig_UserConfig1_CompanyName05 = 1186,
         [Description("Company Name 6")]
-        Configuration_InterfaceConfig_UserConfig1_CompanyName06 = 1251,
+        Configuration_InterfaceConfig_UserConfig1_CompanyName06 = 1187,
         [Description("Company Name 7")]
-        Configuration_InterfaceConfig_UserConfig1_CompanyName07 = 1252,
+        Configuration_InterfaceConfig_UserConfig1_CompanyName07 = 1188,
         [Description("Company Name 8")]
-        Configuration_InterfaceConfig_UserConfig1_CompanyName08 = 1253,
+        Configuration_InterfaceConfig_UserConfig1_CompanyName08 = 1189,
         [Description("Company Name 9")]
-        Configuration_InterfaceConfig_UserConfig1_CompanyName09 = 1254,
+        Configuration_InterfaceConfig_UserConfig1_CompanyName09 = 1190,
         [Description("Company Name 10")]
-        Configuration_InterfaceConfig_UserConfig1_CompanyName10 = 1255,
+        Configuration_InterfaceConfig_UserConfig1_CompanyName10 = 1191,
         [Description("Field Lease Name (20 char)")]
-        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName01 = 1256,
+        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName01 = 1192,
         [Description("Field Lease Name 2")]
-        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName02 = 1257,
+        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName02 = 1193,
         [Description("Field Lease Name 3")]
-        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName03 = 1258,
+        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName03 = 1194,
         [Description("Field Lease Name 4")]
-        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName04 = 1259,
+        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName04 = 1195,
         [Description("Field Lease Name 5")]
-        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName05 = 1260,
+        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName05 = 1196,
         [Description("Field Lease Name 6")]
-        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName06 = 1261,
+        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName06 = 1197,
         [Description("Field Lease Name 7")]
-        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName07 = 1262,
+        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName07 = 1198,
         [Description("Field Lease Name 8")]
-        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName08 = 1263,
+        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName08 = 1199,
         [Description("Field Lease Name 9")]
-        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName09 = 1264,
+        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName09 = 1200,
         [Description("Field Lease Name 10")]
-        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName10 = 1265,
+        Configuration_InterfaceConfig_UserConfig1_FieldLeaseName10 = 1201,
         [Description("Location Name (20 char)")]
-        Configuration_InterfaceConfig_UserConfig2_LocationName01 = 1266,
+        Configuration_InterfaceConfig_UserConfig2_LocationName01 = 1202,
         [Description("Location Name 2")]
-        Configuration_InterfaceConfig_UserConfig2_LocationName02 = 1267,
+        Configuration_InterfaceConfig_UserConfig2_LocationName02 = 1203,
         [Description("Location Name 3")]
-        Configuration_InterfaceConfig_UserConfig2_LocationName03 = 1268,
+        Configuration_InterfaceConfig_UserConfig2_LocationName03 = 1204,
         [Description("Location Name 4")]
-        Configuration_InterfaceConfig_UserConfig2_LocationName04 = 1269,
+        Configuration_InterfaceConfig_UserConfig2_LocationName04 = 1205,
         [Description("Location Name 5")]
-        Configuration_InterfaceConfig_UserConfig2_LocationName05 = 1270,
+        Configuration_InterfaceConfig_UserConfig2_LocationName05 = 1206,
         [Description("Location Name 6")]
-        Configuration_InterfaceConfig_UserConfig2_LocationName06 = 1271,
+        Configuration_InterfaceConfig_UserConfig2_LocationName06 = 1207,
         [Description("Location Name 7")]
-        Configuration_InterfaceConfig_UserConfig2_LocationName07 = 1272,
+        Configuration_InterfaceConfig_UserConfig2_LocationName07 = 1208,
         [Description("Location Name 8")]
-        Configuration_InterfaceConfig_UserConfig2_LocationName08 = 1273,
+        Configuration_InterfaceConfig_UserConfig2_LocationName08 = 1209,
         [Description("Location Name 9")]
-        Configuration_InterfaceConfig_UserConfig2_LocationName09 = 1274,
+        Configuration_InterfaceConfig_UserConfig2_LocationName09 = 1210,
         [Description("Location Name 10")]
-        Configuration_InterfaceConfig_UserConfig2_LocationName10 = 1275,
+        Configuration_InterfaceConfig_UserConfig2_LocationName10 = 1211,
         [Description("Legal Description (34 char)")]
-        Configuration_InterfaceConfig_UserConfig2_LegalDescription01 = 1276,
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription01 = 1212,
         [Description("Legal Description 2")]
-        Configuration_InterfaceConfig_UserConfig2_LegalDescription02 = 1277,
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription02 = 1213,
         [Description("Legal Description 3")]
-        Configuration_InterfaceConfig_UserConfig2_LegalDescription03 = 1278,
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription03 = 1214,
         [Description("Legal Description 4")]
-        Configuration_InterfaceConfig_UserConfig2_LegalDescription04 = 1279,
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription04 = 1215,
         [Description("Legal Description 5")]
-        Configuration_InterfaceConfig_UserConfig2_LegalDescription05 = 1280,
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription05 = 1216,
         [Description("Legal Description 6")]
-        Configuration_InterfaceConfig_UserConfig2_LegalDescription06 = 1281,
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription06 = 1217,
         [Description("Legal Description 7")]
-        Configuration_InterfaceConfig_UserConfig2_LegalDescription07 = 1282,
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription07 = 1218,
         [Description("Legal Description 8")]
-        Configuration_InterfaceConfig_UserConfig2_LegalDescription08 = 1283,
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription08 = 1219,
         [Description("Legal Description 9")]
-        Configuration_InterfaceConfig_UserConfig2_LegalDescription09 = 1284,
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription09 = 1220,
         [Description("Legal Description 10")]
-        Configuration_InterfaceConfig_UserConfig2_LegalDescription10 = 1285,
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription10 = 1221,
         [Description("Legal Description 11")]
-        Configuration_InterfaceConfig_UserConfig2_LegalDescription11 = 1286,
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription11 = 1222,
         [Description("Legal Description 12")]
-        Configuration_InterfaceConfig_UserConfig2_LegalDescription12 = 1287,
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription12 = 1223,
         [Description("Legal Description 13")]
-        Configuration_InterfaceConfig_UserConfig2_LegalDescription13 = 1288,
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription13 = 1224,
         [Description("Legal Description 14")]
-        Configuration_InterfaceConfig_UserConfig2_LegalDescription14 = 1289,
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription14 = 1225,
         [Description("Legal Description 15")]
-        Configuration_InterfaceConfig_UserConfig2_LegalDescription15 = 1290,
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription15 = 1226,
         [Description("Legal Description 16")]
-        Configuration_InterfaceConfig_UserConfig2_LegalDescription16 = 1291,
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription16 = 1227,
         [Description("Legal Description 17")]
-        Configuration_InterfaceConfig_UserConfig2_LegalDescription17 = 1292,
+        Configuration_InterfaceConfig_UserConfig2_LegalDescription17 = 1228,
         [Description("User Note (64 char)")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote01 = 1293,
+        Configuration_InterfaceConfig_UserConfig2_UserNote01 = 1229,
         [Description("User Note 2")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote02 = 1294,
+        Configuration_InterfaceConfig_UserConfig2_UserNote02 = 1230,
         [Description("User Note 3")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote03 = 1295,
+        Configuration_InterfaceConfig_UserConfig2_UserNote03 = 1231,
         [Description("User Note 4")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote04 = 1296,
+        Configuration_InterfaceConfig_UserConfig2_UserNote04 = 1232,
         [Description("User Note 5")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote05 = 1297,
+        Configuration_InterfaceConfig_UserConfig2_UserNote05 = 1233,
         [Description("User Note 6")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote06 = 1298,
+        Configuration_InterfaceConfig_UserConfig2_UserNote06 = 1234,
         [Description("User Note 7")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote07 = 1299,
+        Configuration_InterfaceConfig_UserConfig2_UserNote07 = 1235,
         [Description("User Note 8")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote08 = 1300,
+        Configuration_InterfaceConfig_UserConfig2_UserNote08 = 1236,
         [Description("User Note 9")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote09 = 1301,
+        Configuration_InterfaceConfig_UserConfig2_UserNote09 = 1237,
         [Description("User Note 10")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote10 = 1302,
+        Configuration_InterfaceConfig_UserConfig2_UserNote10 = 1238,
         [Description("User Note 11")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote11 = 1303,
+        Configuration_InterfaceConfig_UserConfig2_UserNote11 = 1239,
         [Description("User Note 12")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote12 = 1304,
+        Configuration_InterfaceConfig_UserConfig2_UserNote12 = 1240,
         [Description("User Note 13")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote13 = 1305,
+        Configuration_InterfaceConfig_UserConfig2_UserNote13 = 1241,
         [Description("User Note 14")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote14 = 1306,
+        Configuration_InterfaceConfig_UserConfig2_UserNote14 = 1242,
         [Description("User Note 15")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote15 = 1307,
+        Configuration_InterfaceConfig_UserConfig2_UserNote15 = 1243,
         [Description("User Note 16")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote16 = 1308,
+        Configuration_InterfaceConfig_UserConfig2_UserNote16 = 1244,
         [Description("User Note 17")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote17 = 1309,
+        Configuration_InterfaceConfig_UserConfig2_UserNote17 = 1245,
         [Description("User Note 18")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote18 = 1310,
+        Configuration_InterfaceConfig_UserConfig2_UserNote18 = 1246,
         [Description("User Note 19")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote19 = 1311,
+        Configuration_InterfaceConfig_UserConfig2_UserNote19 = 1247,
         [Description("User Note 20")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote20 = 1312,
+        Configuration_InterfaceConfig_UserConfig2_UserNote20 = 1248,
         [Description("User Note 21")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote21 = 1313,
+        Configuration_InterfaceConfig_UserConfig2_UserNote21 = 1249,
         [Description("User Note 22")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote22 = 1314,
+        Configuration_InterfaceConfig_UserConfig2_UserNote22 = 1250,
         [Description("User Note 23")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote23 = 1315,
+        Configuration_InterfaceConfig_UserConfig2_UserNote23 = 1251,
         [Description("User Note 24")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote24 = 1316,
+        Configuration_InterfaceConfig_UserConfig2_UserNote24 = 1252,
         [Description("User Note 25")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote25 = 1317,
+        Configuration_InterfaceConfig_UserConfig2_UserNote25 = 1253,
         [Description("User Note 26")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote26 = 1318,
+        Configuration_InterfaceConfig_UserConfig2_UserNote26 = 1254,
         [Description("User Note 27")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote27 = 1319,
+        Configuration_InterfaceConfig_UserConfig2_UserNote27 = 1255,
         [Description("User Note 28")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote28 = 1320,
+        Configuration_InterfaceConfig_UserConfig2_UserNote28 = 1256,
         [Description("User Note 29")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote29 = 1321,
+        Configuration_InterfaceConfig_UserConfig2_UserNote29 = 1257,
         [Description("User Note 30")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote30 = 1322,
+        Configuration_InterfaceConfig_UserConfig2_UserNote30 = 1258,
         [Description("User Note 31")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote31 = 1323,
+        Configuration_InterfaceConfig_UserConfig2_UserNote31 = 1259,
         [Description("User Note 32")]
-        Configuration_InterfaceConfig_UserConfig2_UserNote32 = 1324,
+        Configuration_InterfaceConfig_UserConfig2_UserNote32 = 1260,
+        [Description("Display 1 - Label (16 char)")]
+        Configuration_InterfaceConfig_UserConfig4_Display1_Label01 = 1261,
+        [Description("Display 1 - Label 2")]
+        Configuration_InterfaceConfig_UserConfig4_Display1_Label02 = 1262,
+        [Description("Display 1 - Label 3")]
+        Configuration_InterfaceConfig_UserConfig4_Display1_Label03 = 1263,
+        [Description("Display 1 - Label 4")]
+        Configuration_InterfaceConfig_UserConfig4_Display1_Label04 = 1264,
+        [Description("Display 1 - Label 5")]
+        Configuration_InterfaceConfig_UserConfig4_Display1_Label05 = 1265,
+        [Description("Display 1 - Label 6")]
+        Configuration_InterfaceConfig_UserConfig4_Display1_Label06 = 1266,
+        [Description("Display 1 - Label 7")]
+        Configuration_InterfaceConfig_UserConfig4_Display1_Label07 = 1267,
+        [Description("Display 1 - Label 8")]
+        Configuration_InterfaceConfig_UserConfig4_Display1_Label08 = 1268,
+        [Description("Display 2 - Label (16 char)")]
+        Configuration_InterfaceConfig_UserConfig4_Display2_Label01 = 1269,
+        [Description("Display 2 - Label 2")]
+        Configuration_InterfaceConfig_UserConfig4_Display2_Label02 = 1270,
+        [Description("Display 2 - Label 3")]
+        Configuration_InterfaceConfig_UserConfig4_Display2_Label03 = 1271,
+        [Description("Display 2 - Label 4")]
+        Configuration_InterfaceConfig_UserConfig4_Display2_Label04 = 1272,
+        [Description("Display 2 - Label 5")]
+        Configuration_InterfaceConfig_UserConfig4_Display2_Label05 = 1273,
+        [Description("Display 2 - Label 6")]
+        Configuration_InterfaceConfig_UserConfig4_Display2_Label06 = 1274,
+        [Description("Display 2 - Label 7")]
+        Configuration_InterfaceConfig_UserConfig4_Display2_Label07 = 1275,
+        [Description("Display 2 - Label 8")]
+        Configuration_InterfaceConfig_UserConfig4_Display2_Label08 = 1276,
+        [Description("Display 3 - Label (16 char)")]
+        Configuration_InterfaceConfig_UserConfig4_Display3_Label01 = 1277,
+        [Description("Display 3 - Label 2")]
+        Configuration_InterfaceConfig_UserConfig4_Display3_Label02 = 1278,
+        [Description("Display 3 - Label 3")]
+        Configuration_InterfaceConfig_UserConfig4_Display3_Label03 = 1279,
+        [Description("Display 3 - Label 4")]
+        Configuration_InterfaceConfig_UserConfig4_Display3_Label04 = 1280,
+        [Description("Display 3 - Label 5")]
+        Configuration_InterfaceConfig_UserConfig4_Display3_Label05 = 1281,
+        [Description("Display 3 - Label 6")]
+        Configuration_InterfaceConfig_UserConfig4_Display3_Label06 = 1282,
+        [Description("Display 3 - Label 7")]
+        Configuration_InterfaceConfig_UserConfig4_Display3_Label07 = 1283,
+        [Description("Display 3 - Label 8")]
+        Configuration_InterfaceConfig_UserConfig4_Display3_Label08 = 1284,
+        [Description("Display 4 - Label (16 char)")]
+        Configuration_InterfaceConfig_UserConfig4_Display4_Label01 = 1285,
+        [Description("Display 4 - Label 2")]
+        Configuration_InterfaceConfig_UserConfig4_Display4_Label02 = 1286,
+        [Description("Display 4 - Label 3")]
+        Configuration_InterfaceConfig_UserConfig4_Display4_Label03 = 1287,
+        [Description("Display 4 - Label 4")]
+        Configuration_InterfaceConfig_UserConfig4_Display4_Label04 = 1288,
+        [Description("Display 4 - Label 5")]
+        Configuration_InterfaceConfig_UserConfig4_Display4_Label05 = 1289,
+        [Description("Display 4 - Label 6")]
+        Configuration_InterfaceConfig_UserConfig4_Display4_Label06 = 1290,
+        [Description("Display 4 - Label 7")]
+        Configuration_InterfaceConfig_UserConfig4_Display4_Label07 = 1291,
+        [Description("Display 4 - Label 8")]
+        Configuration_InterfaceConfig_UserConfig4_Display4_Label08 = 1292,
+        [Description("Display 5 - Label (16 char)")]
+        Configuration_InterfaceConfig_UserConfig4_Display5_Label01 = 1293,
+        [Description("Display 5 - Label 2")]
+        Configuration_InterfaceConfig_UserConfig4_Display5_Label02 = 1294,
+        [Description("Display 5 - Label 3")]
+        Configuration_InterfaceConfig_UserConfig4_Display5_Label03 = 1295,
+        [Description("Display 5 - Label 4")]
+        Configuration_InterfaceConfig_UserConfig4_Display5_Label04 = 1296,
+        [Description("Display 5 - Label 5")]
+        Configuration_InterfaceConfig_UserConfig4_Display5_Label05 = 1297,
+        [Description("Display 5 - Label 6")]
+        Configuration_InterfaceConfig_UserConfig4_Display5_Label06 = 1298,
+        [Description("Display 5 - Label 7")]
+        Configuration_InterfaceConfig_UserConfig4_Display5_Label07 = 1299,
+        [Description("Display 5 - Label 8")]
+        Configuration_InterfaceConfig_UserConfig4_Display5_Label08 = 1300,
+        [Description("Display 6 - Label (16 char)")]
+        Configuration_InterfaceConfig_UserConfig4_Display6_Label01 = 1301,
+        [Description("Display 6 - Label 2")]
+        Configuration_InterfaceConfig_UserConfig4_Display6_Label02 = 1302,
+        [Description("Display 6 - Label 3")]
+        Configuration_InterfaceConfig_UserConfig4_Display6_Label03 = 1303,
+        [Description("Display 6 - Label 4")]
+        Configuration_InterfaceConfig_UserConfig4_Display6_Label04 = 1304,
+        [Description("Display 6 - Label 5")]
+        Configuration_InterfaceConfig_UserConfig4_Display6_Label05 = 1305,
+        [Description("Display 6 - Label 6")]
+        Configuration_InterfaceConfig_UserConfig4_Display6_Label06 = 1306,
+        [Description("Display 6 - Label 7")]
+        Configuration_InterfaceConfig_UserConfig4_Display6_Label07 = 1307,
+        [Description("Display 6 - Label 8")]
+        Configuration_InterfaceConfig_UserConfig4_Display6_Label08 = 1308,
+        [Description("Display 7 - Label (16 char)")]
+        Configuration_InterfaceConfig_UserConfig4_Display7_Label01 = 1309,
+        [Description("Display 7 - Label 2")]
+        Configuration_InterfaceConfig_UserConfig4_Display7_Label02 = 1310,
+        [Description("Display 7 - Label 3")]
+        Configuration_InterfaceConfig_UserConfig4_Display7_Label03 = 1311,
+        [Description("Display 7 - Label 4")]
+        Configuration_InterfaceConfig_UserConfig4_Display7_Label04 = 1312,
+        [Description("Display 7 - Label 5")]
+        Configuration_InterfaceConfig_UserConfig4_Display7_Label05 = 1313,
+        [Description("Display 7 - Label 6")]
+        Configuration_InterfaceConfig_UserConfig4_Display7_Label06 = 1314,
+        [Description("Display 7 - Label 7")]
+        Configuration_InterfaceConfig_UserConfig4_Display7_Label07 = 1315,
+        [Description("Display 7 - Label 8")]
+        Configuration_InterfaceConfig_UserConfig4_Display7_Label08 = 1316,
+        [Description("Display 8 - Label (16 char)")]
+        Configuration_InterfaceConfig_UserConfig4_Display8_Label01 = 1317,
+        [Description("Display 8 - Label 2")]
+        Configuration_InterfaceConfig_UserConfig4_Display8_Label02 = 1318,
+        [Description("Display 8 - Label 3")]
+        Configuration_InterfaceConfig_UserConfig4_Display8_Label03 = 1319,
+        [Description("Display 8 - Label 4")]
+        Configuration_InterfaceConfig_UserConfig4_Display8_Label04 = 1320,
+        [Description("Display 8 - Label 5")]
+        Configuration_InterfaceConfig_UserConfig4_Display8_Label05 = 1321,
+        [Description("Display 8 - Label 6")]
+        Configuration_InterfaceConfig_UserConfig4_Display8_Label06 = 1322,
+        [Description("Display 8 - Label 7")]
+        Configuration_InterfaceConfig_UserConfig4_Display8_Label07 = 1323,
+        [Description("Display 8 - Label 8")]
+        Configuration_InterfaceConfig_UserConfig4_Display8_Label08 = 1324,
         [Description("Alarm 1 - Label (16 char)")]
         Configuration_InterfaceConfig_UserAlarmLabels_Alarm1_Label01 = 1325,
         [Description("Alarm 1 - Label 2")]
