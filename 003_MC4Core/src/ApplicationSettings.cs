@@ -1,6 +1,6 @@
 /*
  * Settings of the application kept between runs: the last serial connection entered, the recent
- * files list (as JSON) and the last device platform used.
+ * files and connections lists (as JSON) and the last device platform used.
  */
 using System.ComponentModel;
 
@@ -24,6 +24,9 @@ namespace MC4Core {
 
     [DefaultValue("")]
     public string MRUFilesList { get; set; }
+
+    [DefaultValue("")]
+    public string MRUConnectionsList { get; set; }
 
     [DefaultValue((uint)0)]
     public uint LastTarget_ProductCode { get; set; }

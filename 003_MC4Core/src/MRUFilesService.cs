@@ -172,9 +172,9 @@ namespace MC4Core
         {
             List<MRUFileItem> lst = MRUFileItems.ToList();
 
-            // A fresh settings object is loaded from disk, only MRUFilesList is replaced, and the
-            // object is written back.
-            ApplicationSettings sets = SettingsBase.InitializeFromDisk<ApplicationSettings>();
+            // The shared settings object takes the list and is written back, so a later save of
+            // it keeps the list.
+            ApplicationSettings sets = ApplicationSettingsService.Default.AppSettings;
             sets.MRUFilesList = JsonConvert.SerializeObject(lst);
             sets.Save();
 

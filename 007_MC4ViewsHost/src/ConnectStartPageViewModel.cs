@@ -71,7 +71,7 @@ namespace MC4Views_Host
             WaitIndicatorService.ShowIndicator("Preparing");
             try
             {
-                Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.SetActiveTopRibbonPage, PageObjectViewName));
+                Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.HandleRannorexScreenNameChanged, PageObjectViewName));
                 ComPorts = new ObservableCollection<string>();
                 PopulateAvailableComPorts();
 
@@ -440,7 +440,7 @@ namespace MC4Views_Host
 
         public void ReturnToHomePage()
         {
-            Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.GoToPage, "HomePage"));
+            Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.HostViews, "HomePage"));
         }
 
         public async void InternalConnect(SerialConnectionParams serialparams)
@@ -452,7 +452,7 @@ namespace MC4Views_Host
             if (TargetPlatformService.CurrentTargetDevice != null)
             {
                 SDFFileService.FileSource = SDFFileSource.DeviceLive;
-                Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.GoToFrame, "ConnectedModeFrame"));
+                Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.TargetViews, "ConnectedModeFrame"));
             }
         }
 
@@ -475,7 +475,7 @@ namespace MC4Views_Host
                 await Task.Delay(250);
 
                 SDFFileService.FileSource = SDFFileSource.DeviceLive;
-                Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.GoToFrame, "ConnectedModeFrame"));
+                Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.TargetViews, "ConnectedModeFrame"));
             }
             else
             {
@@ -517,7 +517,7 @@ namespace MC4Views_Host
                 await Task.Delay(250);
 
                 SDFFileService.FileSource = SDFFileSource.DeviceLive;
-                Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.GoToFrame, "ConnectedModeFrame"));
+                Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.TargetViews, "ConnectedModeFrame"));
             }
             else
             {

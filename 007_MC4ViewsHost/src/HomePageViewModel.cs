@@ -57,10 +57,10 @@ namespace MC4Views_Host
 
                 UpdateMainMenu();
                 // update main title to Disconnected
-                Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.UpdateMainTitle, e.Source));
+                Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.HandleMainWindowContentLoaded, e.Source));
 
                 // Update Actions Log to set current view using PageObjectViewName
-                Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.StartActionsLog, PageObjectViewName));
+                Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.HandleRannorexScreenNameChanged, PageObjectViewName));
             }
             finally
             {
@@ -86,7 +86,7 @@ namespace MC4Views_Host
             }
             finally
             {
-                GlobalServices.DebugMessageService.ExitMethod(DebugMessageTag.HomePageViewModel, 
+                DebugMessageService.ExitMethod(DebugMessageTag.HomePageViewModel, 
                     "HomePageViewModel", "UpdateMainMenu");
             }
         }
@@ -159,12 +159,12 @@ namespace MC4Views_Host
 
         public void Connect()
         {
-            Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.ShowPageOnly, "ConnectStartPage"));
+            Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.HostViews, "ConnectStartPage"));
         }
 
         public void Offline()
         {
-            Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.ShowPageOnly, "OfflineStartPage"));
+            Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.HostViews, "OfflineStartPage"));
         }
 
         public void Quit()

@@ -58,7 +58,7 @@ namespace MC4Views_Host
     {
         public static readonly DependencyProperty DocumentContentProperty =
     DependencyProperty.RegisterAttached(
-        nameof(DocumentContent),
+        "DocumentContent",
         typeof(string),
         typeof(RichTextBoxHelper),
         new FrameworkPropertyMetadata

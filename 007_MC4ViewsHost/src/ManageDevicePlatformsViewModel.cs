@@ -10,7 +10,6 @@ using System.Linq.Expressions;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using DevExpress.Mvvm.POCO;
-using DevExpress.Xpf.Navigation;
 
 using System.Windows.Forms;
 
@@ -63,7 +62,7 @@ namespace MC4Views_Host
         {
             // Announces that the dialog is loaded, passing this view model so a listener can work
             // with it.
-            MessengerExtensions.Send(Messenger.Default, new CustomDialogEventMessage(CustomDialogEventMessageType.DialogLoaded, this));
+            MessengerExtensions.Send(Messenger.Default, new CustomDialogEventMessage(CustomDialogEventMessageType.DialogContentLoaded, this));
         }
 
         #endregion  // Init and shutdown
@@ -118,12 +117,12 @@ namespace MC4Views_Host
         /// </summary>
         protected override void DoBeforeOK()
         {
-            MessengerExtensions.Send(Messenger.Default, new CustomDialogEventMessage(CustomDialogEventMessageType.BeforeOKClick, this));
+            MessengerExtensions.Send(Messenger.Default, new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnOK, this));
         }
 
         protected override void DoBeforeCancel()
         {
-            MessengerExtensions.Send(Messenger.Default, new CustomDialogEventMessage(CustomDialogEventMessageType.BeforeCancelClick, this));
+            MessengerExtensions.Send(Messenger.Default, new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnCancel, this));
         }
 
 

@@ -6,11 +6,7 @@ using System;
 
 using System.Windows;
 using System.Windows.Controls;
-using DevExpress.Xpf.Bars;
-using DevExpress.Xpf.Grid;
-using MC4Core.Data.MC4;
 
-using MC4Core.Helpers;
 
 namespace MC4Views_Host
 {

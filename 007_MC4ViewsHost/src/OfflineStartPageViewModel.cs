@@ -17,7 +17,6 @@ using System.Linq.Expressions;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using DevExpress.Mvvm.POCO;
-using DevExpress.Xpf.Navigation;
 
 using System.IO;
 using System.Windows.Threading;
@@ -272,7 +271,7 @@ namespace MC4Views_Host
             try
             {
 
-                MessengerExtensions.Send(Messenger.Default, new MainWindowCommandMessage(MainWindowCommandMessageType.SetCurrentPageObjectName, PageObjectViewName));
+                MessengerExtensions.Send(Messenger.Default, new MainWindowCommandMessage(MainWindowCommandMessageType.HandleRannorexScreenNameChanged, PageObjectViewName));
 
                 // Must run before reading SupportedTargets so the list reflects what is installed
                 // now.
@@ -558,7 +557,7 @@ namespace MC4Views_Host
         {
             // Asks whoever handles navigation messages to leave offline mode and return to the
             // home page.
-            MessengerExtensions.Send(Messenger.Default, new NavigationEventMessage(NavigationEventMessageType.ReturnFromOfflineMode, "HomePage"));
+            MessengerExtensions.Send(Messenger.Default, new NavigationEventMessage(NavigationEventMessageType.HostViews, "HomePage"));
         }
 
 
@@ -669,7 +668,7 @@ namespace MC4Views_Host
 
                 // Navigation to the editing frame comes last, once the file and the target device
                 // are both set.
-                MessengerExtensions.Send(Messenger.Default, new NavigationEventMessage(NavigationEventMessageType.NavigateToPageObject, "OfflineModeFrame"));
+                MessengerExtensions.Send(Messenger.Default, new NavigationEventMessage(NavigationEventMessageType.TargetViews, "OfflineModeFrame"));
             }
             catch (Exception ex)
             {
@@ -699,7 +698,7 @@ namespace MC4Views_Host
                 SDFFileService.CreateNewFile(TargetPlatformService.CurrentTargetDevice);
                 CodeSite.Send("#### NewDefaultSRFFile [" + TargetPlatformService.CurrentTargetDevice.TargetIDString + "]");
 
-                MessengerExtensions.Send(Messenger.Default, new NavigationEventMessage(NavigationEventMessageType.NavigateToPageObject, "OfflineModeFrame"));
+                MessengerExtensions.Send(Messenger.Default, new NavigationEventMessage(NavigationEventMessageType.TargetViews, "OfflineModeFrame"));
             }
             finally
             {

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Controls;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
-using DevExpress.Xpf.NavBar;
 using MC4Core;
 using MC4Data_Host;
 using MC4DebugLogs;
@@ -124,7 +123,7 @@ namespace MC4Views_Host
       RaisePropertiesChanged();
 
 
-      CustomDialogEventMessage msg = new CustomDialogEventMessage(CustomDialogEventMessageType.DialogInitComplete, this);
+      CustomDialogEventMessage msg = new CustomDialogEventMessage(CustomDialogEventMessageType.DialogContentLoaded, this);
       Messenger.Default.Send<CustomDialogEventMessage>(msg);
       }
 
@@ -400,13 +399,13 @@ namespace MC4Views_Host
 
       Messenger.Default.Send(new OptionsDialogEventMessage(OptionsDialogEventMessageType.OptionsUpdated, this));
 
-      CustomDialogEventMessage msg = new CustomDialogEventMessage(CustomDialogEventMessageType.DialogOKComplete, this);
+      CustomDialogEventMessage msg = new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnOK, this);
       Messenger.Default.Send<CustomDialogEventMessage>(msg);
       }
 
     protected override void DoBeforeCancel()
       {
-      CustomDialogEventMessage msg = new CustomDialogEventMessage(CustomDialogEventMessageType.DialogCancelComplete, this);
+      CustomDialogEventMessage msg = new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnCancel, this);
       Messenger.Default.Send<CustomDialogEventMessage>(msg);
       }
 

@@ -1,9 +1,9 @@
 /*
  * View model for a dialog in which the user picks one entry of TargetDeviceSelections into
  * SelectedTargetDevice. It reports its life cycle over the default DevExpress Messenger as
- * CustomDialogEventMessage objects that carry the view model itself. OnLoaded is sent when the
- * view loads, ImportParmamatersSpecified just before OK and ImportParamatersCanceled just before
- * Cancel, so listeners read the selection from the sender. The collection is created empty in the
+ * CustomDialogEventMessage objects that carry the view model itself. DialogContentLoaded is sent
+ * when the view loads, DialogReturnOK just before OK and DialogReturnCancel just before Cancel,
+ * so listeners read the selection from the sender. The collection is created empty in the
  * constructor and is filled here only in design mode.
  */
 using System;
@@ -45,7 +45,7 @@ namespace MC4Views_Host
 
       public void Loaded()
       {
-          Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.OnLoaded, this));
+          Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogContentLoaded, this));
       }
       #endregion
 
@@ -90,13 +90,13 @@ namespace MC4Views_Host
 
       protected override void DoBeforeOK()
       {
-          Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.ImportParmamatersSpecified, this));
+          Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnOK, this));
       }
 
 
       protected override void DoBeforeCancel()
       {
-          Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.ImportParamatersCanceled, this));
+          Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnCancel, this));
       }
 
       public void ListBoxDoubleClick()

@@ -80,7 +80,7 @@ namespace MC4Views_Target
         {
             switch (msg.MsgType)
             {
-                case OptionsDialogEventMessageType.Close:
+                case OptionsDialogEventMessageType.OptionsUpdated:
                     OutputText.Clear();
                     if (ArchiveFileNamingMode == ArchiveDataFileNamingMode.Automatic) WriteAutoFileNameToOutputText();
                     break;

@@ -8,6 +8,7 @@ using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using DevExpress.Mvvm.POCO;
 using MC4Core;
+using MC4Views_Host;
 
 using FENMETRO.Data;
 using FENMETRO4.Data;

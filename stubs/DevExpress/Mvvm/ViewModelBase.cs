@@ -1,6 +1,6 @@
 /*
  * Stand-in for DevExpress.Mvvm's BindableBase and ViewModelBase: property change notification,
- * and the run-time initialization hook that the view models override.
+ * and the initialization hooks that the view models override (a program is never in design mode).
  */
 using System.ComponentModel;
 
@@ -27,9 +27,15 @@ namespace DevExpress.Mvvm
 
   public abstract class ViewModelBase : BindableBase
   {
+    public static bool IsInDesignMode { get { return false; } }
+
     protected ViewModelBase()
     {
       OnInitializeInRuntime();
+    }
+
+    protected virtual void OnInitializeInDesignMode()
+    {
     }
 
     protected virtual void OnInitializeInRuntime()

@@ -4,7 +4,7 @@ using System.ComponentModel;
 
 using MC4Core;
 
-namespace MC4Views_Target
+namespace MC4Views_Host
 {
   public class SharedTargetSettings : SettingsBase
   {
