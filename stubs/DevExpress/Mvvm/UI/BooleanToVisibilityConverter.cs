@@ -1,0 +1,21 @@
+// Stand-in for DevExpress.Mvvm.UI's BooleanToVisibilityConverter: true shows, anything else collapses.
+using System;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Data;
+
+namespace DevExpress.Mvvm.UI
+{
+  public class BooleanToVisibilityConverter : IValueConverter
+  {
+    public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+    {
+      return value is bool b && b ? Visibility.Visible : Visibility.Collapsed;
+    }
+
+    public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+    {
+      return value is Visibility v && v == Visibility.Visible;
+    }
+  }
+}

@@ -1,0 +1,16 @@
+// Stand-in for DevExpress.Mvvm.UI's ViewModelSource markup extension: creates the view model of the given type, as ViewModelSource.Create does.
+using System;
+using System.Windows.Markup;
+
+namespace DevExpress.Mvvm.UI
+{
+  public class ViewModelSourceExtension : MarkupExtension
+  {
+    public Type Type { get; set; }
+
+    public override object ProvideValue(IServiceProvider serviceProvider)
+    {
+      return Type == null ? null : Activator.CreateInstance(Type);
+    }
+  }
+}

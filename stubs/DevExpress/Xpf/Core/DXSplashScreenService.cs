@@ -1,0 +1,9 @@
+// Stand-in for DevExpress.Xpf.Core's DXSplashScreenService: declares in a view's Interaction.Behaviors the splash screen service (nothing serves it to the view model here).
+using DevExpress.Mvvm.UI.Interactivity;
+
+namespace DevExpress.Xpf.Core
+{
+  public class DXSplashScreenService : Behavior
+  {
+  }
+}

@@ -1,0 +1,15 @@
+// Stand-in for DevExpress.Xpf.Grid's TableView: the table view of a GridControl.
+namespace DevExpress.Xpf.Grid
+{
+  public class TableView : DataViewBase
+  {
+    public bool AllowEditing { get; set; }
+    public bool AutoWidth { get; set; }
+    public bool ShowGroupPanel { get; set; }
+
+    public void MoveFirstRow()
+    {
+      FocusedRowHandle = 0;
+    }
+  }
+}
