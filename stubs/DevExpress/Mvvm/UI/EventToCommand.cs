@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.Mvvm.UI's EventToCommand: names an event of the view and the command bound to it (nothing invokes it here).
+// Stand-in for DevExpress.Mvvm.UI's EventToCommand: names an event of the view and the command bound to it, given the event's arguments when asked (nothing invokes it here).
 using System.Windows;
 using System.Windows.Input;
 using DevExpress.Mvvm.UI.Interactivity;
@@ -11,6 +11,7 @@ namespace DevExpress.Mvvm.UI
       DependencyProperty.Register("Command", typeof(ICommand), typeof(EventToCommand), new PropertyMetadata(null));
 
     public string EventName { get; set; }
+    public bool PassEventArgsToCommand { get; set; }
 
     public ICommand Command
     {
