@@ -1,6 +1,4 @@
-/*
- * Stand-in for DevExpress.Mvvm's service contract for the window that holds a view.
- */
+// Stand-in for DevExpress.Mvvm's ICurrentWindowService: the window that holds a view.
 namespace DevExpress.Mvvm
 {
   public interface ICurrentWindowService

@@ -1,6 +1,4 @@
-/*
- * Stand-in for DevExpress.Mvvm's folder browser dialog service contract.
- */
+// Stand-in for DevExpress.Mvvm's IFolderBrowserDialogService: picks a folder, starting from StartPath.
 namespace DevExpress.Mvvm
 {
   public interface IFolderBrowserDialogService

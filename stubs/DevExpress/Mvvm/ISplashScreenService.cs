@@ -1,6 +1,4 @@
-/*
- * Stand-in for DevExpress.Mvvm's splash screen service contract.
- */
+// Stand-in for DevExpress.Mvvm's ISplashScreenService: shows and hides the splash screen.
 namespace DevExpress.Mvvm
 {
   public interface ISplashScreenService
