@@ -2,7 +2,8 @@
  * Knows the device platforms the program supports and the one in use. DiscoverTargets looks for
  * the target view modules beside the program (assemblies with a type implementing
  * IMC4ViewModuleInfo) and makes a TargetDevice of each, with its views factory and dialogs.
- * FindTarget gives the supported platform of a device from the identity it reports.
+ * FindTarget gives the supported platform of a device from the identity it reports. The host views
+ * (their factory, dialogs and assembly) are handed to it by the program at start.
  */
 using System;
 using System.Collections.Generic;
@@ -29,6 +30,12 @@ namespace MC4Core {
     public static TargetDevice CurrentTargetDevice { get; set; }
 
     public List<TargetDevice> SupportedTargets { get; } = new List<TargetDevice>();
+
+    public IMC4HostViewsFactory HostViewsFactory { get; set; }
+
+    public IMC4HostViewsDialogs HostViewsDialogsService { get; set; }
+
+    public Assembly HostViewsAssembly { get; set; }
 
     static IEnumerable<Type> LoadableTypes(Assembly AAssembly) {
       try {

@@ -13,6 +13,14 @@ using DevExpress.Mvvm.DataAnnotations;
 
 namespace MC4Views_Host
 {
+    public partial class LicenseAgreementView : System.Windows.Controls.UserControl
+    {
+        public LicenseAgreementView()
+        {
+            InitializeComponent();
+        }
+    }
+
     [POCOViewModel]
 
     public class LicenseAgreementViewModel 

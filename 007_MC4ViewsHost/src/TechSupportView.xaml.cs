@@ -7,6 +7,14 @@ using DevExpress.Mvvm.DataAnnotations;
 
 namespace MC4Views_Host
 {
+    public partial class TechSupportView : System.Windows.Controls.UserControl
+    {
+        public TechSupportView()
+        {
+            InitializeComponent();
+        }
+    }
+
     [POCOViewModel]
 
     public class TechSupportViewModel

@@ -78,11 +78,15 @@ namespace MC4Interface
     }
 
     /// <summary>
-    /// Selecting all text on focus lets typed input replace the old value.
+    /// Selecting all text on focus lets typed input replace the old value, in text boxes and text edits.
     /// </summary>
     private void TextBox_GotFocus(object sender, RoutedEventArgs e)
     {
       (sender as TextBox).SelectAll();
+    }
+    private void TextEdit_GotFocus(object sender, RoutedEventArgs e)
+    {
+      (sender as TextEdit).SelectAll();
     }
     private void Application_DispatcherUnhandledException(object sender, DispatcherUnhandledExceptionEventArgs e)
     {

@@ -12,7 +12,6 @@ using DevExpress.Mvvm;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Editors;
-using DevExpress.Xpf.Core.ServerMode;
 
 using Raize.CodeSiteLogging;
 
@@ -48,7 +47,7 @@ namespace MC4Interface
       if (sender is BarButtonItem)
       {
         BarButtonItem item = sender as BarButtonItem;
-        Messenger.Default.Send<MainMenuCommandMessage>(new MainMenuCommandMessage(MainMenuCommandMessageType.MenuItemSelected, item.Tag, null));
+        Messenger.Default.Send<MainMenuCommandMessage>(new MainMenuCommandMessage(MainMenuCommandMessageType.MenuCommandClicked, item.Tag, null));
       }
     }
   }

@@ -4,7 +4,7 @@
  * reaches it only through Messenger messages registered in the constructor. Startup restores the
  * window bounds, starts the debug log sessions and builds the ribbon menu. ContentRendered then
  * shows the home page behind a wait indicator, and a timer started when that page reports
- * ViewReady hides the indicator and the splash screen. Navigation messages swap MainWindowContent
+ * HandleMainWindowContentLoaded hides the indicator and the splash screen. Navigation messages swap MainWindowContent
  * between host pages and target-device frames, while dialog, file-picker, progress and busy
  * messages become calls on the injected services.
  */
@@ -163,7 +163,7 @@ namespace MC4Interface
             // Get the application window settings object, which handles saves/loads NameValue Ini files on disk.
             AppWindowSettings = MC4Core.SettingsBase.InitializeFromDisk<MainAppWindowSettings>();
 
-            // The window title starts as the entry assembly's product name, and a SetTitle command
+            // The window title starts as the entry assembly's product name, and a DoSetTitle command
             // message can replace it later.
             Title = MC4Core.MC4AssemblyInfo.EntryAssemblyInfo.Product;
             CodeSite.Send("App Version: " + MC4Core.MC4AssemblyInfo.EntryAssemblyInfo.Version);
@@ -177,7 +177,7 @@ namespace MC4Interface
             // Each handler receives messages of its type sent through Messenger.Default from
             // anywhere in the program. DevExpress sends synchronously, so a handler runs to
             // completion, or to its first await, before Send returns. Closing depends on this when
-            // a view answers MainWindowClosing with a CloseCancelled command.
+            // a view answers ApplicationClosingQuery with a DoCancelClosing command.
             Messenger.Default.Register<MainWindowCommandMessage>(this, msg => ProcessMainWindowCommandMessage(msg));
             Messenger.Default.Register<DialogServiceEventMessage>(this, msg => ProcessDialogServiceEventMessage(msg));
             Messenger.Default.Register<OpenSaveFileServiceEventMessage>(this, msg => ProcessOpenSaveFileServiceEventMessage(msg));
@@ -425,8 +425,8 @@ namespace MC4Interface
         {
             // Serves as the window's Closing handler. Every cancel path sets e.Cancel before the
             // only await, which matters because an async void handler returns to WPF at its first
-            // await. The steps run in order: ask the user, broadcast MainWindowClosing, check
-            // IsClosingCancelled, broadcast MainWindowClosed, end the log sessions, save the
+            // await. The steps run in order: ask the user, broadcast ApplicationClosingQuery, check
+            // IsClosingCancelled, broadcast ApplicationShutdown, end the log sessions, save the
             // window settings, then commit the logs.
             IsClosingCancelled = false;
 
@@ -440,20 +440,20 @@ namespace MC4Interface
             }
 
             // Notify the main view that we're exiting so they can save their workspace
-            Messenger.Default.Send(new ApplicationEventMessage(ApplicationEventMessageType.MainWindowClosing, this, null));
+            Messenger.Default.Send(new ApplicationEventMessage(ApplicationEventMessageType.ApplicationClosingQuery, this, null));
 
             // Check if the view has cancelled the exit (Ex: workspace is empty, no changes to save, etc.)
             if (IsClosingCancelled)
             {
-                // A view set this flag by sending CloseCancelled while it handled
-                // MainWindowClosing. MainWindowClosed is then never sent, so views do not save as
+                // A view set this flag by sending DoCancelClosing while it handled
+                // ApplicationClosingQuery. ApplicationShutdown is then never sent, so views do not save as
                 // if the application were shutting down.
                 e.Cancel = true;
                 return;
             }
 
             // Notify all views that we're exiting so they can save themselves 
-            Messenger.Default.Send(new ApplicationEventMessage(ApplicationEventMessageType.MainWindowClosed, this, null));
+            Messenger.Default.Send(new ApplicationEventMessage(ApplicationEventMessageType.ApplicationShutdown, this, null));
 
             // These end the UnitsInit, UnitsConvert and MenuUpdates sessions that Loaded started.
             MC4DebugLogs.DebugLogsService.Default.LogEnd_UnitsInit();
@@ -622,7 +622,7 @@ namespace MC4Interface
         }
 
         /// <summary>
-        /// Each progress case writes this as an absolute position: Start sets 0, Stop sets 100, and
+        /// Each progress case writes this as an absolute position: Start sets 0, End sets 100, and
         /// the step messages copy in the sender's value.
         /// </summary>
         public virtual int ProgressBarValue { get; set; }
@@ -635,23 +635,23 @@ namespace MC4Interface
         private async void ProcessProgressEventMessage(ProgressEventMessage msg)
         {
             // Handles ProgressEventMessage from workers. Because the method is async void, the
-            // Stop case returns to the sender at its await, and the bar is hidden after that.
+            // End case returns to the sender at its await, and the bar is hidden after that.
             CodeSite.Send(CodeSiteMsgType.Note, string.Format("MainAppWindowViewModel.ProcessProgressEventMessage {0}, {1}, {2}", msg.MsgType, msg.Message, msg.Param1));
             switch (msg.MsgType)
             {
-                // The Step, StepPer, StepInc and StepDec cases all copy Param1 straight into
-                // ProgressBarValue; none of them adds or subtracts it as a delta.
+                // The Step, SetParams, IncTotalSteps and SetTotalSteps cases copy Param1 (the percent done) into
+                // ProgressBarValue.
                 case ProgressEventMessageType.ProgressStep:
                     ProgressBarValue = (int)msg.Param1;
                     break;
 
-                case ProgressEventMessageType.ProgressStepPer:
+                case ProgressEventMessageType.ProgressSetParams:
                     ProgressBarValue = (int)msg.Param1;
                     break;
-                case ProgressEventMessageType.ProgressStepInc:
+                case ProgressEventMessageType.ProgressIncTotalSteps:
                     ProgressBarValue = (int)msg.Param1;
                     break;
-                case ProgressEventMessageType.ProgressStepDec:
+                case ProgressEventMessageType.ProgressSetTotalSteps:
                     ProgressBarValue = (int)msg.Param1;
                     break;
                 case ProgressEventMessageType.ProgressStart:
@@ -661,15 +661,15 @@ namespace MC4Interface
                     ProgressBarVisible = true;
                     break;
 
-                case ProgressEventMessageType.ProgressStop:
-                    // Stop fills the bar and keeps it visible for 500 ms, so the finished state is
+                case ProgressEventMessageType.ProgressEnd:
+                    // End fills the bar and keeps it visible for 500 ms, so the finished state is
                     // seen before the bar disappears.
                     ProgressBarValue = 100;
                     await Task.Delay(500);
                     ProgressBarVisible = false;
                     break;
             }
-            // These log calls run after the switch; for Stop, they run only once the delay has
+            // These log calls run after the switch; for End, they run only once the delay has
             // passed.
             CodeSite.Write("ProgressBarStep", TaskProgressService.ProgressBarStep);
             CodeSite.Write("ProgressBarTotal", TaskProgressService.ProgressBarTotal);
@@ -682,24 +682,24 @@ namespace MC4Interface
         /// <param name="msg"></param>
         private void ProcessWaitIndicatorEventMessage(WaitIndicatorEventMessage msg)
         {
-            // SessionBegin shows the busy overlay and SessionEnd hides it. SessionProgress only
+            // SetLoadingIndicatorEnable shows the busy overlay and SetLoadingIndicatorDisable hides it. SetLoadingIndicatorString only
             // replaces the overlay text and ignores a null Argument, so the previous text stays.
-            GlobalServices.DebugMessageService.Send(GlobalServices.DebugMessageTag.Busy, CodeSiteMsgType.Note, string.Format("MainAppWindowViewModel.ProcessWaitIndicatorMessage {0}", msg.Type));
+            MC4Core.GlobalServices.DebugMessageService.Send(MC4Core.GlobalServices.DebugMessageTag.Busy, CodeSiteMsgType.Note, string.Format("MainAppWindowViewModel.ProcessWaitIndicatorMessage {0}", msg.Type));
             switch (msg.Type)
             {
-                case WaitIndicatorEventMessageType.SessionBegin:
+                case WaitIndicatorEventMessageType.SetLoadingIndicatorEnable:
                     LoadingIndicatorEnable = true;
                     RaisePropertyChanged("LoadingIndicatorEnable");
                     break;
-                case WaitIndicatorEventMessageType.SessionEnd:
+                case WaitIndicatorEventMessageType.SetLoadingIndicatorDisable:
                     LoadingIndicatorEnable = false;
                     RaisePropertyChanged("LoadingIndicatorEnable");
                     break;
-                case WaitIndicatorEventMessageType.SessionProgress:
+                case WaitIndicatorEventMessageType.SetLoadingIndicatorString:
                     if (msg.Argument != null)
                     {
                         LoadingIndicatorString = msg.Argument.ToString();
-                        RaisePropertyChanged("LoadingIndicatorEnable");
+                        RaisePropertyChanged("LoadingIndicatorString");
                     }
                     break;
             }
@@ -720,42 +720,42 @@ namespace MC4Interface
                     // Each case runs ShowMessage through Application.Current.Dispatcher.Invoke.
                     // The box therefore opens on the UI thread, and a sender on a worker thread
                     // waits until the user answers.
-                    case DialogServiceEventMessageType.AlertDialogShow:
+                    case DialogServiceEventMessageType.AlertDialog:
                         Application.Current.Dispatcher.Invoke(() => MessageBoxService.ShowMessage(msg.MessageBoxText, msg.Caption, msg.Button, msg.Icon, MessageResult.Cancel));
                         break;
 
-                    case DialogServiceEventMessageType.WarningDialogShow:
+                    case DialogServiceEventMessageType.WarningDialog:
                         Application.Current.Dispatcher.Invoke(() => MessageBoxService.ShowMessage(msg.MessageBoxText, msg.Caption, msg.Button, msg.Icon, MessageResult.Cancel));
                         break;
 
-                    // Alert, warning, info and input messages all show a plain box with Cancel as
+                    // Alert, warning, info and error messages all show a plain box with Cancel as
                     // the default result and discard the answer.
-                    case DialogServiceEventMessageType.InfoDialogShow:
+                    case DialogServiceEventMessageType.InfoDialog:
                         Application.Current.Dispatcher.Invoke(() => MessageBoxService.ShowMessage(msg.MessageBoxText, msg.Caption, msg.Button, msg.Icon, MessageResult.Cancel));
                         break;
 
                     // The three prompt types use the sender's DefaultResult and store the answer
                     // in MessageBoxResult on their own prompt service.
-                    case DialogServiceEventMessageType.PromptDialogShow:
+                    case DialogServiceEventMessageType.PromptDialog:
                         Application.Current.Dispatcher.Invoke(() => PromptDialogService.MessageBoxResult = MessageBoxService.ShowMessage(msg.MessageBoxText, msg.Caption, msg.Button, msg.Icon, msg.DefaultResult));
                         break;
 
-                    case DialogServiceEventMessageType.PromptOKCancelDialogShow:
+                    case DialogServiceEventMessageType.PromptOKCancelDialog:
                         Application.Current.Dispatcher.Invoke(() => PromptOKCancelDialogService.MessageBoxResult = MessageBoxService.ShowMessage(msg.MessageBoxText, msg.Caption, msg.Button, msg.Icon, msg.DefaultResult));
                         break;
 
-                    case DialogServiceEventMessageType.PromptYesNoCancelDialogShow:
+                    case DialogServiceEventMessageType.PromptYesNoCancelDialog:
                         Application.Current.Dispatcher.Invoke(() => PromptYesNoCancelDialogService.MessageBoxResult = MessageBoxService.ShowMessage(msg.MessageBoxText, msg.Caption, msg.Button, msg.Icon, msg.DefaultResult));
                         break;
 
-                    case DialogServiceEventMessageType.InputDialogShow:
+                    case DialogServiceEventMessageType.ErrorDialog:
                         Application.Current.Dispatcher.Invoke(() => MessageBoxService.ShowMessage(msg.MessageBoxText, msg.Caption, msg.Button, msg.Icon, MessageResult.Cancel));
                         break;
                 }
             }
             finally
             {
-                // This also overrides an earlier DisableApp command, so the window is always
+                // This also overrides an earlier DoLockUserInput command, so the window is always
                 // enabled when the dialog closes.
                 IsMainWindowEnabled = true;
             }
@@ -784,11 +784,11 @@ namespace MC4Interface
                             OpenFileDialogService.Filter = Open_profile.Filter;
                             OpenFileDialogService.InitialDirectory = Open_profile.DirectoryName;
                             // The result goes into OpenFileService.ShowDialogResult. After a
-                            // confirmed pick, the profile's DirectoryName is set from the dialog
-                            // service's InitialDirectory.
+                            // confirmed pick, the profile's DirectoryName is set to the folder of
+                            // the picked file.
                             OpenFileService.ShowDialogResult = OpenFileDialogService.ShowDialog(directory: Open_profile.DirectoryName);
                             if (OpenFileService.ShowDialogResult)
-                                Open_profile.DirectoryName = OpenFileDialogService.InitialDirectory;
+                                Open_profile.DirectoryName = OpenFileDialogService.File.DirectoryName;
                         }
                         break;
                     case OpenSaveFileServiceEventMessageType.ShowSaveFileDialog:
@@ -804,10 +804,10 @@ namespace MC4Interface
                             // equal to "", so null is passed on.
                             string suggestionFileName = msg.FileName == "" ? Save_profile.DefaultFileName : msg.FileName;
                             SaveFileService.ShowDialogResult = SaveFileDialogService.ShowDialog(null, Save_profile.DirectoryName, suggestionFileName);
-                            // On confirmation, the save profile takes its DirectoryName from the
-                            // dialog service in the same way as the open case.
+                            // On confirmation, the save profile takes the folder of the picked file
+                            // in the same way as the open case.
                             if (SaveFileService.ShowDialogResult)
-                                Save_profile.DirectoryName = SaveFileDialogService.InitialDirectory;
+                                Save_profile.DirectoryName = SaveFileDialogService.File.DirectoryName;
                         }
                         break;
                 }
@@ -825,27 +825,27 @@ namespace MC4Interface
         /// <param name="msg"></param>
         private void ProcessMainWindowCommandMessage(MainWindowCommandMessage msg)
         {
-            // Applies window-level commands sent by views and services. SetTitle and SetMessage
-            // ignore a null Argument, but SetCurrentScreenName calls ToString on it and needs it
+            // Applies window-level commands sent by views and services. DoSetTitle and DoSetStatusMsg
+            // ignore a null Argument, but HandleRannorexScreenNameChanged calls ToString on it and needs it
             // to be non-null.
             CodeSite.Send(CodeSiteMsgType.Note, string.Format("MainAppWindowViewModel.ProcessMainWindowCommandMessage {0}", msg.Type));
             switch (msg.Type)
             {
-                case MainWindowCommandMessageType.SetTitle:
+                case MainWindowCommandMessageType.DoSetTitle:
                     if (msg.Argument != null)
                     {
                         Title = msg.Argument.ToString();
                     }
                     break;
-                case MainWindowCommandMessageType.CloseCancelled:
-                    // Closing sends MainWindowClosing and reads this flag right after Send
-                    // returns, so a view must send CloseCancelled while it handles that message.
+                case MainWindowCommandMessageType.DoCancelClosing:
+                    // Closing sends ApplicationClosingQuery and reads this flag right after Send
+                    // returns, so a view must send DoCancelClosing while it handles that message.
                     IsClosingCancelled = true;
                     break;
                 // Shows the window if it is hidden and restores a minimized state through
                 // AppWindowSettings, then activates it. Turning Topmost on and then off lifts the
                 // window above the others without leaving it pinned.
-                case MainWindowCommandMessageType.ShowWindow:
+                case MainWindowCommandMessageType.DoBringToFront:
                     if (WindowVisibility != Visibility.Visible)
                         WindowService.Show();
 
@@ -855,7 +855,7 @@ namespace MC4Interface
                     WindowTopMost = true;
                     WindowTopMost = false;
                     break;
-                case MainWindowCommandMessageType.ViewReady:
+                case MainWindowCommandMessageType.HandleMainWindowContentLoaded:
                     // Only HomePageView is handled. A System.Timers.Timer calls HomePageLoaded 2.5
                     // s after the page reports ready. Its Elapsed event runs on a thread-pool
                     // thread, which is why HomePageLoaded passes its UI work to the dispatcher.
@@ -873,33 +873,33 @@ namespace MC4Interface
                     }
                     break;
 
-                case MainWindowCommandMessageType.SetMessage:
+                case MainWindowCommandMessageType.DoSetStatusMsg:
                     if (msg.Argument != null)
                     {
                         OutputMsg = msg.Argument.ToString();
                     }
                     break;
                 
-                case MainWindowCommandMessageType.SetCurrentScreenName:
+                case MainWindowCommandMessageType.HandleRannorexScreenNameChanged:
                     CurrentScreenName = msg.Argument.ToString();
                     break;
 
-                // RefreshView forces a layout pass on the current page only.
-                case MainWindowCommandMessageType.RefreshView:
+                // DoUpdateLayout forces a layout pass on the current page only.
+                case MainWindowCommandMessageType.DoUpdateLayout:
                     if (MainWindowContent != null)
                         MainWindowContent.UpdateLayout();
                     break;
-                // DisableApp and EnableApp set the same flag that the dialog handlers set, so a
+                // DoLockUserInput and DoUnlockUserInput set the same flag that the dialog handlers set, so a
                 // dialog closing afterwards sets it back to true.
-                case MainWindowCommandMessageType.DisableApp:
+                case MainWindowCommandMessageType.DoLockUserInput:
                     IsMainWindowEnabled = false;
                     break;
-                case MainWindowCommandMessageType.EnableApp:
+                case MainWindowCommandMessageType.DoUnlockUserInput:
                     IsMainWindowEnabled = true;
                     break;
 
                 // DEBUG COMMANDS
-                case MainWindowCommandMessageType.DebugFieldsInspector:
+                case MainWindowCommandMessageType.OpenFieldsInspector:
                     DebugFieldsInspector();
                     break;
             }
@@ -907,12 +907,12 @@ namespace MC4Interface
 
         private void ProcessMainMenuEventMessage(MainMenuEventMessage msg)
         {
-            // UpdateView is accepted but changes nothing, and other menu message types are
+            // MainMenuUpdated is accepted but changes nothing, and other menu message types are
             // ignored.
             CodeSite.Send(CodeSiteMsgType.Note, string.Format("MainAppWindowViewModel.ProcessMainMenuEventMessage {0}", msg.MsgType));
             switch (msg.MsgType)
             {
-                case MainMenuEventMessageType.UpdateView:
+                case MainMenuEventMessageType.MainMenuUpdated:
                     break;
             }
         }
@@ -945,7 +945,7 @@ namespace MC4Interface
         /// <param name="e"></param>
         private void HomePageLoaded(object source, ElapsedEventArgs e)
         {
-            // The source is the timer created for the ViewReady command. It is stopped and
+            // The source is the timer created for the HandleMainWindowContentLoaded command. It is stopped and
             // disposed first because a System.Timers.Timer repeats by default.
             Timer timer = source as Timer;
             timer.Stop();
@@ -975,13 +975,13 @@ namespace MC4Interface
             IMC4ViewsFactory VF;
             switch (msg.MsgType)
             {
-                case NavigationEventMessageType.HostMode: // Host View pages
+                case NavigationEventMessageType.HostViews: // Host View pages
                     switch (msg.Destination)
                     {
                         // Going home clears the current target device and centers the content. It
                         // also raises a change for MainMenuCollection, whose empty setter never
                         // does, so the ribbon rebinds to MainMenuService's current menu. The wait
-                        // indicator is left as it is here; the ViewReady timer hides it.
+                        // indicator is left as it is here; the HandleMainWindowContentLoaded timer hides it.
                         case "HomePage":
                             ContentHorzAlign = System.Windows.HorizontalAlignment.Center;
                             ContentVertAlign = System.Windows.VerticalAlignment.Center;
@@ -995,11 +995,12 @@ namespace MC4Interface
                             // The home page and the offline start page set IsConnectedMode to
                             // false; only the connect start page sets it to true.
                             MC4Core.PageNavigationService.IsConnectedMode = false;
+                            LoadedViewID = "(none)";
                             base.RaisePropertyChanged("MainMenuCollection");
                             break;
                         // The connect and offline start pages differ only in their view and in
                         // IsConnectedMode. Both clear the device, reset LoadedViewID to "(none)"
-                        // and hide the wait indicator at once.
+                        // as the home page does, and hide the wait indicator at once.
                         case "ConnectStartPage":
                             ContentHorzAlign = System.Windows.HorizontalAlignment.Left;
                             ContentVertAlign = System.Windows.VerticalAlignment.Top;
@@ -1031,9 +1032,9 @@ namespace MC4Interface
                     }
                     break;
                 
-                case NavigationEventMessageType.TargetMode: // Target View pages
+                case NavigationEventMessageType.TargetViews: // Target View pages
                     // The views factory is read from CurrentTargetDevice before the switch, so a
-                    // TargetMode message with no current device throws whatever its destination.
+                    // TargetViews message with no current device throws whatever its destination.
                     VF = MC4Core.TargetPlatformService.CurrentTargetDevice.ViewsFactory;
 
                     switch (msg.Destination)
@@ -1121,23 +1122,24 @@ namespace MC4Interface
         /// </summary>
         private void LoadMainView()
         {
-            // Takes the home page straight from the host views factory rather than through a
-            // navigation message. The HomePage branch's DoUnloaded call and menu change
-            // notification therefore do not run on the first display.
+            // Takes the home page through PageNavigationService rather than through a navigation
+            // message, so the page is known as the main window content and the active view. The
+            // HomePage branch's DoUnloaded call and menu change notification do not run on the
+            // first display.
             CodeSite.EnterMethod(this.GetCurrentExecutingMethodName(true));
 
             // New instances are not handled until the home page has finished loading.
             ((App)Application.Current).EnableNextInstanceHandling = false;
 
             // This indicator stays up until HomePageLoaded hides it, 2.5 s after the home page
-            // sends ViewReady.
+            // sends HandleMainWindowContentLoaded.
             ShowWaitIndicator("Loading...");
 
             ContentHorzAlign = System.Windows.HorizontalAlignment.Center;
             ContentVertAlign = System.Windows.VerticalAlignment.Center;
             // The home page is centered in both directions, matching the HomePage navigation
             // branch.
-            MainWindowContent = MC4HostViewsFactory.GetView("HomePageView");
+            MainWindowContent = MC4Core.PageNavigationService.NavigateHost(MC4HostViewsFactory, "HomePageView");
 
             CodeSite.ExitMethod(this.GetCurrentExecutingMethodName(true));
         }

@@ -1,12 +1,14 @@
 /*
  * Custom entry point. It starts CodeSite logging, makes sure only one process runs by taking a
- * named system-wide mutex, and then runs the WPF App until it shuts down.
+ * named system-wide mutex, hands the host views to TargetPlatformService and finds the device
+ * platforms, and then runs the WPF App until it shuts down.
  */
 using Raize.CodeSiteLogging;
 using System;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows;
+using MC4Core;
+using MC4Views_Host;
 
 namespace MC4Interface
 {
@@ -38,6 +40,13 @@ namespace MC4Interface
                     "TALRATRA MC Synergy");
                 return -1;
             }
+
+            // The host views (pages and dialogs) and the device platforms the program supports
+            // are made known before the main window's view model reads them.
+            TargetPlatformService.Default.HostViewsAssembly = typeof(MC4HostViewsFactory).Assembly;
+            TargetPlatformService.Default.HostViewsFactory = new MC4HostViewsFactory();
+            TargetPlatformService.Default.HostViewsDialogsService = new MC4HostViewsDialogs();
+            TargetPlatformService.Default.DiscoverTargets();
 
             var app = new App();
             app.InitializeComponent();

@@ -23,7 +23,7 @@ namespace DevExpress.Mvvm
 
   public interface IOpenFileDialogService : IFileDialogServiceBase
   {
-    bool ShowDialog(Action<CancelEventArgs> fileOK = null, string directoryName = null);
+    bool ShowDialog(Action<CancelEventArgs> fileOK = null, string directory = null);
   }
 
   public interface ISaveFileDialogService : IFileDialogServiceBase
