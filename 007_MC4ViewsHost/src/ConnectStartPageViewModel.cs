@@ -451,6 +451,7 @@ namespace MC4Views_Host
             await MC4DeviceCoreService.CheckDeviceConnection(serialparams);
             if (TargetPlatformService.CurrentTargetDevice != null)
             {
+                AddToRecentConnections(serialparams);
                 SDFFileService.FileSource = SDFFileSource.DeviceLive;
                 Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.TargetViews, "ConnectedModeFrame"));
             }
@@ -464,6 +465,7 @@ namespace MC4Views_Host
             await MC4DeviceCoreService.CheckDeviceConnectionExpress(serialparams);
             if (TargetPlatformService.CurrentTargetDevice != null)
             {
+                AddToRecentConnections(serialparams);
                 var devid = MC4DeviceCore.DefaultCore.DeviceIDResponse;
                 var serparams = MC4DeviceCore.DefaultCore.SerialParameters;
 
@@ -483,6 +485,11 @@ namespace MC4Views_Host
                 IsFoundDeviceGridShowing = false;
             }
         }
+        private void AddToRecentConnections(SerialConnectionParams AParams)
+        {
+            MRUConnectionsService.Default.AddToMRUList(new MC4Core.MRUConnectionItem() { ComPort = AParams.PortName, BaudRate = AParams.BaudRate, DataBits = AParams.DataBits, Parity = AParams.Parity, StopBits = AParams.StopBits, SlaveAddress = AParams.SlaveAddress });
+        }
+
         private void SaveUISettingsToSerialConnectionParams(SerialConnectionParams AParams)
         {
             AParams.PortName = ComPort;
@@ -490,8 +497,8 @@ namespace MC4Views_Host
             AParams.DataBits = 8;
             AParams.Parity = Parity.None;
             AParams.StopBits = StopBits.One;
-            AParams.DeviceCommandTimeout = UserOptionsHostService.Default.UserSettings.DeviceCommandTimeout;
-            AParams.DeviceCommandRetries = UserOptionsHostService.Default.UserSettings.DeviceCommandRetries;
+            AParams.DeviceCommandTimeout = Timeout;
+            AParams.DeviceCommandRetries = Retries;
             AParams.AggregateOperationRetries = UserOptionsHostService.Default.UserSettings.AggregateOperationRetries;
             AParams.SlaveAddress = SlaveAddress;
             AParams.UseRTSControl = UserOptionsHostService.Default.UserSettings.UseRTSControl;
@@ -506,6 +513,7 @@ namespace MC4Views_Host
             await MC4DeviceCoreService.CheckDeviceConnectionExpress(serialparams);
             if (TargetPlatformService.CurrentTargetDevice != null)
             {
+                AddToRecentConnections(serialparams);
                 var devid = MC4DeviceCore.DefaultCore.DeviceIDResponse;
                 var serparams = MC4DeviceCore.DefaultCore.SerialParameters;
 
@@ -608,12 +616,14 @@ namespace MC4Views_Host
                 if (serialchannel == null)
                 {
                     BluetoothFoundDevice = "ERROR: Could not acquire CommChannel object";
+                    WaitIndicatorService.HideIndicator();
                     return;
                 }
                 serialport = serialchannel.OpenRawSerialPort(serialparams);
                 if (serialport == null)
                 {
                     BluetoothFoundDevice = "ERROR: Could not acquire SerialPort object";
+                    WaitIndicatorService.HideIndicator();
                     return;
                 }
 
@@ -674,7 +684,7 @@ namespace MC4Views_Host
 
                 WaitIndicatorService.ShowIndicator("Working");
 
-                InternalConnect(bluetoothparams);
+                InternalBluetoothConnect(bluetoothparams);
             }
             finally
             {
@@ -752,7 +762,7 @@ namespace MC4Views_Host
                 ErrorDialogService.Show("No discovered device selected.", "Connection error");
                 return;
             }
-            if (ComPort == "")
+            if (DiscoverSelectedItem.ComPort == "")
             {
                 ErrorDialogService.Show("No Serial Port selected.", "Connection error");
                 return;
@@ -776,7 +786,7 @@ namespace MC4Views_Host
                 ErrorDialogService.Show("No recent connection selected.", "Connection error");
                 return;
             }
-            if (ComPort == "")
+            if (MRUConnectionSelectedItem.ComPort == "")
             {
                 ErrorDialogService.Show("No Serial Port selected.", "Connection error");
                 return;

@@ -20,21 +20,21 @@ namespace MC4Views_Host.ExtensionMethods_SDFFile
             // then a header major version other than 3, then the target match.
             if (file == null)
             {
-                return FileTargetCheckResult.NoFileLoaded;
+                return FileTargetCheckResult.FileIsNull;
             }
-            else if(SDFFileService.File.Header.MajorVersionNumber != 3 )
+            else if(file.Header.MajorVersionNumber != 3 )
             {
-                return FileTargetCheckResult.Not_supported_file;
+                return FileTargetCheckResult.FileMissingTargetDevice;
             }
             else
             {
-                var header = SDFFileService.File.Header as SDF_HeaderRecord_S3100;
+                var header = file.Header as SDF_HeaderRecord_S3100;
                 //get the targetID from the file and check to see if it is supported
                 //by the current SDFTarget
 
-                var deviceId = SDFFileService.File.Target;  
+                var deviceId = file.Target;  
                 // The target ID strings are compared exactly against each supported target, and
-                // Wrong_device_ID is returned only when none of them matches.
+                // TargetDeviceNotSupported is returned only when none of them matches.
                 foreach(var target in TargetPlatformService.Default.SupportedTargets )
                 {
                     if(deviceId.TargetIDString == target.TargetIDString)
@@ -42,7 +42,7 @@ namespace MC4Views_Host.ExtensionMethods_SDFFile
                         return FileTargetCheckResult.OK;
                     }
                 }
-                return FileTargetCheckResult.Wrong_device_ID;
+                return FileTargetCheckResult.TargetDeviceNotSupported;
             }
         }
     }
