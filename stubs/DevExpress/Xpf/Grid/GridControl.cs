@@ -1,12 +1,22 @@
-// Stand-in for DevExpress.Xpf.Grid's GridControl: a WPF items control with the grid's columns, view and row calls (no rows are shown or edited here).
+// Stand-in for DevExpress.Xpf.Grid's GridControl: a WPF items control with the grid's selected item, columns, view and row calls (no rows are shown or edited here).
 using System;
 using System.Collections.ObjectModel;
+using System.Windows;
 using System.Windows.Controls;
 
 namespace DevExpress.Xpf.Grid
 {
   public class GridControl : ItemsControl
   {
+    public static readonly DependencyProperty SelectedItemProperty =
+      DependencyProperty.Register("SelectedItem", typeof(object), typeof(GridControl), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+
+    public object SelectedItem
+    {
+      get { return GetValue(SelectedItemProperty); }
+      set { SetValue(SelectedItemProperty, value); }
+    }
+
     public AutoGenerateColumnsMode AutoGenerateColumns { get; set; }
     public Collection<GridColumn> Columns { get; } = new Collection<GridColumn>();
     public DataViewBase View { get; set; }
