@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using DevExpress.Mvvm;
+using MC4Core;
+using MC4Data_Host;
+using MC4File;
+using MC4Views_Host;
+using Xunit;
+
+namespace MC4.Tests
+{
+  /// <summary>
+  /// The host pages' jobs below their views: the connect page (A9), the offline page (A10), the
+  /// options dialog (A3) and the host dialogs the main window opens by name (A4, A11, A12).
+  /// </summary>
+  public class HostViewsTests : IDisposable
+  {
+    readonly TestFolder folder = new TestFolder();
+    readonly List<string> dialogs = new List<string>();
+    readonly List<NavigationEventMessage> navigations = new List<NavigationEventMessage>();
+    readonly TaskCompletionSource<bool> connectEnded = new TaskCompletionSource<bool>();
+
+    public HostViewsTests()
+    {
+      TestFolder.StartDebugLogs();
+      Messenger.Default.Register<DialogServiceEventMessage>(this, msg => { dialogs.Add(msg.MessageBoxText); connectEnded.TrySetResult(false); });
+      Messenger.Default.Register<NavigationEventMessage>(this, msg => { navigations.Add(msg); connectEnded.TrySetResult(true); });
+      if (TargetPlatformService.Default.FindTarget(64, 7) == null)
+        TargetPlatformService.Default.SupportedTargets.Add(new TargetDevice(64, 1, 7) { ProductName = "Totalizer" });
+      TargetPlatformService.CurrentTargetDevice = null;
+      MRUConnectionsService.Default.ClearMRUList();
+      MRUFilesService.Default.ClearMRUList();
+    }
+
+    public void Dispose()
+    {
+      Messenger.Default.Unregister(this);
+      folder.Dispose();
+    }
+
+    /// <summary>
+    /// The dialog service of the main window's view: records which view and view model it is asked
+    /// to show.
+    /// </summary>
+    class ShownDialogs : IDialogService
+    {
+      public readonly List<(string View, object ViewModel)> Shown = new List<(string, object)>();
+      public UICommand ShowDialog(IEnumerable<UICommand> dialogCommands, string title, string documentType, object viewModel)
+      {
+        Shown.Add((documentType, viewModel));
+        return null;
+      }
+    }
+
+    /// <summary>
+    /// The options dialog as its view serves it: the window service closes the dialog.
+    /// </summary>
+    class ShownOptionsDialog : OptionsDialogViewModel, ICurrentWindowService
+    {
+      public override ICurrentWindowService WindowService => this;
+      public void Close() { }
+      public void Show() { }
+      public void Activate() { }
+    }
+
+    ConnectStartPageViewModel ConnectPage(DeviceStandIn ALink)
+    {
+      var page = new ConnectStartPageViewModel() { ComPort = ALink.Params.PortName, BaudRate = 9600, SlaveAddress = 1, Timeout = 2000, Retries = 2 };
+      return page;
+    }
+
+    [Fact]
+    public async Task ConnectWithPortBaudRateAndAddressMakesTheDeviceTheTargetAndKeepsTheConnection()
+    {
+      using (var device = new DeviceStandIn())
+      {
+        ConnectPage(device).ConnectParameters();
+
+        Assert.True(await Task.WhenAny(connectEnded.Task, Task.Delay(30000)) == connectEnded.Task && connectEnded.Task.Result, string.Join("; ", dialogs));
+        Assert.Equal("00400001_0007", TargetPlatformService.CurrentTargetDevice.TargetIDString);
+        Assert.Equal((NavigationEventMessageType.TargetViews, "ConnectedModeFrame"), (navigations.Single().MsgType, navigations.Single().Destination));
+        Assert.Equal(SDFFileSource.DeviceLive, SDFFileService.FileSource);
+        MRUConnectionItem recent = MRUConnectionsService.Default.MRUConnectionItems.Single();
+        Assert.Equal((device.Params.PortName, 9600, (ushort)1), (recent.ComPort, recent.BaudRate, recent.SlaveAddress));
+        Assert.Equal(2000, device.Params.DeviceCommandTimeout);
+        // the recent connection and the page's values are on disk, read as the next start reads them
+        MRUConnectionsService.Default.RestoreItemsFromSettings();
+        Assert.Equal(device.Params.PortName, MRUConnectionsService.Default.MRUConnectionItems.Single().ComPort);
+        Assert.Equal(device.Params.PortName, SettingsBase.InitializeFromDisk<ApplicationSettings>().ComPort);
+      }
+    }
+
+    [Fact]
+    public async Task ConnectWithNoDeviceOnThePortShowsTheErrorAndKeepsNoConnection()
+    {
+      using (var nodevice = new DeviceStandIn(false))
+      {
+        ConnectPage(nodevice).ConnectParameters();
+
+        Assert.True(await Task.WhenAny(connectEnded.Task, Task.Delay(30000)) == connectEnded.Task);
+        Assert.Contains(dialogs, d => d.Contains("No answer from the device"));
+        Assert.Null(TargetPlatformService.CurrentTargetDevice);
+        Assert.Empty(navigations);
+        Assert.Empty(MRUConnectionsService.Default.MRUConnectionItems);
+      }
+    }
+
+    [Fact]
+    public void OfflinePageReopensASavedFileAndMakesANewOneForTheChosenPlatform()
+    {
+      new SDFFile(64, 1, 7, 1.009f).WriteToFile(folder.File("meter.srf"));
+      var page = new OfflineStartPageViewModel() { SelectedMRUFileItem = new MRUFileItem(folder.File("meter.srf"), "") };
+
+      page.OfflineRecentFile();
+
+      Assert.Equal("00400001_0007", TargetPlatformService.CurrentTargetDevice.TargetIDString);
+      Assert.Equal(folder.File("meter.srf"), SDFFileService.File.FileName);
+      Assert.Equal((NavigationEventMessageType.TargetViews, "OfflineModeFrame"), (navigations.Last().MsgType, navigations.Last().Destination));
+      MRUFilesService.Default.RestoreItemsFromSettings();
+      Assert.Equal(folder.File("meter.srf"), page.MRUFileItems.Single().FileName);
+
+      TargetPlatformService.CurrentTargetDevice = null;
+      page.SelectedTargetDevice = new TargetDeviceSelectionItem(TargetPlatformService.Default.FindTarget(64, 7));
+      page.OfflineNewFile();
+
+      Assert.Equal("00400001_0007", SDFFileService.File.Target.TargetIDString);
+      Assert.Equal(SDFFileSource.NewFileFromNothing, SDFFileService.FileSource);
+      Assert.Equal(2, navigations.Count(n => n.Destination == "OfflineModeFrame"));
+      Assert.Empty(dialogs);
+    }
+
+    [Fact]
+    public void OfflinePageRefusesAFileOfAnotherPlatform()
+    {
+      new SDFFile(65, 1, 3, 1.0f).WriteToFile(folder.File("other.srf"));
+      MRUFilesService.Default.AddUpdateMRUList(folder.File("other.srf"), "Other");
+      var page = new OfflineStartPageViewModel() { SelectedMRUFileItem = MRUFilesService.Default.MRUFileItems[0] };
+
+      page.OfflineRecentFile();
+
+      Assert.Contains(dialogs, d => d.Contains("does not match any supported device platforms"));
+      Assert.Null(SDFFileService.File);
+      Assert.Null(TargetPlatformService.CurrentTargetDevice);
+      Assert.Empty(navigations);
+    }
+
+    [Fact]
+    public void OptionsAreSavedReadBackAndResetToDefaults()
+    {
+      var updates = new List<OptionsDialogEventMessage>();
+      Messenger.Default.Register<OptionsDialogEventMessage>(this, msg => updates.Add(msg));
+      var dialog = new ShownOptionsDialog();
+      dialog.Loaded();
+      int defaultTimeout = dialog.DeviceCommandTimeout;
+      dialog.DeviceCommandTimeout = defaultTimeout + 1500;
+      dialog.FileNamePrefix = "MTR";
+
+      dialog.OK();
+
+      Assert.Single(updates);
+      var reopened = new ShownOptionsDialog();
+      reopened.Loaded();
+      Assert.Equal((defaultTimeout + 1500, "MTR"), (reopened.DeviceCommandTimeout, reopened.FileNamePrefix));
+      Assert.Equal(defaultTimeout + 1500, SettingsBase.InitializeFromDisk<UserSettingsHost>().DeviceCommandTimeout);
+
+      reopened.SetAllDefaults();
+      Assert.Equal(defaultTimeout, reopened.DeviceCommandTimeout);
+    }
+
+    [Fact]
+    public void HostDialogsShowEachViewWithItsViewModel()
+    {
+      var service = new ShownDialogs();
+      var dialogs = new MC4HostViewsDialogs();
+
+      foreach (string name in new[] { "Options", "About", "VersionsInfo", "LicenseAgreement", "TechSupport", "SelectDevicePlatform" })
+        dialogs.ShowDialog(name, service);
+
+      Assert.Equal(new[] { "OptionsDialogView", "AboutView", "VersionsInfoView", "LicenseAgreementView", "TechSupportView", "SelectDevicePlatformView" }, service.Shown.Select(s => s.View));
+      Assert.Equal(new[] { typeof(OptionsDialogViewModel), typeof(AboutViewModel), typeof(VersionsInfoViewModel), typeof(LicenseAgreementViewModel), typeof(TechSupportViewModel), typeof(SelectDevicePlatformViewModel) }, service.Shown.Select(s => s.ViewModel.GetType()));
+      Assert.Contains(((VersionsInfoViewModel)service.Shown[2].ViewModel).AssemblyVersions, v => v.StartsWith("MC4Core.dll  "));
+      Assert.StartsWith(@"{\rtf1", ((LicenseAgreementViewModel)service.Shown[3].ViewModel).EULA);
+      Assert.Contains(((SelectDevicePlatformViewModel)service.Shown[5].ViewModel).TargetDeviceSelections, s => s.TargetDeviceRef.TargetIDString == "00400001_0007");
+    }
+  }
+}
