@@ -1,5 +1,5 @@
 /*
- * Supplies the licence dialog: a DevExpress POCO view model exposes a fixed title and the
+ * Supplies the licence dialog: its view, a DevExpress POCO view model exposes a fixed title and the
  * agreement text read from an embedded resource, and an attached property lets a RichTextBox bind
  * to that text and show it as RTF. Back closes the hosting window through the window service.
  */

@@ -1,5 +1,5 @@
 /*
- * POCO view model for the support dialog with a fixed title; Back closes the hosting window via
+ * The support dialog's view, and its POCO view model with a fixed title; Back closes the hosting window via
  * the window service that the DevExpress-generated subclass supplies.
  */
 using DevExpress.Mvvm;

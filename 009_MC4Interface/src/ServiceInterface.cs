@@ -2,6 +2,8 @@
  * Contracts that let view models drive a DevExpress grid; BeginUpdate and EndUpdate bracket
  * batched changes.
  */
+using DevExpress.Mvvm;
+using DevExpress.Mvvm.Native;
 using DevExpress.Xpf.Grid;
 
 namespace MC4Interface
