@@ -1,6 +1,6 @@
 /*
- * The support dialog's view, and its POCO view model with a fixed title; Back closes the hosting window via
- * the window service that the DevExpress-generated subclass supplies.
+ * The support dialog's view, and its POCO view model with a fixed title; Back closes the hosting
+ * window via the window service that the DevExpress-generated subclass supplies.
  */
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
