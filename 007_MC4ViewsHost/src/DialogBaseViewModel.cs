@@ -5,7 +5,6 @@
 using System.Windows.Forms;
 
 using DevExpress.Mvvm;
-using DevExpress.Mvvm.DataAnnotations;
 
 
 namespace MC4Views_Host

@@ -1,18 +1,14 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Media;
 using Newtonsoft.Json;
 using MC4Core;
 using MC4Core.GlobalServices;
-using MC4File;
 using MC4DebugLogs;
 
-using DevExpress.Xpf.Core;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using System.Windows;
-using System.Windows.Controls;
 using Raize.CodeSiteLogging;
 
 namespace MC4Views_Host

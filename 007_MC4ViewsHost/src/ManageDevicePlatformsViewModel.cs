@@ -5,16 +5,13 @@
  * lifecycle. Double-clicking a list entry acts as pressing OK.
  */
 using System.Collections.ObjectModel;
-using System.Linq.Expressions;
 
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
-using DevExpress.Mvvm.POCO;
 
 using System.Windows.Forms;
 
 using MC4Core;
-using MC4DebugLogs;
 using MC4File;
 using MC4Device_Host;
 

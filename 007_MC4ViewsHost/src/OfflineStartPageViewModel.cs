@@ -12,21 +12,17 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using System.Linq.Expressions;
 
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using DevExpress.Mvvm.POCO;
 
 using System.IO;
-using System.Windows.Threading;
 
 using MC4Core;
 using MC4DebugLogs;
 using MC4Data_Host;
-using MC4CommCore;
 using MC4File;
-using MC4Device_Host;
 
 using Raize.CodeSiteLogging;
 

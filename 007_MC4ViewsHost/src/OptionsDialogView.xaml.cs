@@ -2,7 +2,6 @@
  * Code-behind for the options page: the constructor loads its markup, and View returns this same
  * control.
  */
-using System.Management;
 using System.Net.NetworkInformation;
 using System.Windows;
 using System.Windows.Controls;

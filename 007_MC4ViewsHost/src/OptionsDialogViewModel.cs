@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
-using System.Windows.Controls;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using MC4Core;

@@ -2,7 +2,6 @@
  * Code-behind for the platform list, whose View property returns the control itself.
  */
 using System.Windows;
-using System.Windows.Controls;
 
 namespace MC4Views_Host
 {

@@ -10,7 +10,6 @@ using System;
 using System.Collections.ObjectModel;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
-using Raize.CodeSiteLogging;
 using MC4Core;
 
 namespace MC4Views_Host

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using System.Xml.Serialization;
 using System.ComponentModel;
 
 using MC4Core;

@@ -6,7 +6,6 @@
  */
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
@@ -16,7 +15,6 @@ using Raize.CodeSiteLogging;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Editors;
 
-using MC4Core;
 
 namespace MC4Interface
 {

@@ -5,19 +5,15 @@
  * Tag, so subscribers decide what each menu entry does.
  */
 using System;
-using System.Windows;
 using System.Windows.Controls;
 
 using DevExpress.Mvvm;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Bars;
-using DevExpress.Xpf.Editors;
 
 using Raize.CodeSiteLogging;
 
-using MC4Data_Host;
 using MC4Core;
-using MC4DebugLogs;
 
 namespace MC4Interface
 {

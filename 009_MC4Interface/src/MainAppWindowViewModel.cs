@@ -16,7 +16,6 @@ using System.Collections.Generic;
 using Raize.CodeSiteLogging;
 using System.Windows;
 using System.Windows.Threading;
-using System.ComponentModel;
 using System.Windows.Controls;
 using System.Reflection;
 using MC4Interface.ExtensionMethods_Object;
@@ -27,7 +26,6 @@ using System.IO;
 using System.Diagnostics;
 using System.Threading.Tasks;
 using System.Timers;
-using MC4DebugLogs;
 
 namespace MC4Interface
 {

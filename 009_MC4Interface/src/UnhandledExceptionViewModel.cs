@@ -9,13 +9,11 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using DevExpress.Mvvm.POCO;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using System;
 using System.Collections.ObjectModel;
 using System.Windows.Interop;
-using MC4Core;
 
 namespace MC4Interface
 {

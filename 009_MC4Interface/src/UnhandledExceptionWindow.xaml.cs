@@ -3,10 +3,8 @@
  * optional first exception, and makes it the data context of the embedded view. The first
  * exception is only added to the list when the view model's Loaded runs.
  */
-using DevExpress.Mvvm;
 using DevExpress.Mvvm.POCO;
 using DevExpress.Xpf.Core;
-using MC4Core;
 using System;
 
 namespace MC4Interface

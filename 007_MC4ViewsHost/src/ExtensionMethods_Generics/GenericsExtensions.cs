@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using Raize.CodeSiteLogging;
 
 namespace MC4Views_Host.ExtensionMethods_Generics
 {

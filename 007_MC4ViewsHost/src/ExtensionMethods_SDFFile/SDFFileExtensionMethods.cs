@@ -4,7 +4,6 @@
  */
 using MC4Core;
 using MC4File;
-using Raize.CodeSiteLogging;
 
 namespace MC4Views_Host.ExtensionMethods_SDFFile
 {

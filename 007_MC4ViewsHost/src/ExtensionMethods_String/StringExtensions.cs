@@ -1,7 +1,6 @@
 /*
  * Converts a string to a readable stream, and converts dash-separated hex text to bytes.
  */
-using System;
 using System.Globalization;
 using System.IO;
 

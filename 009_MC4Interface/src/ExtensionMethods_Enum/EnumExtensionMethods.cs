@@ -3,7 +3,6 @@
  * logs an error with the caller's name when the value matches no declared field.
  */
 using Raize.CodeSiteLogging;
-using System;
 using System.ComponentModel;
 using System.Reflection;
 using System.Runtime.CompilerServices;

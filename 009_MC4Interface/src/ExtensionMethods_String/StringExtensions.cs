@@ -1,7 +1,6 @@
 /*
  * Turns a string into a readable stream, and turns dash-separated hex text into bytes.
  */
-using System;
 using System.IO;
 
 namespace MC4Interface.ExtensionMethods_String
