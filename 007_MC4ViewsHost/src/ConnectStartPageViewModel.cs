@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.IO.Ports;
-using System.Threading;
 using System.Threading.Tasks;
-using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Core.Native;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
@@ -14,7 +12,6 @@ using MC4Core;
 using MC4CommCore;
 using MC4Device_Host;
 using MC4File;
-using Newtonsoft.Json;
 using System.Management;
 using MC4Data_Host;
 using System.Collections;
@@ -71,7 +68,7 @@ namespace MC4Views_Host
             WaitIndicatorService.ShowIndicator("Preparing");
             try
             {
-                Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.SetActiveTopRibbonPage, PageObjectViewName));
+                Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.HandleRannorexScreenNameChanged, PageObjectViewName));
                 ComPorts = new ObservableCollection<string>();
                 PopulateAvailableComPorts();
 
@@ -440,7 +437,7 @@ namespace MC4Views_Host
 
         public void ReturnToHomePage()
         {
-            Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.GoToPage, "HomePage"));
+            Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.HostViews, "HomePage"));
         }
 
         public async void InternalConnect(SerialConnectionParams serialparams)
@@ -451,8 +448,9 @@ namespace MC4Views_Host
             await MC4DeviceCoreService.CheckDeviceConnection(serialparams);
             if (TargetPlatformService.CurrentTargetDevice != null)
             {
+                AddToRecentConnections(serialparams);
                 SDFFileService.FileSource = SDFFileSource.DeviceLive;
-                Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.GoToFrame, "ConnectedModeFrame"));
+                Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.TargetViews, "ConnectedModeFrame"));
             }
         }
 
@@ -464,6 +462,7 @@ namespace MC4Views_Host
             await MC4DeviceCoreService.CheckDeviceConnectionExpress(serialparams);
             if (TargetPlatformService.CurrentTargetDevice != null)
             {
+                AddToRecentConnections(serialparams);
                 var devid = MC4DeviceCore.DefaultCore.DeviceIDResponse;
                 var serparams = MC4DeviceCore.DefaultCore.SerialParameters;
 
@@ -475,7 +474,7 @@ namespace MC4Views_Host
                 await Task.Delay(250);
 
                 SDFFileService.FileSource = SDFFileSource.DeviceLive;
-                Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.GoToFrame, "ConnectedModeFrame"));
+                Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.TargetViews, "ConnectedModeFrame"));
             }
             else
             {
@@ -483,6 +482,11 @@ namespace MC4Views_Host
                 IsFoundDeviceGridShowing = false;
             }
         }
+        private void AddToRecentConnections(SerialConnectionParams AParams)
+        {
+            MRUConnectionsService.Default.AddToMRUList(new MC4Core.MRUConnectionItem() { ComPort = AParams.PortName, BaudRate = AParams.BaudRate, DataBits = AParams.DataBits, Parity = AParams.Parity, StopBits = AParams.StopBits, SlaveAddress = AParams.SlaveAddress });
+        }
+
         private void SaveUISettingsToSerialConnectionParams(SerialConnectionParams AParams)
         {
             AParams.PortName = ComPort;
@@ -490,8 +494,8 @@ namespace MC4Views_Host
             AParams.DataBits = 8;
             AParams.Parity = Parity.None;
             AParams.StopBits = StopBits.One;
-            AParams.DeviceCommandTimeout = UserOptionsHostService.Default.UserSettings.DeviceCommandTimeout;
-            AParams.DeviceCommandRetries = UserOptionsHostService.Default.UserSettings.DeviceCommandRetries;
+            AParams.DeviceCommandTimeout = Timeout;
+            AParams.DeviceCommandRetries = Retries;
             AParams.AggregateOperationRetries = UserOptionsHostService.Default.UserSettings.AggregateOperationRetries;
             AParams.SlaveAddress = SlaveAddress;
             AParams.UseRTSControl = UserOptionsHostService.Default.UserSettings.UseRTSControl;
@@ -506,6 +510,7 @@ namespace MC4Views_Host
             await MC4DeviceCoreService.CheckDeviceConnectionExpress(serialparams);
             if (TargetPlatformService.CurrentTargetDevice != null)
             {
+                AddToRecentConnections(serialparams);
                 var devid = MC4DeviceCore.DefaultCore.DeviceIDResponse;
                 var serparams = MC4DeviceCore.DefaultCore.SerialParameters;
 
@@ -517,7 +522,7 @@ namespace MC4Views_Host
                 await Task.Delay(250);
 
                 SDFFileService.FileSource = SDFFileSource.DeviceLive;
-                Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.GoToFrame, "ConnectedModeFrame"));
+                Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.TargetViews, "ConnectedModeFrame"));
             }
             else
             {
@@ -608,12 +613,14 @@ namespace MC4Views_Host
                 if (serialchannel == null)
                 {
                     BluetoothFoundDevice = "ERROR: Could not acquire CommChannel object";
+                    WaitIndicatorService.HideIndicator();
                     return;
                 }
                 serialport = serialchannel.OpenRawSerialPort(serialparams);
                 if (serialport == null)
                 {
                     BluetoothFoundDevice = "ERROR: Could not acquire SerialPort object";
+                    WaitIndicatorService.HideIndicator();
                     return;
                 }
 
@@ -674,7 +681,7 @@ namespace MC4Views_Host
 
                 WaitIndicatorService.ShowIndicator("Working");
 
-                InternalConnect(bluetoothparams);
+                InternalBluetoothConnect(bluetoothparams);
             }
             finally
             {
@@ -752,7 +759,7 @@ namespace MC4Views_Host
                 ErrorDialogService.Show("No discovered device selected.", "Connection error");
                 return;
             }
-            if (ComPort == "")
+            if (DiscoverSelectedItem.ComPort == "")
             {
                 ErrorDialogService.Show("No Serial Port selected.", "Connection error");
                 return;
@@ -776,7 +783,7 @@ namespace MC4Views_Host
                 ErrorDialogService.Show("No recent connection selected.", "Connection error");
                 return;
             }
-            if (ComPort == "")
+            if (MRUConnectionSelectedItem.ComPort == "")
             {
                 ErrorDialogService.Show("No Serial Port selected.", "Connection error");
                 return;

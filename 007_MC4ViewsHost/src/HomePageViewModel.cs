@@ -1,18 +1,14 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Media;
 using Newtonsoft.Json;
 using MC4Core;
 using MC4Core.GlobalServices;
-using MC4File;
 using MC4DebugLogs;
 
-using DevExpress.Xpf.Core;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using System.Windows;
-using System.Windows.Controls;
 using Raize.CodeSiteLogging;
 
 namespace MC4Views_Host
@@ -57,10 +53,10 @@ namespace MC4Views_Host
 
                 UpdateMainMenu();
                 // update main title to Disconnected
-                Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.UpdateMainTitle, e.Source));
+                Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.HandleMainWindowContentLoaded, e.Source));
 
                 // Update Actions Log to set current view using PageObjectViewName
-                Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.StartActionsLog, PageObjectViewName));
+                Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.HandleRannorexScreenNameChanged, PageObjectViewName));
             }
             finally
             {
@@ -86,7 +82,7 @@ namespace MC4Views_Host
             }
             finally
             {
-                GlobalServices.DebugMessageService.ExitMethod(DebugMessageTag.HomePageViewModel, 
+                DebugMessageService.ExitMethod(DebugMessageTag.HomePageViewModel, 
                     "HomePageViewModel", "UpdateMainMenu");
             }
         }
@@ -159,12 +155,12 @@ namespace MC4Views_Host
 
         public void Connect()
         {
-            Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.ShowPageOnly, "ConnectStartPage"));
+            Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.HostViews, "ConnectStartPage"));
         }
 
         public void Offline()
         {
-            Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.ShowPageOnly, "OfflineStartPage"));
+            Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.HostViews, "OfflineStartPage"));
         }
 
         public void Quit()

@@ -1,5 +1,5 @@
 /*
- * Supplies the licence dialog: a DevExpress POCO view model exposes a fixed title and the
+ * Supplies the licence dialog: its view, a DevExpress POCO view model exposes a fixed title and the
  * agreement text read from an embedded resource, and an attached property lets a RichTextBox bind
  * to that text and show it as RTF. Back closes the hosting window through the window service.
  */
@@ -13,6 +13,14 @@ using DevExpress.Mvvm.DataAnnotations;
 
 namespace MC4Views_Host
 {
+    public partial class LicenseAgreementView : System.Windows.Controls.UserControl
+    {
+        public LicenseAgreementView()
+        {
+            InitializeComponent();
+        }
+    }
+
     [POCOViewModel]
 
     public class LicenseAgreementViewModel 
@@ -58,7 +66,7 @@ namespace MC4Views_Host
     {
         public static readonly DependencyProperty DocumentContentProperty =
     DependencyProperty.RegisterAttached(
-        nameof(DocumentContent),
+        "DocumentContent",
         typeof(string),
         typeof(RichTextBoxHelper),
         new FrameworkPropertyMetadata

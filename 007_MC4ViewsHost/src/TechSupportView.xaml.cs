@@ -1,12 +1,20 @@
 /*
- * POCO view model for the support dialog with a fixed title; Back closes the hosting window via
- * the window service that the DevExpress-generated subclass supplies.
+ * The support dialog's view, and its POCO view model with a fixed title; Back closes the hosting
+ * window via the window service that the DevExpress-generated subclass supplies.
  */
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 
 namespace MC4Views_Host
 {
+    public partial class TechSupportView : System.Windows.Controls.UserControl
+    {
+        public TechSupportView()
+        {
+            InitializeComponent();
+        }
+    }
+
     [POCOViewModel]
 
     public class TechSupportViewModel

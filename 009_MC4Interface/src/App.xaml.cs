@@ -6,7 +6,6 @@
  */
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
@@ -16,7 +15,6 @@ using Raize.CodeSiteLogging;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Editors;
 
-using MC4Core;
 
 namespace MC4Interface
 {
@@ -78,11 +76,15 @@ namespace MC4Interface
     }
 
     /// <summary>
-    /// Selecting all text on focus lets typed input replace the old value.
+    /// Selecting all text on focus lets typed input replace the old value, in text boxes and text edits.
     /// </summary>
     private void TextBox_GotFocus(object sender, RoutedEventArgs e)
     {
       (sender as TextBox).SelectAll();
+    }
+    private void TextEdit_GotFocus(object sender, RoutedEventArgs e)
+    {
+      (sender as TextEdit).SelectAll();
     }
     private void Application_DispatcherUnhandledException(object sender, DispatcherUnhandledExceptionEventArgs e)
     {

@@ -5,20 +5,15 @@
  * Tag, so subscribers decide what each menu entry does.
  */
 using System;
-using System.Windows;
 using System.Windows.Controls;
 
 using DevExpress.Mvvm;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Bars;
-using DevExpress.Xpf.Editors;
-using DevExpress.Xpf.Core.ServerMode;
 
 using Raize.CodeSiteLogging;
 
-using MC4Data_Host;
 using MC4Core;
-using MC4DebugLogs;
 
 namespace MC4Interface
 {
@@ -48,7 +43,7 @@ namespace MC4Interface
       if (sender is BarButtonItem)
       {
         BarButtonItem item = sender as BarButtonItem;
-        Messenger.Default.Send<MainMenuCommandMessage>(new MainMenuCommandMessage(MainMenuCommandMessageType.MenuItemSelected, item.Tag, null));
+        Messenger.Default.Send<MainMenuCommandMessage>(new MainMenuCommandMessage(MainMenuCommandMessageType.MenuCommandClicked, item.Tag, null));
       }
     }
   }

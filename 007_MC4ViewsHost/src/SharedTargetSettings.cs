@@ -1,10 +1,9 @@
 using Newtonsoft.Json;
-using System.Xml.Serialization;
 using System.ComponentModel;
 
 using MC4Core;
 
-namespace MC4Views_Target
+namespace MC4Views_Host
 {
   public class SharedTargetSettings : SettingsBase
   {
