@@ -22,5 +22,12 @@ namespace MC4Core {
       OnPropertyChanged(APropertyName);
       return true;
     }
+
+    /// <summary>
+    /// Tells the views that every property may have changed.
+    /// </summary>
+    public void ForcePropertiesChanged() {
+      OnPropertyChanged(string.Empty);
+    }
   }
 }

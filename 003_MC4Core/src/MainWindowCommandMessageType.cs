@@ -12,5 +12,7 @@ namespace MC4Core
     HandleMainWindowContentLoaded,
     HandleRannorexScreenNameChanged,
     OpenFieldsInspector,
+    AdvancedModeActivate,
+    WindowShowVirtualKeyboard,
   }
 }

@@ -15,6 +15,10 @@ namespace MC4Data_Target
         public string OriginalValue { get; set; }
         public string NewValue { get; set; }
 
+        public ChangeReportItem()
+        {
+        }
+
         public ChangeReportItem(FieldDefinition AFieldDef, int AConfigPageIndex, int AFieldIndex, string AConfigPageName,
             string AFieldName, string AFieldType, string AOriginalValue = "", string ANewValue = "")
         {

@@ -22,5 +22,10 @@ namespace MC4Data_Target
         {
             return Items.Values.FirstOrDefault(x => x.ItemIndex == AItemIndex);
         }
+
+        public List<MeasurementUnitItem> GetMeasurementUnitItemsList()
+        {
+            return Items.Values.ToList();
+        }
     }
 }

@@ -131,6 +131,11 @@ namespace MC4Data_Target
             }
         }
 
+        public List<BaseMeasurementCategory> GetCategoriesList()
+        {
+            return MeasurementCategories.Values.ToList();
+        }
+
         public void UpdateDynamicCategoriesFromMC4DataStore(MC4DataStore ADataStore)
         {
             InitializeDynamicCategoriesFromMC4DataStoreUnitsDataAndSelectedRegister(ADataStore);

@@ -27,6 +27,16 @@ namespace MC4Data_Target
             Register = ARegister;
         }
 
+        public T GetPropertyValue<T>()
+        {
+            return (T)Propinfo.GetValue(DataObj);
+        }
+
+        public void SetPropertyValue<T>(T AValue)
+        {
+            Propinfo.SetValue(DataObj, AValue);
+        }
+
         DDSMetaData MetaData => Register?.GetMetaData();
 
         public string RegisterUnits => MetaData?.Units ?? "";

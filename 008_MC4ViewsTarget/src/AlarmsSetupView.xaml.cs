@@ -55,7 +55,7 @@ namespace MC4Views_Target
                 {
                     // Example: a LOW row shows "---" here, while its LowThreshold_ cell shows the
                     // stored LowThreshold.
-                    if (_thresholdType.In(AlarmThreshold_t.LOW, AlarmThreshold_t.SILENT_LOW))
+                    if (_thresholdType.In(AlarmThreshold_t.Low, AlarmThreshold_t.LowLow))
                         e.Value = "---";
                     else
                         e.Value = e.GetListSourceFieldValue("HighThreshold");
@@ -64,7 +64,7 @@ namespace MC4Views_Target
                 {
                     // Example: a HIGH row shows "---" here and its HighThreshold value in the
                     // other column. A type outside both pairs shows both stored limits.
-                    if (_thresholdType.In(AlarmThreshold_t.HIGH, AlarmThreshold_t.SILENT_HIGH))
+                    if (_thresholdType.In(AlarmThreshold_t.High, AlarmThreshold_t.HighHigh))
                         e.Value = "---";
                     else
                         e.Value = e.GetListSourceFieldValue("LowThreshold");

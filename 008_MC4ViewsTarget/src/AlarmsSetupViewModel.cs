@@ -253,7 +253,7 @@ namespace MC4Views_Target
 
         private void ResetItemLookupData(AlarmSelectionItem item)
         {
-            List<RegisterSelectionItem> list = DeviceRegisterSelections.Default.GetSelectionList(SelectionUsageType.Alarm);
+            List<RegisterSelectionItem> list = DeviceRegisterSelections.Default.GetSelectionList(SelectionUsageType.ALAR);
             RegisterSelectionItem regitem = list.Where(x => x.Address == (int)item.RegisterSelection).FirstOrDefault();
             if (regitem != null)
             {

@@ -52,7 +52,7 @@ namespace MC4Views_Target
             CodeSite.Send(CodeSiteMsgType.Note, $"ArchiveDownloadViewModel.ProcessBaseDeviceProxyCommEventMessage {msg.MsgType}");
             switch (msg.MsgType)
             {
-                case BaseDeviceProxyCommEventMessageType.ReadProgressNotification:
+                case BaseDeviceProxyCommEventMessageType.CommProgress:
                     int i = (int)msg.Argument1;
                     int N = (int)msg.Argument2;
                     int percentageComplete = N == 0 ? 0 : (100 * i / N);
@@ -64,7 +64,7 @@ namespace MC4Views_Target
 
                     break;
 
-                case BaseDeviceProxyCommEventMessageType.ReadStatusNotification:
+                case BaseDeviceProxyCommEventMessageType.GenericStatus:
                     string s = msg.Msg;
                     if(msg.Argument1 != null) s = $"{msg.Msg} ({msg.Argument1})";
 
@@ -80,7 +80,7 @@ namespace MC4Views_Target
         {
             switch (msg.MsgType)
             {
-                case OptionsDialogEventMessageType.Close:
+                case OptionsDialogEventMessageType.OptionsUpdated:
                     OutputText.Clear();
                     if (ArchiveFileNamingMode == ArchiveDataFileNamingMode.Automatic) WriteAutoFileNameToOutputText();
                     break;
@@ -139,7 +139,7 @@ namespace MC4Views_Target
             if (ArchiveFileNamingMode == ArchiveDataFileNamingMode.Automatic) WriteAutoFileNameToOutputText();
 
             Messenger.Default.Send(new FrameContentEventMessage(FrameContentEventMessageType.FrameContentLoaded, this));
-            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.SetMainWindowReady, this.PageObjectViewName));
+            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.HandleMainWindowContentLoaded, this.PageObjectViewName));
         }
 
         protected override MenuGroupItemInfo CreateNavigationMenu()
@@ -194,7 +194,7 @@ namespace MC4Views_Target
             WaitIndicatorService.ShowIndicator("Preparing to read");
 
             TaskProgressService.ProgressInitialize("ArchiveDownload.DownloadArchives");
-            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.SetMainWindowDoingSomething, "Downloading..."));
+            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Downloading..."));
 
             TaskProgressService.ProgressSetTotalSteps("ArchiveDownload.DownloadArchives", 500);
 
@@ -241,7 +241,7 @@ namespace MC4Views_Target
                         InternalSaveSDFFile();
                     }, System.Threading.Tasks.TaskScheduler.FromCurrentSynchronizationContext());
 
-                    Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.SetMainWindowDoingSomething, "Archive downloaded"));
+                    Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Archive downloaded"));
                 }
                 catch (Exception ex)
                 {
@@ -373,7 +373,7 @@ namespace MC4Views_Target
                     SaveFileService.Default.Profiles[ SaveFileService.CS_SAVESDF ].DirectoryName = sDirectory;
                     if (!SaveFileService.Default.ShowDialog(SaveFileService.CS_SAVESDF, sDefaultFileName))
                     {
-                        Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.SetMainWindowDoingSomething, "Save aborted"));
+                        Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Save aborted"));
                         OutputText.Add("Archive data file not saved");
                         return;
                     }

@@ -10,7 +10,6 @@ using System.Windows;
 using System.Windows.Media;
 using System.Windows.Controls;
 
-using MC4Core_Target;
 using MC4Data_Target;
 using MC4Device_Target;
 using MC4Data_Target.ExtensionMethods_Generics;

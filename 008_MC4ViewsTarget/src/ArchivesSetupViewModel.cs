@@ -359,7 +359,7 @@ namespace MC4Views_Target
 
 		private void ResetItemLookupData (ArchiveSelectionItem item)
 		{
-			List<RegisterSelectionItem> list = DeviceRegisterSelections.Default.GetSelectionList(SelectionUsageType.ArchiveSelection);
+			List<RegisterSelectionItem> list = DeviceRegisterSelections.Default.GetSelectionList(SelectionUsageType.ARCH);
 			var currentItem = list.Where (x => x.Address == (Int32)item.RegisterSelection).FirstOrDefault ();
 			if (currentItem != null) {
 				item.RegisterSelection = (regaddr)currentItem.Address;

@@ -1,4 +1,3 @@
-using LanguageResourceFile;
 using MC4Core;
 
 

@@ -13,7 +13,6 @@ namespace MC4Views_Target
     using DevExpress.Mvvm.DataAnnotations;
 
     using MC4Core;
-    using MC4Data;
     using MC4Data_Target;
     using MC4Device_Target;
     using MC4Device_Host;
@@ -69,7 +68,7 @@ namespace MC4Views_Target
             ReadFieldValuesFromDataStore();
             // The payload is this instance, which is how a receiver sets DialogTitle and
             // CurrentOption.
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.InitializeDialog, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogContentLoaded, this));
         }
 
 
@@ -92,7 +91,7 @@ namespace MC4Views_Target
         protected override void DoBeforeOK()
         {
             // A receiver of BeforeOK reads CurrentOption from the instance carried in the message.
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.BeforeOK, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnOK, this));
         }
 
 
@@ -103,7 +102,7 @@ namespace MC4Views_Target
         {
             // Carries the same instance as BeforeOK. The BeforeCancel type marks the chosen mode
             // as not to be applied.
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.BeforeCancel, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnCancel, this));
         }
 
 

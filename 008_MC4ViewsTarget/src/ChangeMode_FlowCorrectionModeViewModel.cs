@@ -12,7 +12,6 @@ namespace MC4Views_Target
     using DevExpress.Mvvm.DataAnnotations;
 
     using MC4Core;
-    using MC4Data;
     using MC4Data_Target;
     using MC4Device_Target;
     using MC4Device_Host;
@@ -67,7 +66,7 @@ namespace MC4Views_Target
             // loaded.
             ReadFieldValuesFromDataStore();
             // Carries this instance, which is how a receiver reaches CurrentOption.
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.InitializeDialog, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogContentLoaded, this));
         }
 
 
@@ -86,7 +85,7 @@ namespace MC4Views_Target
         {
             // A receiver of BeforeOK reads the chosen CurrentOption from the instance in the
             // message.
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.BeforeOK, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnOK, this));
         }
 
 
@@ -97,7 +96,7 @@ namespace MC4Views_Target
         {
             // Same instance as BeforeOK. The BeforeCancel type tells a receiver to leave the
             // chosen mode unapplied.
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.BeforeCancel, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnCancel, this));
         }
 
 

@@ -33,7 +33,7 @@ namespace MC4Views_Target
             ReadFieldValuesFromDataStore();
 
             // Tell the view to handle the data display.
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.CustomizeFieldsDisplay, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogContentLoaded, this));
         }
 
         public ChangeMode_HARTInterfaceModeViewModel()
@@ -56,12 +56,12 @@ namespace MC4Views_Target
         protected override void DoBeforeOK()
         {
             // Tell the view to handle the data persistence.
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.ReturnFieldsData, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnOK, this));
         }
 
         protected override void DoBeforeCancel()
         {
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.CancelFieldsData, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnCancel, this));
         }
 
         /// <summary>

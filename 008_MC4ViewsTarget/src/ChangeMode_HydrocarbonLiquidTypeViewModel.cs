@@ -2,16 +2,9 @@ using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using DevExpress.Mvvm.POCO;
 
-using FENMETRO.Data;
-using FENMETRO4.Data;
 using MC4Core;
 using MC4Device_Host;
 using MC4Device_Target;
-using MC4Device_Host.Interface;
-using MC4Device_Host.Objects;
-using MC4Device_Host.Objects.DeviceInterfaces;
-using MC4Device_Host.Objects.DeviceInterfaces.Command;
-using MC4Device_Target.Interface;
 using MC4Data_Target;
 
 
@@ -37,7 +30,7 @@ namespace MC4Views_Target
             //--Transfer all settings into the form display controls
             ReadFieldValuesFromDataStore();
 
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.SubscribeKeyEventHandlers, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogContentLoaded, this));
 
         }
 
@@ -59,13 +52,13 @@ namespace MC4Views_Target
 
         protected override void DoBeforeOK()
         {
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.UnsubscribeKeyEventHandlers, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnOK, this));
         }
 
 
         protected override void DoBeforeCancel()
         {
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.UnsubscribeKeyEventHandlersOnCancel, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnCancel, this));
         }
 
 

@@ -25,7 +25,7 @@ namespace MC4Views_Target
         public void Loaded()
         {
             this.ReadFieldValuesFromDataStore();
-            DevExpress.Mvvm.Messenger.Default.Send<MC4Core.CustomDialogEventMessage>(new MC4Core.CustomDialogEventMessage(MC4Core.CustomDialogEventMessageType.Initialized, this));
+            DevExpress.Mvvm.Messenger.Default.Send<MC4Core.CustomDialogEventMessage>(new MC4Core.CustomDialogEventMessage(MC4Core.CustomDialogEventMessageType.DialogContentLoaded, this));
         }
 
         public virtual string Title => "Change Mode";
@@ -37,11 +37,11 @@ namespace MC4Views_Target
 
         protected override void DoBeforeOK()
         {
-            DevExpress.Mvvm.Messenger.Default.Send<MC4Core.CustomDialogEventMessage>(new MC4Core.CustomDialogEventMessage(MC4Core.CustomDialogEventMessageType.ExecuteBeforeOK, this));
+            DevExpress.Mvvm.Messenger.Default.Send<MC4Core.CustomDialogEventMessage>(new MC4Core.CustomDialogEventMessage(MC4Core.CustomDialogEventMessageType.DialogReturnOK, this));
         }
         protected override void DoBeforeCancel()
         {
-            DevExpress.Mvvm.Messenger.Default.Send<MC4Core.CustomDialogEventMessage>(new MC4Core.CustomDialogEventMessage(MC4Core.CustomDialogEventMessageType.ExecuteBeforeCancel, this));
+            DevExpress.Mvvm.Messenger.Default.Send<MC4Core.CustomDialogEventMessage>(new MC4Core.CustomDialogEventMessage(MC4Core.CustomDialogEventMessageType.DialogReturnCancel, this));
         }
 
 #endregion

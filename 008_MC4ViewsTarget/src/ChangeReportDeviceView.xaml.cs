@@ -22,7 +22,7 @@ namespace MC4Views_Target
     {
       switch (msg.MsgType)
       {
-        case FrameContentCommandMessageType.SetFrameContentHeight:
+        case FrameContentCommandMessageType.SetPageHeight:
         {
           dxgChangeReport.Height = ((int)msg.Argument) - 106 - 10; 
             break;

@@ -3,7 +3,6 @@ using System.Windows;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 
-using MC4Data;
 using MC4Data_Target;
 using MC4Core;
 using Raize.CodeSiteLogging;
@@ -61,7 +60,7 @@ namespace MC4Views_Target
       else this.ChangeReportItems = FieldsChangeReportService.Device.ChangeReportItems;
 
       Messenger.Default.Send(new FrameContentEventMessage(FrameContentEventMessageType.FrameContentLoaded, this));
-      Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.SetActiveMainMenu, PageObjectViewName));
+      Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.HandleRannorexScreenNameChanged, PageObjectViewName));
     }
 
     protected override MenuGroupItemInfo CreateNavigationMenu()

@@ -33,7 +33,7 @@ namespace MC4Views_Target
         {
             switch (msg.MsgType)
             {
-                case FrameContentCommandMessageType.ChangeContentHeight:
+                case FrameContentCommandMessageType.SetPageHeight:
                     this.dxgChangeReport.Height = ((int)msg.Argument) - 106 - 10;   // TabStrip height + Margin Top + Margain Bottom
                     break;
             }

@@ -75,7 +75,7 @@ namespace MC4Views_Target
                 ChangeReportItems = FieldsChangeReportService.File.ChangeReportItems;
 
             Messenger.Default.Send(new FrameContentEventMessage(FrameContentEventMessageType.FrameContentLoaded, this));
-            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.OfflineChangeHistoryFileNavigation, PageObjectViewName));
+            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.HandleRannorexScreenNameChanged, PageObjectViewName));
         }
 
         /// <summary>

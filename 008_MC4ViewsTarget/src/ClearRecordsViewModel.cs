@@ -2,10 +2,8 @@ using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using DevExpress.Mvvm.UI;
 
-using MC4Data;
 using MC4Data_Target;
 using MC4Core;
-using MC4Core.Devices;
 using System.Reflection.Emit;
 
 namespace MC4Views_Target

@@ -11,6 +11,7 @@ using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using Raize.CodeSiteLogging;
 using MC4Core;
+using GlobalServices = MC4Core.GlobalServices;
 using System.Collections;
 using DevExpress.Mvvm.POCO;
 using MC4DebugLogs;
@@ -254,7 +255,7 @@ namespace MC4Views_Target
             if (fi != null)
             {
                 string Name = (string)fi.GetValue(this);
-                Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.DoUpdateViewInCentralContentPane, (object)Name));
+                Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.DoUpdateLayout, (object)Name));
             }
 
         }

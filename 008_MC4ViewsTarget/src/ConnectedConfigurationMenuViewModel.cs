@@ -65,7 +65,7 @@ namespace MC4Views_Target
 
             Messenger.Default.Send<FrameContentEventMessage>(new FrameContentEventMessage(FrameContentEventMessageType.FrameContentLoaded, this));
 
-            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.SetConfigMenu, PageObjectViewName));
+            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.HandleRannorexScreenNameChanged, PageObjectViewName));
 
             CodeSite.ExitMethod("ConnectedConfigurationMenuViewModel.Loaded");
         }
@@ -139,7 +139,7 @@ namespace MC4Views_Target
         {
             switch (msg.MsgType)
             {
-                case ConfigMenuCommandMessageType.ValueChanged:
+                case ConfigMenuCommandMessageType.DoUpdateChangeStatus:
                     if (msg.Argument.GetType().IsSubclassOf(typeof(ConnectedModeFrameViewModel)))
                     {
                         CodeSite.Send(CodeSiteMsgType.Note, "ConfigurationMenuViewModel.ProcessNotifyMessage " + Enum.GetName(typeof(ConfigMenuCommandMessageType), msg.MsgType));
@@ -269,7 +269,7 @@ namespace MC4Views_Target
         public void GoToConfigPage(object param)
         {
             string configPage = (string)param;
-            Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.GoToConfigurationPage, configPage));
+            Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.ConfigTargetViews, configPage));
         }
 
 
@@ -277,7 +277,7 @@ namespace MC4Views_Target
         {
             WaitIndicatorService.ShowIndicator("Working");
 
-            Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.Navigate, "ChangeReportDevice"));
+            Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.TargetViews, "ChangeReportDevice"));
 
             var send1 = new FrameViewCommandMessage(FrameViewCommandMessageType.GetScrollViewerHeight, this);
             Messenger.Default.Send(send1);
@@ -366,7 +366,7 @@ namespace MC4Views_Target
                 }
 
                 CodeSite.Send("#### InternalOpenSRFFile(" + AFileName + ") [" + TargetPlatformService.CurrentTargetDevice.TargetIDString + "]");
-                Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.SetStatus, "Reading..."));
+                Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Reading..."));
                 WaitIndicatorService.ShowIndicator("Reading file data");
                 try
                 {
@@ -377,7 +377,7 @@ namespace MC4Views_Target
                     // Raise messages so the screen updates with dirty states, mostly
                     Messenger.Default.Send(new FrameViewCommandMessage(FrameViewCommandMessageType.DoUpdateChangeStatus, null));
 
-                    Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.SetStatus, "SRF file imported"));
+                    Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "SRF file imported"));
                     WaitIndicatorService.HideIndicator();
 
                     // formal complete message

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel.DataAnnotations;
 using System.Diagnostics;
 using System.Linq;
 using System.Threading.Tasks;
@@ -370,7 +369,7 @@ namespace MC4Views_Target
 
     public void UpdateWindowTitle()
       {
-      Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.WindowTitle, Title));
+      Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetTitle, Title));
       }
 
     #endregion Utility Methods
@@ -383,7 +382,7 @@ namespace MC4Views_Target
 
       switch (msg.MsgType)
         {
-        case ApplicationEventMessageType.Closing:
+        case ApplicationEventMessageType.ApplicationClosingQuery:
           if (!PageNavigationService.IsSameTypeAsContentViewModelInMainWindow(this)) return;
 
           if (InConfiguration && !InChangeReport)
@@ -391,7 +390,7 @@ namespace MC4Views_Target
             MessageResult resultc = PromptYesNoCancelDialogService.ShowAlert("The current configuration page is still open. Keep changes made on this page?\r\n\r\n  Yes - Keep any changes and leave page.\r\n  No - Discard any changes and leave page.\r\n  Cancel - Remain on this page.");
             if (resultc == MessageResult.Cancel)            // Prevent App from closing
               {
-              Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.IgnoreClosingEvent, null));
+              Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.DoCancelClosing, null));
               return;
               }
             else if (resultc == MessageResult.Yes)
@@ -407,7 +406,7 @@ namespace MC4Views_Target
 
           break;
 
-        case ApplicationEventMessageType.Closed:      // App is closing. Last chance saving work.
+        case ApplicationEventMessageType.ApplicationShutdown:      // App is closing. Last chance saving work.
           if (this.FrameContentViewModel != null)
             {
             (FrameContentViewModel as IHasDoUnloaded).DoUnloaded();
@@ -472,7 +471,7 @@ namespace MC4Views_Target
           else
             Cancel();
 
-          Messenger.Default.Send<NavigationEventMessage>(new NavigationEventMessage(NavigationEventMessageType.ConnectedConfigurationPage, "DeviceSetup"));
+          Messenger.Default.Send<NavigationEventMessage>(new NavigationEventMessage(NavigationEventMessageType.ConfigTargetViews, "DeviceSetup"));
           break;
           }
         }
@@ -486,7 +485,7 @@ namespace MC4Views_Target
 
       switch (msg.MsgType)
         {
-        case FrameContentEventMessageType.CaptionChanged:    // IHasActionTitle
+        case FrameContentEventMessageType.FrameContentLoaded:    // IHasActionTitle
           {
           PageTitle = (msg.Argument as ITitledPage).Title;
           break;
@@ -509,7 +508,7 @@ namespace MC4Views_Target
 
       switch (msg.MsgType)
         {
-        case NavigationEventMessageType.ConnectedModeForSpecificPage:
+        case NavigationEventMessageType.TargetViews:
           {
           switch (msg.Destination)
             {
@@ -578,7 +577,7 @@ namespace MC4Views_Target
           break;
           }
         // This replicates ConnectedMode.ProcessNavigationMessage(), I call this when I don't want to go thru the page caretaker
-        case NavigationEventMessageType.ConnectedConfigurationPage:     // This avoids the Page Caretaker forced by the Main Menu
+        case NavigationEventMessageType.ConfigTargetViews:     // This avoids the Page Caretaker forced by the Main Menu
           {
           ContentHorzAlign = HorizontalAlignment.Left;
           ContentVertAlign = VerticalAlignment.Top;
@@ -602,13 +601,13 @@ namespace MC4Views_Target
 
       switch (msg.MsgType)
         {
-        case ProgressEventMessageType.Started:
+        case ProgressEventMessageType.ProgressSetParams:
           {
           CommProgressValue = (int)msg.Param1;
           break;
           }
 
-        case ProgressEventMessageType.PercentChanged:
+        case ProgressEventMessageType.ProgressStep:
           {
           CommProgressValue = (int)msg.Param1;
           break;
@@ -617,20 +616,20 @@ namespace MC4Views_Target
         // This is the progress-bar message that comes from the idle ProgressService
         // That occurs when not in comm. Derived value.
         // Don't understand what resposibility this has in Comm
-        case ProgressEventMessageType.ProgressValueChanged:
+        case ProgressEventMessageType.ProgressSetTotalSteps:
           {
           CommProgressValue = (int)msg.Param1;
           break;
           }
 
-        case ProgressEventMessageType.PercentStarted:
+        case ProgressEventMessageType.ProgressStart:
           {
           CommProgressValue = 0;
           InCommunications = true;
           break;
           }
 
-        case ProgressEventMessageType.PercentFinished:
+        case ProgressEventMessageType.ProgressEnd:
           {
           CommProgressValue = 100;
           await Task.Delay(500);
@@ -657,13 +656,13 @@ namespace MC4Views_Target
         {
         case CommProtocolEventMessageType.NormalDeviceComm:
           {
-          Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.SetMainStatusBarMessage, " "));
+          Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, " "));
           break;
           }
 
         case CommProtocolEventMessageType.DeviceCommProgress:
           {
-          Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.SetMainStatusBarMessage, $"Device Command retry {msg.Argument1} of {msg.Argument2}"));
+          Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, $"Device Command retry {msg.Argument1} of {msg.Argument2}"));
           break;
           }
         }
@@ -678,7 +677,7 @@ namespace MC4Views_Target
         {
         case DeviceServiceEventMessageType.CommProtocolFailure:
           {
-          Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.SetMainStatusBarMessage, $"Protocol command failed {msg.Argument1}/{msg.Argument2}"));
+          Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, $"Protocol command failed {msg.Argument1}/{msg.Argument2}"));
           break;
           }
         }
@@ -693,7 +692,7 @@ namespace MC4Views_Target
       MessageResult result = PromptYesNoCancelDialogService.ShowAlert("Configuration changes have not been written to the device. Write new configuration to device before leaving this screen?\r\n\r\n  Yes - Upload any changes to device.\r\n  No - Discard any changes.\r\n  Cancel - Remain on this page.");
       if (result == MessageResult.Cancel)            // Prevent App from closing
         {
-        Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.IgnoreClosingEvent, null));
+        Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.DoCancelClosing, null));
         }
       else if (result == MessageResult.Yes)
         {
@@ -758,7 +757,7 @@ namespace MC4Views_Target
 
       MC4DataStoreService.LoadAllZero();
 
-      Messenger.Default.Send<NavigationEventMessage>(new NavigationEventMessage(NavigationEventMessageType.ReturnToConnectStartPage, "ConnectStartPage"));
+      Messenger.Default.Send<NavigationEventMessage>(new NavigationEventMessage(NavigationEventMessageType.HostViews, "ConnectStartPage"));
       }
 
 
@@ -853,7 +852,7 @@ namespace MC4Views_Target
         // but it will be a lot less code to just subscribe in this child page to inherit this message rather than
         // rewire it at every level.
         Messenger.Default.Send<ConfigMenuCommandMessage>(new ConfigMenuCommandMessage(ConfigMenuCommandMessageType.DoUpdateChangeStatus, this));
-        Messenger.Default.Send<NavigationEventMessage>(new NavigationEventMessage(NavigationEventMessageType.ConnectedModeForSpecificPage, "ConnectedConfigurationMenu"));
+        Messenger.Default.Send<NavigationEventMessage>(new NavigationEventMessage(NavigationEventMessageType.TargetViews, "ConnectedConfigurationMenu"));
         }
       finally
         {
@@ -865,7 +864,7 @@ namespace MC4Views_Target
     public void Cancel ()
       {
       CodeSite.Send(CodeSiteMsgType.Green, "PageReturnCancel");
-      Messenger.Default.Send<NavigationEventMessage>(new NavigationEventMessage(NavigationEventMessageType.ConnectedModeForSpecificPage, "ConnectedConfigurationMenu"));
+      Messenger.Default.Send<NavigationEventMessage>(new NavigationEventMessage(NavigationEventMessageType.TargetViews, "ConnectedConfigurationMenu"));
       }
 
 
@@ -900,7 +899,7 @@ namespace MC4Views_Target
 
       PageNavigationService.IsDeviceStatusNeedFullRead = true;
       await Task.Delay(700);
-      Messenger.Default.Send<NavigationEventMessage>(new NavigationEventMessage(NavigationEventMessageType.ConnectedModeForSpecificPage, "DeviceStatus"));
+      Messenger.Default.Send<NavigationEventMessage>(new NavigationEventMessage(NavigationEventMessageType.TargetViews, "DeviceStatus"));
       }
 
 
@@ -918,13 +917,13 @@ namespace MC4Views_Target
           }
         }
 
-      Messenger.Default.Send<NavigationEventMessage>(new NavigationEventMessage(NavigationEventMessageType.ConnectedModeForSpecificPage, "ConnectedConfigurationMenu"));
+      Messenger.Default.Send<NavigationEventMessage>(new NavigationEventMessage(NavigationEventMessageType.TargetViews, "ConnectedConfigurationMenu"));
       }
 
 
     protected void ContinueGoToConfigMenu()
       {
-      Messenger.Default.Send<NavigationEventMessage>(new NavigationEventMessage(NavigationEventMessageType.ConnectedModeForSpecificPage, "ConnectedConfigurationMenu"));
+      Messenger.Default.Send<NavigationEventMessage>(new NavigationEventMessage(NavigationEventMessageType.TargetViews, "ConnectedConfigurationMenu"));
       }
 
 
@@ -950,7 +949,7 @@ namespace MC4Views_Target
           }
         }
 
-      Messenger.Default.Send<NavigationEventMessage>(new NavigationEventMessage(NavigationEventMessageType.ConnectedModeForSpecificPage, "DeviceManagement"));
+      Messenger.Default.Send<NavigationEventMessage>(new NavigationEventMessage(NavigationEventMessageType.TargetViews, "DeviceManagement"));
       }
 
 
@@ -976,7 +975,7 @@ namespace MC4Views_Target
           }
         }
 
-      Messenger.Default.Send<NavigationEventMessage>(new NavigationEventMessage(NavigationEventMessageType.ConnectedModeForSpecificPage, "ArchiveDownload"));
+      Messenger.Default.Send<NavigationEventMessage>(new NavigationEventMessage(NavigationEventMessageType.TargetViews, "ArchiveDownload"));
       }
 
 

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using MC4Core;
 using MC4Data_Target;
 using DevExpress.Mvvm.DataAnnotations;
-using MC4DataDictionary;
-using MC4Collections;
-using MC4Exceptions;
 using Newtonsoft.Json;
 using System.ComponentModel;
 
@@ -14,7 +11,7 @@ namespace MC4Views_Target
 //MarkLast
 	/// <summary>Real Data Object implementing strongly typed Data Dictionary fields</summary>
 	/// <remarks>This object defines and implmenets the fields and their associated addressing</remarks>
-    public class DO_UnitsItem17 : MC4Data_Target.DO_UnitsItemBase
+    public class DO_UnitsItem17 : MC4Data_Target.UnitSelectionItem
     {
         public override int Index { get { return 17; } set { } }
         protected string _Units_Name;

@@ -3,7 +3,7 @@ namespace MC4Views_Target
 //MarkLast
     /// <summary>Proxy wrapping a strongly typed Data Object</summary>
     /// <remarks>This class provides dynamic access to the base Data Object via Property override</remarks>
-    public class DO_UnitsItemBaseProxy : MC4Data_Target.DO_UnitsItemBase
+    public class DO_UnitsItemBaseProxy : MC4Data_Target.UnitSelectionItem
     {
         public override int Index  { get; set; }
         public override string Units_Name  { get; set; }

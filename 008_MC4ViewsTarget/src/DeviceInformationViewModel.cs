@@ -33,17 +33,17 @@ namespace  MC4Views_Target
         {
             ReadFieldValuesFromDataStore();
 
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogLoaded, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogContentLoaded, this));
         }
 
         protected override void DoBeforeOK()
         {
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.OK_Clicked, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnOK, this));
         }
 
         protected override void DoBeforeCancel()
         {
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.Cancel_Clicked, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnCancel, this));
         }
 
         [UID("bcd95b2f-d472-4b91-95fd-16917baa73e0")]

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
-using DevExpress.Data;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.LayoutControl;
 using DevExpress.Mvvm;
@@ -120,7 +119,7 @@ namespace MC4Views_Target
                     actionsMenuItem.MenuItems.Add(new MenuItemInfo() { Caption = "Reset _All Display Items", MenuID = "Action_DeviceInterfaceResetAllDisplayItems", SmallGlyph = MainMenuService.GetImageSource("Edit_16x16"), LargeGlyph = MainMenuService.GetImageSource("Edit_32x32"), Command = () => ClearAllItems() });
                     break;
 
-                case LCDDisplayMode_t.TotalAndRate:
+                case LCDDisplayMode_t.TotalRate:
                     break;
             }
             return actionsMenuItem;
@@ -311,7 +310,7 @@ namespace MC4Views_Target
 
         private void ResetItemLookupData(DisplaySelectionItem item)
         {
-            List<RegisterSelectionItem> dsList = DeviceRegisterSelections.Default.GetSelectionList(SelectionUsageType.DisplaySelections);
+            List<RegisterSelectionItem> dsList = DeviceRegisterSelections.Default.GetSelectionList(SelectionUsageType.DISP);
             RegisterSelectionItem regItem = dsList.Where(x => x.Address == (int)item.RegisterSelection).FirstOrDefault();
             if (regItem != null)
             {

@@ -9,6 +9,7 @@ using DevExpress.Mvvm.POCO;
 using DevExpress.Mvvm.DataAnnotations;
 using DevExpress.Xpf.Grid;
 using MC4Core;
+using GlobalServices = MC4Core.GlobalServices;
 using MC4Core.GlobalServices;
 using MC4Device_Target;
 using MC4Device_Host;
@@ -49,7 +50,7 @@ namespace MC4Views_Target
       ReadModelViewValuesFromMC4DataStore();
 
       Messenger.Default.Send(new FrameContentEventMessage(FrameContentEventMessageType.FrameContentLoaded, this));
-      Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.SetActivePage, PageObjectViewName));
+      Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.HandleRannorexScreenNameChanged, PageObjectViewName));
     }
     #endregion
 
@@ -167,7 +168,7 @@ namespace MC4Views_Target
 
       WaitIndicatorService.ShowIndicator("Preparing to read");
       TaskProgressService.ProgressInitialize("DeviceManagement.DeviceIDTest");
-      Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.SetStatusText, "Testing read DeviceID..."));
+      Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Testing read DeviceID..."));
       TaskProgressService.ProgressSetTotalSteps("DeviceManagement.DeviceIDTest", 1000);
 
       var MC4 = MC4DeviceProxyService.Device;
@@ -201,7 +202,7 @@ namespace MC4Views_Target
             MC4.DoCommProgress("Read DeviceID", i + 1, 1000);
           }
           OutputText.Add("Done.");
-          Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.SetStatusText, "Done"));
+          Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Done"));
         }
         catch (Exception e)
         {
@@ -230,7 +231,7 @@ namespace MC4Views_Target
 
       WaitIndicatorService.ShowIndicator("Preparing to read");
       TaskProgressService.ProgressInitialize("DeviceManagement.OpenAsyncTest");
-      Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.SetStatusText, "Testing OpenAsync..."));
+      Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Testing OpenAsync..."));
       TaskProgressService.ProgressSetTotalSteps("DeviceManagement.OpenAsyncTest", 1000);
 
       var MC4 = MC4DeviceProxyService.Device;
@@ -264,7 +265,7 @@ namespace MC4Views_Target
             MC4.DoCommProgress("Call OpenAsync", i + 1, 1000);
           }
           OutputText.Add("Done.");
-          Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.SetStatusText, "Done"));
+          Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Done"));
         }
         catch (Exception e)
         {
@@ -379,7 +380,7 @@ namespace MC4Views_Target
     {
       if (OpenFileService.Default.ShowDialog("OPENBIN", ""))
       {
-        Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.SetStatusText,
+        Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg,
                                    "Uploading firmware"));
 
         await ShowProgressDialog();
@@ -395,7 +396,7 @@ namespace MC4Views_Target
         else
         {
           CloseProgressDialog();
-          Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.SetStatusText,
+          Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg,
                                      "Firmware upload not completed"));
         }
       }
@@ -488,7 +489,7 @@ namespace MC4Views_Target
       {
         WaitIndicatorService.ShowIndicator("Sending ActivateROMIMage");
 
-        Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.SetStatusText,
+        Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg,
                                    "Activating Uploaded Firmware"));
 
         MC4DeviceCore MC4Core = MC4DeviceCoreService.DeviceCore;
@@ -538,7 +539,7 @@ namespace MC4Views_Target
           return;
         }
 
-        Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.SetStatusText,
+        Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg,
                                    "Firmware Upload Activated"));
 
         MC4MsgResponse_DeviceID deviceid = MC4Core.DeviceIDResponse;
@@ -843,7 +844,7 @@ namespace MC4Views_Target
 
             CodeSite.Send($"#### InternalImportSRFFile({AFileName}) [{TargetPlatformService.CurrentTargetDevice.TargetIDString}]");
 
-            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.SetStatusText, "Reading..."));
+            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Reading..."));
             WaitIndicatorService.ShowIndicator("Processing...");
             try
             {
@@ -858,7 +859,7 @@ namespace MC4Views_Target
 
               WaitIndicatorService.ShowIndicator("Writing...");
               await UploadOnlyToDevice();                                                       //  Upload only, no re-read.
-              Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.SetStatusText, "SRF file imported"));
+              Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "SRF file imported"));
 
               InfoDialogService.Show("Import SRF File", "Imported from file: " + AFileName + "\r\n\r\n" +
                                                         $"Data Sections: {selectedsections}\r\n\r\n" +

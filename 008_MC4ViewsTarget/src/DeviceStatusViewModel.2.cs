@@ -11,10 +11,7 @@ using MC4Data_Host;
 using MC4Data_Target;
 using MC4Device_Host;
 using MC4Device_Target;
-using DevExpress.Mvvm.Native;
 using MC4DebugLogs;
-using MC4Data_Target.Controls;
-using MC4Data_Host.UserOptions;
 using System.Collections.Generic;
 using System.Runtime.Remoting.Contexts;
 using System.Windows;
@@ -53,7 +50,7 @@ namespace MC4Views_Target
             Messenger.Default.Send<FrameContentEventMessage>(new FrameContentEventMessage(FrameContentEventMessageType.FrameContentLoaded, this));
 
             // tell ViewModel to Display Diagnostic commands and the LearnAboutThisView
-            Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.PageLoaded, PageObjectViewName));
+            Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.HandleMainWindowContentLoaded, PageObjectViewName));
 
             if (PageNavigationService.ConnectedModeFrame_FirstLoad)
             {

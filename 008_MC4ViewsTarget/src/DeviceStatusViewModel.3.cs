@@ -15,15 +15,10 @@ using MC4Data_Target;
 using MC4DebugLogs;
 using MC4Device_Host;
 using MC4Device_Target;
-using MC4Device_Target.UserControls;
 using System.Timers;
 using DevExpress.Mvvm.POCO;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
-using static MC4CommCore.DummyPacket;
-using DevExpress.Xpf.Grid.LookUp;
-using static MC4Data_Target.MC4Device;
-using static MC4Core.DatabaseHelper;
 
 namespace MC4Views_Target
 {
@@ -39,7 +34,7 @@ namespace MC4Views_Target
             CodeSite.Send("meterRangeLow", meterRangeLow);
             CodeSite.Send("meterRangeHigh", meterRangeHigh);
 
-            var measCatT1Meter = MeasurementUnitsService.Device.MeasurementCategories[MeasurementCategoryIndex.MeterRange] as DynamicEditMeasurementCategory;
+            var measCatT1Meter = MeasurementUnitsService.Device.MeasurementCategories[MeasurementCategoryIndex.T1_METER] as DynamicEditMeasurementCategory;
 
             MeasurementUnitItem numUnitItem = (MeasurementUnitItem)measCatT1Meter.NumeratorUnitType.GetMeasurementUnitItemByIntegerIndex(measCatT1Meter.UserNumIndex);
 
@@ -47,7 +42,7 @@ namespace MC4Views_Target
 
 
 
-            var measCatT1Rate = MeasurementUnitsService.Working.MeasurementCategories[MeasurementCategoryIndex.T1FlowRate] as DynamicEditMeasurementCategory;
+            var measCatT1Rate = MeasurementUnitsService.Working.MeasurementCategories[MeasurementCategoryIndex.T1_RATE] as DynamicEditMeasurementCategory;
 
             MeasurementUnitItem numUnitItem2 = (MeasurementUnitItem)measCatT1Rate.NumeratorUnitType.GetMeasurementUnitItemByIntegerIndex(measCatT1Rate.UserNumIndex);
 

@@ -1,22 +1,8 @@
 using System.Runtime.Remoting.Lifetime;
 using MC4Core;
-using MC4CoreTypes.Enums;
-using MC4Data;
-using MC4Data.Helpers;
 using MC4Data_Target;
 using MC4DebugLogs;
-using MC4Views.Controls;
-using MC4Views.Helpers;
-using MC4Views.LoggingManager;
-using MC4Views.Objects.PageObjects;
-using MC4Views.Objects.PropertiesObjects;
 using DevExpress.Mvvm.DataAnnotations;
-using MC4Files.Logs;
-using MC4Views.TimerManager;
-using MC4Views.ViewModels;
-using MC4Views.Helpers.MessageBoxManagerNamespace;
-using MC4CommCore.DataTypes;
-using MC4Views.Controls.Dialog;
 
 namespace MC4Views_Target
 {

@@ -1,6 +1,5 @@
 using DevExpress.Mvvm.DataAnnotations;
 using MC4Data_Target;
-using MC4Data_Target.Utilities;
 using MC4Device_Target;
 
 // Ignore Spelling: Enron

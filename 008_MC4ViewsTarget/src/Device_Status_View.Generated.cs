@@ -7,7 +7,6 @@ using DevExpress.Mvvm;
 using MC4File;
 using MC4Data_Target;
 using MC4Core;
-using MC4Comm;
 using System.Windows.Forms;
 
 

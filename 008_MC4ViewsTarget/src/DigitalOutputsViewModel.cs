@@ -14,6 +14,7 @@ using DevExpress.Mvvm.POCO;
 
 using System.Windows;
 
+using MC4Core;
 using MC4Data_Target;
 using MC4Data_Target.ExtensionMethods_Enum;
 
@@ -480,8 +481,8 @@ namespace MC4Views_Target
 
         public string PageObjectViewName = "DigitalOutputs";
 
-        private DO_UnitsItemBase DIG_OUT1_UnitsItem = new DO_UnitsItem16();
-        private DO_UnitsItemBase DIG_OUT2_UnitsItem = new DO_UnitsItem17();
+        private UnitSelectionItem DIG_OUT1_UnitsItem = new DO_UnitsItem16();
+        private UnitSelectionItem DIG_OUT2_UnitsItem = new DO_UnitsItem17();
 
         //********************************************************************************
         // Constructor
@@ -491,7 +492,7 @@ namespace MC4Views_Target
             : base()
         {
           
-            UnitRefList = new List<DO_UnitsItemBase>();
+            UnitRefList = new List<UnitSelectionItem>();
             UnitRefList.Add(DIG_OUT1_UnitsItem);
             UnitRefList.Add(DIG_OUT2_UnitsItem);
 
@@ -499,7 +500,7 @@ namespace MC4Views_Target
 
         }
 
-        public virtual List<DO_UnitsItemBase> UnitRefList { get; set; }
+        public virtual List<UnitSelectionItem> UnitRefList { get; set; }
 
         #region ITitledPage implementation
 
@@ -510,45 +511,45 @@ namespace MC4Views_Target
         #region BindableProperties - VisibilityConditions
 
         [BindableProperty()]
-        public virtual bool IsDO1FractionalPulseOutputShowing { get { return this.DO1_OutputMode == (byte)DigitalOuputMode_t.FRACTPULSE || ViewModelBase.IsInDesignMode; } set { } }
+        public virtual bool IsDO1FractionalPulseOutputShowing { get { return this.DO1_OutputMode == (byte)DigitalOuputMode_t.FractionalPulseOutput || ViewModelBase.IsInDesignMode; } set { } }
         [BindableProperty()]
-        public virtual bool IsDO1ScaledPulseOutputShowing { get { return this.DO1_OutputMode == (byte)DigitalOuputMode_t.SCALEPULSE || ViewModelBase.IsInDesignMode; } set { } }
+        public virtual bool IsDO1ScaledPulseOutputShowing { get { return this.DO1_OutputMode == (byte)DigitalOuputMode_t.ScaledPulseOutput || ViewModelBase.IsInDesignMode; } set { } }
         [BindableProperty()]
-        public virtual bool IsDO1StatusOutputShowing { get { return this.DO1_OutputMode == (byte)DigitalOuputMode_t.LOGIC || ViewModelBase.IsInDesignMode; } set { } }
+        public virtual bool IsDO1StatusOutputShowing { get { return this.DO1_OutputMode == (byte)DigitalOuputMode_t.StatusOutput || ViewModelBase.IsInDesignMode; } set { } }
         [BindableProperty()]
-        public virtual bool IsDO1AmplifiedOutputShowing { get { return this.DO1_OutputMode == (byte)DigitalOuputMode_t.FLOWAMP || ViewModelBase.IsInDesignMode; } set { } }
+        public virtual bool IsDO1AmplifiedOutputShowing { get { return this.DO1_OutputMode == (byte)DigitalOuputMode_t.AmplifiedOutput || ViewModelBase.IsInDesignMode; } set { } }
         [BindableProperty()]
-        public virtual bool IsDO1ModbusControlShowing { get { return this.DO1_OutputMode == (byte)DigitalOuputMode_t.MODBUSCTL || ViewModelBase.IsInDesignMode; } set { } }
+        public virtual bool IsDO1ModbusControlShowing { get { return this.DO1_OutputMode == (byte)DigitalOuputMode_t.ModbusControl || ViewModelBase.IsInDesignMode; } set { } }
 
 
 
         [BindableProperty()]
-        public virtual bool IsDO2FractionalPulseOutputShowing { get { return this.DO2_OutputMode == (byte)DigitalOuputMode_t.FRACTPULSE || ViewModelBase.IsInDesignMode; } set { } }
+        public virtual bool IsDO2FractionalPulseOutputShowing { get { return this.DO2_OutputMode == (byte)DigitalOuputMode_t.FractionalPulseOutput || ViewModelBase.IsInDesignMode; } set { } }
         [BindableProperty()]
-        public virtual bool IsDO2ScaledPulseOutputShowing { get { return this.DO2_OutputMode == (byte)DigitalOuputMode_t.SCALEPULSE || ViewModelBase.IsInDesignMode; } set { } }
+        public virtual bool IsDO2ScaledPulseOutputShowing { get { return this.DO2_OutputMode == (byte)DigitalOuputMode_t.ScaledPulseOutput || ViewModelBase.IsInDesignMode; } set { } }
         [BindableProperty()]
-        public virtual bool IsDO2StatusOutputShowing { get { return this.DO2_OutputMode == (byte)DigitalOuputMode_t.LOGIC || ViewModelBase.IsInDesignMode; } set { } }
+        public virtual bool IsDO2StatusOutputShowing { get { return this.DO2_OutputMode == (byte)DigitalOuputMode_t.StatusOutput || ViewModelBase.IsInDesignMode; } set { } }
         [BindableProperty()]
-        public virtual bool IsDO2AmplifiedOutputShowing { get { return this.DO2_OutputMode == (byte)DigitalOuputMode_t.FLOWAMP || ViewModelBase.IsInDesignMode; } set { } }
+        public virtual bool IsDO2AmplifiedOutputShowing { get { return this.DO2_OutputMode == (byte)DigitalOuputMode_t.AmplifiedOutput || ViewModelBase.IsInDesignMode; } set { } }
         [BindableProperty()]
-        public virtual bool IsDO2ModbusControlShowing { get { return this.DO2_OutputMode == (byte)DigitalOuputMode_t.MODBUSCTL || ViewModelBase.IsInDesignMode; } set { } }
+        public virtual bool IsDO2ModbusControlShowing { get { return this.DO2_OutputMode == (byte)DigitalOuputMode_t.ModbusControl || ViewModelBase.IsInDesignMode; } set { } }
 
 
         [BindableProperty()]
-        public virtual bool IsDO1PulseOutputSettingsShowing { get { return this.DO1_OutputMode == (byte)DigitalOuputMode_t.FRACTPULSE || this.DO1_OutputMode == (byte)DigitalOuputMode_t.SCALEPULSE || this.DO1_OutputMode == (byte)DigitalOuputMode_t.MODBUSCTL || ViewModelBase.IsInDesignMode; } set { } }
+        public virtual bool IsDO1PulseOutputSettingsShowing { get { return this.DO1_OutputMode == (byte)DigitalOuputMode_t.FractionalPulseOutput || this.DO1_OutputMode == (byte)DigitalOuputMode_t.ScaledPulseOutput || this.DO1_OutputMode == (byte)DigitalOuputMode_t.ModbusControl || ViewModelBase.IsInDesignMode; } set { } }
         [BindableProperty()]
-        public virtual bool IsDO1PulseDurationShowing { get { return this.DO1_OutputMode == (byte)DigitalOuputMode_t.FRACTPULSE || this.DO1_OutputMode == (byte)DigitalOuputMode_t.SCALEPULSE || ViewModelBase.IsInDesignMode; } set { } }
+        public virtual bool IsDO1PulseDurationShowing { get { return this.DO1_OutputMode == (byte)DigitalOuputMode_t.FractionalPulseOutput || this.DO1_OutputMode == (byte)DigitalOuputMode_t.ScaledPulseOutput || ViewModelBase.IsInDesignMode; } set { } }
         [BindableProperty()]
-        public virtual bool IsDO1OutputStateShowing { get { return this.DO1_OutputMode == (byte)DigitalOuputMode_t.FRACTPULSE || this.DO1_OutputMode == (byte)DigitalOuputMode_t.SCALEPULSE || this.DO1_OutputMode == (byte)DigitalOuputMode_t.LOGIC || this.DO1_OutputMode == (byte)DigitalOuputMode_t.MODBUSCTL || ViewModelBase.IsInDesignMode; } set { } }
+        public virtual bool IsDO1OutputStateShowing { get { return this.DO1_OutputMode == (byte)DigitalOuputMode_t.FractionalPulseOutput || this.DO1_OutputMode == (byte)DigitalOuputMode_t.ScaledPulseOutput || this.DO1_OutputMode == (byte)DigitalOuputMode_t.StatusOutput || this.DO1_OutputMode == (byte)DigitalOuputMode_t.ModbusControl || ViewModelBase.IsInDesignMode; } set { } }
 
 
 
         [BindableProperty()]
-        public virtual bool IsDO2PulseOutputSettingsShowing { get { return this.DO2_OutputMode == (byte)DigitalOuputMode_t.FRACTPULSE || this.DO2_OutputMode == (byte)DigitalOuputMode_t.SCALEPULSE || this.DO2_OutputMode == (byte)DigitalOuputMode_t.MODBUSCTL || ViewModelBase.IsInDesignMode; } set { } }
+        public virtual bool IsDO2PulseOutputSettingsShowing { get { return this.DO2_OutputMode == (byte)DigitalOuputMode_t.FractionalPulseOutput || this.DO2_OutputMode == (byte)DigitalOuputMode_t.ScaledPulseOutput || this.DO2_OutputMode == (byte)DigitalOuputMode_t.ModbusControl || ViewModelBase.IsInDesignMode; } set { } }
         [BindableProperty()]
-        public virtual bool IsDO2PulseDurationShowing { get { return this.DO2_OutputMode == (byte)DigitalOuputMode_t.FRACTPULSE || this.DO2_OutputMode == (byte)DigitalOuputMode_t.SCALEPULSE || ViewModelBase.IsInDesignMode; } set { } }
+        public virtual bool IsDO2PulseDurationShowing { get { return this.DO2_OutputMode == (byte)DigitalOuputMode_t.FractionalPulseOutput || this.DO2_OutputMode == (byte)DigitalOuputMode_t.ScaledPulseOutput || ViewModelBase.IsInDesignMode; } set { } }
         [BindableProperty()]
-        public virtual bool IsDO2OutputStateShowing { get { return this.DO2_OutputMode == (byte)DigitalOuputMode_t.FRACTPULSE || this.DO2_OutputMode == (byte)DigitalOuputMode_t.SCALEPULSE || this.DO2_OutputMode == (byte)DigitalOuputMode_t.LOGIC || this.DO2_OutputMode == (byte)DigitalOuputMode_t.MODBUSCTL || ViewModelBase.IsInDesignMode; } set { } }
+        public virtual bool IsDO2OutputStateShowing { get { return this.DO2_OutputMode == (byte)DigitalOuputMode_t.FractionalPulseOutput || this.DO2_OutputMode == (byte)DigitalOuputMode_t.ScaledPulseOutput || this.DO2_OutputMode == (byte)DigitalOuputMode_t.StatusOutput || this.DO2_OutputMode == (byte)DigitalOuputMode_t.ModbusControl || ViewModelBase.IsInDesignMode; } set { } }
 
         #endregion
 
@@ -579,7 +580,7 @@ namespace MC4Views_Target
                         viewModel.DialogTitle = "Change Digital Output 1 Mode";
 
                         this.DialogService.ShowDialog(dialogCommands: null, title: viewModel.Title,
-                       viewModelName: typeof(ChangeMode_DigitalOutputModeView).Name, viewModel: viewModel);
+                       documentType: typeof(ChangeMode_DigitalOutputModeView).Name, viewModel: viewModel);
 
                         if (viewModel.ModalResult == System.Windows.Forms.DialogResult.OK)
                         {
@@ -597,7 +598,7 @@ namespace MC4Views_Target
                         viewModel.DialogTitle = "Change Digital Output 2 Mode";
 
                         this.DialogService.ShowDialog(dialogCommands: null, title: viewModel.Title,
-                        viewModelName: typeof(ChangeMode_DigitalOutputModeView).Name, viewModel: viewModel);
+                        documentType: typeof(ChangeMode_DigitalOutputModeView).Name, viewModel: viewModel);
 
                         if (viewModel.ModalResult == System.Windows.Forms.DialogResult.OK)
                         {
@@ -638,13 +639,13 @@ namespace MC4Views_Target
                         viewModel.DialogTitle = "Select Register - Digital Output 1";
 
                         viewModel.RegisterSelections.Clear();
-                        foreach (RegisterSelectionItem item in DeviceRegisterSelections.Default.GetSelectionList(SelectionUsageType.DigOut1Reg))
+                        foreach (RegisterSelectionItem item in DeviceRegisterSelections.Default.GetSelectionList(SelectionUsageType.DO))
                         {
-                            item.DisplayNameFilter = SelectionUsageType.DigOut1Reg;
+                            item.DisplayNameFilter = SelectionUsageType.DO;
                             viewModel.RegisterSelections.Add(item);
                         }
 
-                        RegisterSelectionItem defaultReg = viewModel.RegisterSelections.Where(x => x.RegIndex == this.DO1_RegisterSelection).FirstOrDefault();
+                        RegisterSelectionItem defaultReg = viewModel.RegisterSelections.Where(x => x.Address == (int)this.DO1_RegisterSelection).FirstOrDefault();
                         if (defaultReg != null)
                             viewModel.SelectedRegister = defaultReg;
                         else if (viewModel.RegisterSelections.Count > 0)
@@ -653,7 +654,7 @@ namespace MC4Views_Target
                             viewModel.SelectedRegister = null;
 
                         this.DialogService.ShowDialog(dialogCommands: null, title: viewModel.Title,
-                                                  viewModelName: typeof(SelectRegisterView).Name, viewModel: viewModel);
+                                                  documentType: typeof(SelectRegisterView).Name, viewModel: viewModel);
 
                         if (viewModel.ModalResult == System.Windows.Forms.DialogResult.OK)
                         {
@@ -677,13 +678,13 @@ namespace MC4Views_Target
                         viewModel.DialogTitle = "Select Register - Digital Output 2";
 
                         viewModel.RegisterSelections.Clear();
-                        foreach (RegisterSelectionItem item in DeviceRegisterSelections.Default.GetSelectionList(SelectionUsageType.DigOut1Reg))
+                        foreach (RegisterSelectionItem item in DeviceRegisterSelections.Default.GetSelectionList(SelectionUsageType.DO))
                         {
-                            item.DisplayNameFilter = SelectionUsageType.DigOut1Reg;
+                            item.DisplayNameFilter = SelectionUsageType.DO;
                             viewModel.RegisterSelections.Add(item);
                         }
 
-                        RegisterSelectionItem defaultReg = viewModel.RegisterSelections.Where(x => x.RegIndex == this.DO2_RegisterSelection).FirstOrDefault();
+                        RegisterSelectionItem defaultReg = viewModel.RegisterSelections.Where(x => x.Address == (int)this.DO2_RegisterSelection).FirstOrDefault();
                         if (defaultReg != null)
                             viewModel.SelectedRegister = defaultReg;
                         else if (viewModel.RegisterSelections.Count > 0)
@@ -692,7 +693,7 @@ namespace MC4Views_Target
                             viewModel.SelectedRegister = null;
 
                         this.DialogService.ShowDialog(dialogCommands: null, title: viewModel.Title,
-                                                  viewModelName: typeof(SelectRegisterView).Name, viewModel: viewModel);
+                                                  documentType: typeof(SelectRegisterView).Name, viewModel: viewModel);
 
                         if (viewModel.ModalResult == System.Windows.Forms.DialogResult.OK)
                         {
@@ -773,7 +774,7 @@ namespace MC4Views_Target
         {
             NumeratorSelections.Clear();
 
-            BaseMeasurementCategory currMeasurementCategory = MeasurementUnitsService.Working.MeasurementCategories[MeasurementCategoryIndex.FLOW];
+            BaseMeasurementCategory currMeasurementCategory = MeasurementUnitsService.Working.MeasurementCategories[MeasurementCategoryIndex.T1_RATE];
             List<MeasurementUnitItem> ulNum = currMeasurementCategory.NumeratorUnitType.GetMeasurementUnitItemsList();
             foreach (MeasurementUnitItem item in ulNum)
             {

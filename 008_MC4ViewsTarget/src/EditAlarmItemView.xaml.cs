@@ -5,7 +5,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using MC4Models_Target;
 using MC4Data_Target.ExtensionMethods_Generics;
 
 

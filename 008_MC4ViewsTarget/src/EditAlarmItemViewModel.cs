@@ -25,7 +25,7 @@ namespace MC4Views_Target
         public virtual IMessageBoxService MessageBoxService { get { return null; } }
         public virtual IDialogService DialogService { get { return null; } }
         public void Initialized() { }
-        public void Loaded() { Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.Loaded, this)); }
+        public void Loaded() { Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogContentLoaded, this)); }
 
         public string PageObjectViewName = "EditAlarmItem";
 
@@ -71,12 +71,12 @@ namespace MC4Views_Target
 
         protected override void DoBeforeOK()
         {
-            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.OK, this));
+            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnOK, this));
         }
 
         protected override void DoBeforeCancel()
         {
-            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.Cancel, this));
+            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnCancel, this));
         }
 
         /// <summary>
@@ -89,10 +89,10 @@ namespace MC4Views_Target
             var vm = ViewModelSource.Create<SelectRegisterViewModel>(() => new SelectRegisterViewModel());
             vm.DialogTitle = string.Format("Select Register - Alarm Item {0}", ItemIndex);
             vm.RegisterSelections.Clear();
-            var selections = DeviceRegisterSelections.Default.GetSelectionList(SelectionUsageType.AlarmOnly);
+            var selections = DeviceRegisterSelections.Default.GetSelectionList(SelectionUsageType.ALAR);
             foreach (var selection in selections)
             {
-                selection.DisplayNameFilter = SelectionUsageType.AlarmOnly;
+                selection.DisplayNameFilter = SelectionUsageType.ALAR;
                 vm.RegisterSelections.Add(selection);
             }
             var register = vm.RegisterSelections.Where(x => x.Address == (int)RegisterSelection).FirstOrDefault();

@@ -4,7 +4,6 @@
  */
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Grid.LookUp;
 using MC4Core;
 using MC4Data_Target;
 using MC4Views_Host;

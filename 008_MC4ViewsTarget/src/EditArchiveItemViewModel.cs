@@ -52,13 +52,13 @@ namespace MC4Views_Target {
             return true;
         }
         protected override void DoBeforeOK() {
-            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.BeforeOK, this));
+            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnOK, this));
         }
         protected override void DoBeforeCancel() {
-            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.BeforeCancel, this));
+            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnCancel, this));
         }
         public void Loaded() {
-            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.AfterLoad, this));
+            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogContentLoaded, this));
         }
         public void SelectRegister() {
             var pocoViewModel = ViewModelSource.Create(() => new SelectRegisterViewModel());
@@ -66,8 +66,8 @@ namespace MC4Views_Target {
             pocoViewModel.RegisterSelections.Clear();
             // Each register gets DisplayNameFilter set to ArchiveVariable before it is added,
             // which ties its display name to archive use.
-            foreach (RegisterSelectionItem register in DeviceRegisterSelections.Default.GetSelectionList(SelectionUsageType.ArchiveVariable)) {
-                register.DisplayNameFilter = SelectionUsageType.ArchiveVariable;
+            foreach (RegisterSelectionItem register in DeviceRegisterSelections.Default.GetSelectionList(SelectionUsageType.ARCH)) {
+                register.DisplayNameFilter = SelectionUsageType.ARCH;
                 pocoViewModel.RegisterSelections.Add(register);
             }
             // Preselection matches on address. If RegisterSelection cast to int equals an item's

@@ -4,7 +4,6 @@
  */
 using System.Windows;
 using System.Windows.Controls;
-using MC4Models_Target;
 
 namespace MC4Views_Target
 {

@@ -25,7 +25,7 @@ namespace MC4Views_Target
         public virtual IMessageBoxService MessageBoxService { get { return null; } }
         public virtual IDialogService DialogService { get { return null; } }
         public void Initialized() { }
-        public void Loaded() { Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.Loaded, this)); }
+        public void Loaded() { Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogContentLoaded, this)); }
 
         public string PageObjectViewName = "EditDisplayItem";
 
@@ -53,12 +53,12 @@ namespace MC4Views_Target
 
         protected override void DoBeforeOK()
         {
-            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.OK, this));
+            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnOK, this));
         }
 
         protected override void DoBeforeCancel()
         {
-            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.Cancel, this));
+            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnCancel, this));
         }
 
         /// <summary>
@@ -71,10 +71,10 @@ namespace MC4Views_Target
             var vm = ViewModelSource.Create<SelectRegisterViewModel>(() => new SelectRegisterViewModel());
             vm.DialogTitle = string.Format("Select Register - Display Item {0}", ItemIndex);
             vm.RegisterSelections.Clear();
-            var selections = DeviceRegisterSelections.Default.GetSelectionList(SelectionUsageType.DisplayOnly);
+            var selections = DeviceRegisterSelections.Default.GetSelectionList(SelectionUsageType.DISP);
             foreach (var selection in selections)
             {
-                selection.DisplayNameFilter = SelectionUsageType.DisplayOnly;
+                selection.DisplayNameFilter = SelectionUsageType.DISP;
                 vm.RegisterSelections.Add(selection);
             }
             // Address is an int, so the stored regaddr is cast to match. If the current address is

@@ -84,26 +84,26 @@ namespace MC4Views_Target {
             // its own value, picks the branch below.
             var cat = HARTMeasurementUnitsService.HARTMeasurementUnitsXRef[dv];
             switch (cat) {
-            case HARTMeasurementCategoryIndex.RateCategory:
+            case HARTMeasurementCategoryIndex.HARTrate:
                 DeviceVariableUnitsString = HARTMeasurementUnitsService.Default.GetWorkingUnitsStringForDeviceVariable(dv, (ushort)EditingHARTrateUnits);
                 break;
-            case HARTMeasurementCategoryIndex.TotalizerCategory:
+            case HARTMeasurementCategoryIndex.HARTtotal:
                 DeviceVariableUnitsString = HARTMeasurementUnitsService.Default.GetWorkingUnitsStringForDeviceVariable(dv, (ushort)EditingHARTtotalUnits);
                 break;
-            case HARTMeasurementCategoryIndex.TemperatureCategory:
+            case HARTMeasurementCategoryIndex.HARTtemp:
                 DeviceVariableUnitsString = HARTMeasurementUnitsService.Default.GetWorkingUnitsStringForDeviceVariable(dv, (ushort)EditingHARTtempUnits);
                 break;
             // Both geometric-volume categories always format with unit code 0 and ignore the
             // editing unit fields.
-            case HARTMeasurementCategoryIndex.GeometricVolumeTotalizerCategory:
+            case HARTMeasurementCategoryIndex.HARTfreq:
                 DeviceVariableUnitsString = HARTMeasurementUnitsService.Default.GetWorkingUnitsStringForDeviceVariable(dv, 0);
                 break;
-            case HARTMeasurementCategoryIndex.GeometricVolumeRateCategory:
+            case HARTMeasurementCategoryIndex.HARTkfact:
                 DeviceVariableUnitsString = HARTMeasurementUnitsService.Default.GetWorkingUnitsStringForDeviceVariable(dv, 0);
                 break;
             // Any other category shows the text at index 0 of the no-category numerator unit list.
             default:
-                var cat0 = HARTMeasurementUnitsService.Default.MeasurementCategories[HARTMeasurementCategoryIndex.NoCategory];
+                var cat0 = HARTMeasurementUnitsService.Default.MeasurementCategories[HARTMeasurementCategoryIndex.HARTnone];
                 DeviceVariableUnitsString = cat0.NumeratorUnitType.GetMeasurementUnitItemTextByIntegerIndex(0);
                 break;
             }
@@ -120,17 +120,17 @@ namespace MC4Views_Target {
         /// and units before the dialog closes.
         /// </summary>
         protected override void DoBeforeOK() {
-            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.BeforeOK, this));
+            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnOK, this));
         }
         protected override void DoBeforeCancel() {
-            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.BeforeCancel, this));
+            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnCancel, this));
         }
         /// <summary>
         /// AfterLoad is sent once the view has loaded, so listeners can fill or adjust this
         /// instance at that point.
         /// </summary>
         public void Loaded() {
-            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.AfterLoad, this));
+            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogContentLoaded, this));
         }
 
     }

@@ -10,7 +10,6 @@ namespace MC4Views_Target
     using DevExpress.Mvvm;
     using DevExpress.Mvvm.DataAnnotations;
 
-    using MC4Data;
     using MC4Data_Target;
     using MC4Device_Target;
     using MC4Device_Host;
@@ -72,7 +71,7 @@ namespace MC4Views_Target
         {
             // Sent once the view has loaded. The payload is this instance, which is how the
             // receiver sets or reads Frequency, KFactor, ItemIndex and DialogTitle.
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.InitializeDialog, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogContentLoaded, this));
         }
 
         /// <summary>
@@ -127,7 +126,7 @@ namespace MC4Views_Target
         {
             // Receivers of BeforeOK get this instance and read the final Frequency and KFactor
             // from it. Only the message type separates this from a cancel.
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.BeforeOK, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnOK, this));
         }
 
 
@@ -138,7 +137,7 @@ namespace MC4Views_Target
         {
             // Carries the same instance as BeforeOK. The BeforeCancel type is what tells a
             // receiver not to use the values entered in the dialog.
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.BeforeCancel, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnCancel, this));
         }
     }
 }

@@ -11,7 +11,6 @@ namespace MC4Views_Target
     using DevExpress.Mvvm;
     using DevExpress.Mvvm.DataAnnotations;
 
-    using MC4Data;
     using MC4Data_Target;
     using MC4Device_Target;
     using MC4Device_Host;
@@ -63,7 +62,7 @@ namespace MC4Views_Target
         {
             // Sent on Loaded, once the view exists. The message carries this instance, which is
             // how the receiver reaches ItemIndex, DialogTitle and the two point values.
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.InitializeDialog, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogContentLoaded, this));
         }
 
         /// <summary>
@@ -119,7 +118,7 @@ namespace MC4Views_Target
             // Receivers tell an accepted edit from a discarded one by the message type alone. Both
             // messages carry this same instance, so the final Frequency and MeterFactor are read
             // from it.
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.BeforeOK, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnOK, this));
         }
 
         /// <summary>
@@ -129,7 +128,7 @@ namespace MC4Views_Target
         {
             // BeforeCancel carries the same instance as BeforeOK. The type is the only signal to a
             // receiver that the entered Frequency and MeterFactor are not to be used.
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.BeforeCancel, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnCancel, this));
         }
 
         /// <summary>

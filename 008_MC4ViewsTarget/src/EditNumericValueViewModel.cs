@@ -34,16 +34,16 @@ namespace MC4Views_Target {
         /// closes.
         /// </summary>
         protected override void DoBeforeOK() {
-            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.BeforeOK, this));
+            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnOK, this));
         }
         protected override void DoBeforeCancel() {
-            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.BeforeCancel, this));
+            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnCancel, this));
         }
         /// <summary>
         /// AfterLoad lets a listener set Prompt, Units and the bounds after the view has loaded.
         /// </summary>
         public void Loaded() {
-            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.AfterLoad, this));
+            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogContentLoaded, this));
         }
     }
 }

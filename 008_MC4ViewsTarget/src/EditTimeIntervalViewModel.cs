@@ -178,17 +178,17 @@ namespace MC4Views_Target {
             return true;
         }
         protected override void DoBeforeOK() {
-            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.BeforeOK, this));
+            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnOK, this));
         }
         protected override void DoBeforeCancel() {
-            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.BeforeCancel, this));
+            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnCancel, this));
         }
         /// <summary>
         /// Field values are read before AfterLoad is sent, so listeners see the loaded values.
         /// </summary>
         public void Loaded() {
 			ReadFieldValuesFromDataStore();
-            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.AfterLoad, this));
+            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogContentLoaded, this));
         }
         /// <summary>
         /// A double-click on a unit radio button confirms the dialog through the same OK path as

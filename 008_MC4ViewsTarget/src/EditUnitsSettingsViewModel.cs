@@ -52,7 +52,7 @@ namespace MC4Views_Target
         /// Tells listeners on the default Messenger that the dialog has loaded, and passes this
         /// view model so they can tell which dialog it is.
         /// </summary>
-        public void Loaded() { Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.Loaded, this)); }
+        public void Loaded() { Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogContentLoaded, this)); }
 
         public string PageObjectViewName = "EditUnitsSettings";
 
@@ -127,7 +127,7 @@ namespace MC4Views_Target
 
             // The denominator picker only appears when the category has a denominator unit type
             // other than None.
-            if (category.DenominatorUnitType.UnitTypeIndex != MeasurementUnitTypeIndex.None)
+            if (category.DenominatorUnitType.UnitTypeIndex != MeasurementUnitTypeIndex.NONE)
                 ShowDenominator = true;
             // Names are compared exactly, case included. Turbine 1 Volumetric Rate and Flow Rate
             // Display appear in this list and the next one, so they get both the ×1000 and the
@@ -189,12 +189,12 @@ namespace MC4Views_Target
             // For K-Factor and the two turbine meter items the ×1000 flag is cleared whatever it
             // held; for example, an IsX1000 of 1 becomes 0.
             if (_isT1KFACT || _isT1METER) IsX1000 = 0;
-            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.OK, this));
+            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnOK, this));
         }
 
         protected override void DoBeforeCancel()
         {
-            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.Cancel, this));
+            Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnCancel, this));
         }
 
         public virtual string Units_Name { get; set; }

@@ -10,18 +10,10 @@ using System.Windows.Media;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Editors;
 
-using MC4Common;
-using MC4Common.ErrorHandling;
 
-using MC4Data;
-using MC4Data.DataClass_Config;
 
-using MC4File_IO;
-using MC4Device_Base.Discovery;
 
 using MC4Views_Target.ExtensionMethods_WPF;
-using MC4Views_Target.ViewModels;
-using MC4Views_Target.ViewModels.SubViewModels;
 
 
 namespace MC4Views_Target

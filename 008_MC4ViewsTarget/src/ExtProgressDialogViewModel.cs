@@ -113,7 +113,7 @@ namespace MC4Views_Target
             CommProgressValue = 0;
 
             // Sent last, after the bound state is reset, with this instance as the payload.
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.InitializeDialog, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogContentLoaded, this));
         }
 
         /// <summary>
@@ -152,29 +152,29 @@ namespace MC4Views_Target
             {
                 // The four task events all copy Param1 straight to the bar. The value is shown
                 // against the view's 0 to 100 range, so 40 draws the bar at 40%.
-                case ProgressEventMessageType.Step:
+                case ProgressEventMessageType.ProgressStep:
                     // update UI here
                     CommProgressValue = (int)msg.Param1;
                     break;
-                case ProgressEventMessageType.Increment:
+                case ProgressEventMessageType.ProgressIncTotalSteps:
                     CommProgressValue = (int)msg.Param1;
                     break;
-                case ProgressEventMessageType.BeginTask:
+                case ProgressEventMessageType.ProgressSetParams:
                     CommProgressValue = (int)msg.Param1;
                     break;
-                case ProgressEventMessageType.EndTask:
+                case ProgressEventMessageType.ProgressSetTotalSteps:
                     CommProgressValue = (int)msg.Param1;
                     break;
 
                 // A new transfer starts with an empty bar.
-                case ProgressEventMessageType.ShowProgressBar:                    
+                case ProgressEventMessageType.ProgressStart:                    
                     CommProgressValue = 0;
                     InCommunications = true;
                     break;
 
                 // The bar is forced to 100 whatever the last Param1 was, and the completion text
                 // replaces the last progress line.
-                case ProgressEventMessageType.HideProgressBar:
+                case ProgressEventMessageType.ProgressEnd:
                     CommProgressValue = 100;
                     InCommunications = false;
                     IsProgressComplete = true;
@@ -237,7 +237,7 @@ namespace MC4Views_Target
                 Raize.CodeSiteLogging.CodeSite.Send(Raize.CodeSiteLogging.CodeSiteMsgType.Note, $"ExtProgressDialogViewModel.ProcessBaseDeviceProxyCommEventMessage {msg.MsgType}");
             switch (msg.MsgType)
             {
-                case BaseDeviceProxyCommEventMessageType.ProgressUpdated:
+                case BaseDeviceProxyCommEventMessageType.CommProgress:
                     // Both arguments must be boxed Int32 values. Unboxing any other type throws
                     // here.
                     Int32 argument1 = (Int32)msg.Argument1;
@@ -257,7 +257,7 @@ namespace MC4Views_Target
                     ProgressText = "Progress: " + progressString;
                     break;
 
-                case BaseDeviceProxyCommEventMessageType.StatusUpdated:
+                case BaseDeviceProxyCommEventMessageType.GenericStatus:
                     String statusString = msg.Msg;
                     // A non-null Argument1 is appended in parentheses, for example "Erasing (3)";
                     // with no argument the plain message is logged.

@@ -3,7 +3,6 @@ using DevExpress.Xpf.Grid;
 using MC4Data_Target;
 using MC4Device_Target;
 using MC4DebugLogs;
-using MC4File.AppModule;
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -128,7 +127,7 @@ namespace MC4Views_Target
         {
             switch (message.MsgType)
             {
-                case DataStoreEventMessageType.DBLoaded:  //if waiting to fill in data after db load, do it now
+                case DataStoreEventMessageType.DEVICEDATASTORETableLoaded:  //if waiting to fill in data after db load, do it now
 
                     System.Windows.Application.Current.Dispatcher.Invoke((Action)(() =>
                     {
@@ -138,7 +137,7 @@ namespace MC4Views_Target
                     }));
                     break;
 
-                case DataStoreEventMessageType.FieldListInitialized:
+                case DataStoreEventMessageType.MC4DATASTORETableLoaded:
 
                     System.Windows.Application.Current.Dispatcher.Invoke((Action)(() =>
                     {

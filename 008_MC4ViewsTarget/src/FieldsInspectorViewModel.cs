@@ -71,22 +71,19 @@ namespace MC4Views_Target
             CanEditValue = false;
             switch (SelectedField.DataType)
             {
-                case FieldDataType.DT_String:
+                case FieldDataType.dt_string:
                     CanEditValue = true;
                     break;
-                case FieldDataType.DT_Mnemonic:
+                case FieldDataType.dt_regaddr:
                     CanEditValue = true;
                     break;
-                case FieldDataType.DT_Float:
+                case FieldDataType.dt_float:
                     CanEditValue = true;
                     break;
-                case FieldDataType.DT_Float_AlwaysSingle:
+                case FieldDataType.dt_datetime:
                     CanEditValue = true;
                     break;
-                case FieldDataType.DT_DateTime:
-                    CanEditValue = true;
-                    break;
-                case FieldDataType.DT_Checkbox:
+                case FieldDataType.dt_bool:
                     CanEditValue = true;
                     break;
 

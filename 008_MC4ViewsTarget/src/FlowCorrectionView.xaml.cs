@@ -8,8 +8,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using MC4Views_Target.ExtensionMethods_WPF;
 using DevExpress.Xpf.Editors;
-using DevExpress.Xpf.Editors.Settings;
-using DevExpress.Xpf.Utils;
 
 namespace MC4Views_Target
 {

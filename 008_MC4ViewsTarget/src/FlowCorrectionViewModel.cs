@@ -2,7 +2,6 @@ using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using DevExpress.Mvvm.POCO;
 using MC4Core;
-using MC4Data;
 using MC4Data_Target;
 using MC4Data_Target.ExtensionMethods_Enum;
 using System;
@@ -296,11 +295,11 @@ namespace MC4Views_Target
 
 		public string PageObjectViewName = "FlowCorrection";
 
-		MC4Data_Target.UnitSelectionItem AtmosphericPressure_UnitsItem = new MC4Data_Target.UnitsItem5();
-		MC4Data_Target.UnitSelectionItem BasePressure_UnitsItem = new MC4Data_Target.UnitsItem6();
-		MC4Data_Target.UnitSelectionItem FlowingPressure_UnitsItem = new MC4Data_Target.UnitsItem7();
-		MC4Data_Target.UnitSelectionItem BaseTemperature_UnitsItem = new MC4Data_Target.UnitsItem8();
-		MC4Data_Target.UnitSelectionItem FlowingTemperature_UnitsItem = new MC4Data_Target.UnitsItem9();
+		MC4Data_Target.UnitSelectionItem AtmosphericPressure_UnitsItem = new UnitsItem5();
+		MC4Data_Target.UnitSelectionItem BasePressure_UnitsItem = new UnitsItem6();
+		MC4Data_Target.UnitSelectionItem FlowingPressure_UnitsItem = new UnitsItem7();
+		MC4Data_Target.UnitSelectionItem BaseTemperature_UnitsItem = new UnitsItem8();
+		MC4Data_Target.UnitSelectionItem FlowingTemperature_UnitsItem = new UnitsItem9();
 
 		public FlowCorrectionViewModel()
 		{
@@ -362,7 +361,7 @@ namespace MC4Views_Target
 			});
 			switch ((MC4Data_Target.FlowCorrection_t)CorrectionMode)
 			{
-				case MC4Data_Target.FlowCorrection_t.NoFlowCorrection:
+				case MC4Data_Target.FlowCorrection_t.None:
 					Menu_Parameters.MenuItems.Add(new MC4Core.MenuSeparatorInfo());
 					Menu_Parameters.MenuItems.Add(new MC4Core.MenuItemInfo
 					{
@@ -389,13 +388,13 @@ namespace MC4Views_Target
 						Command = () => ChangeRefDensityType()
 					});					
 					break;
-				case MC4Data_Target.FlowCorrection_t.GasAGA8Detail:
+				case MC4Data_Target.FlowCorrection_t.Gas_AGA7_AGA8_2017:
 					break;
-				case MC4Data_Target.FlowCorrection_t.GasManualCorrection:
+				case MC4Data_Target.FlowCorrection_t.Gas_ManualCorrection:
 					break;
-				case MC4Data_Target.FlowCorrection_t.LiquidMPMSCh11:
+				case MC4Data_Target.FlowCorrection_t.Liquid_API_MPMS_Ch11_1_2004:
 					break;
-				case MC4Data_Target.FlowCorrection_t.LiquidManualCorrection:
+				case MC4Data_Target.FlowCorrection_t.Liquid_ManualCorrection:
 					break;
 			}
 			return Menu_Parameters;

@@ -7,13 +7,11 @@ using System.Windows.Controls;
 using System.Windows.Markup;
 
 using DevExpress.Xpf.Bars;
-using DevExpress.Xpf.Ribbon;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.LayoutControl;
 
 using MC4Data_Target;
 using MC4CommCore;
-using MC4CommCore.StateClasses;
 
 namespace MC4Views_Target
 {

@@ -7,12 +7,9 @@ using System.Collections.Generic;
 using MC4Data_Target;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
-using DevExpress.Mvvm.ModuleInjection;
 using DevExpress.Mvvm.POCO;
 using MC4Core;
-using MC4Device;
 using MC4Data_Target.ExtensionMethods_Enum;
-using MC4Views_Target.ExtensionMethods_System;
 using MC4CommCore;
 using Raize.CodeSiteLogging;
 
@@ -154,15 +151,15 @@ namespace MC4Views_Target
             SelectionItems = new ObservableCollection<HARTSelectionItem>();
 
             HARTTotalUnitSelections = new ObservableCollection<HARTMeasurementUnitItem>();
-            List<HARTMeasurementUnitItem> olist1 = HARTMeasurementUnitsService.MeasurementUnitTypes[HARTMeasurementUnitTypeIndex.TYPE_HARTVolumeUnits].GetMeasurementUnitItemsList();
+            List<HARTMeasurementUnitItem> olist1 = HARTMeasurementUnitsService.MeasurementUnitTypes[HARTMeasurementUnitTypeIndex.HARTtotalUnits].GetMeasurementUnitItemsList();
             foreach (HARTMeasurementUnitItem item in olist1) HARTTotalUnitSelections.Add(item);
 
             HARTRateUnitSelections = new ObservableCollection<HARTMeasurementUnitItem>();
-            List<HARTMeasurementUnitItem> olist2 = HARTMeasurementUnitsService.MeasurementUnitTypes[HARTMeasurementUnitTypeIndex.TYPE_HARTRateUnits].GetMeasurementUnitItemsList();
+            List<HARTMeasurementUnitItem> olist2 = HARTMeasurementUnitsService.MeasurementUnitTypes[HARTMeasurementUnitTypeIndex.HARTrateUnits].GetMeasurementUnitItemsList();
             foreach (HARTMeasurementUnitItem item in olist2) HARTRateUnitSelections.Add(item);
 
             HARTTemperatureUnitSelections = new ObservableCollection<HARTMeasurementUnitItem>();
-            List<HARTMeasurementUnitItem> olist3 = HARTMeasurementUnitsService.MeasurementUnitTypes[HARTMeasurementUnitTypeIndex.TYPE_HARTTemperatureUnits].GetMeasurementUnitItemsList();
+            List<HARTMeasurementUnitItem> olist3 = HARTMeasurementUnitsService.MeasurementUnitTypes[HARTMeasurementUnitTypeIndex.HARTtempUnits].GetMeasurementUnitItemsList();
             foreach (HARTMeasurementUnitItem item in olist3) HARTTemperatureUnitSelections.Add(item);
 
             Messenger.Default.Register<FrameViewStateChangeMessage>(this, (FrameViewStateChangeMessage msg) =>
@@ -523,9 +520,9 @@ namespace MC4Views_Target
 
         private void UpdateHARTSelectionItemsUnitsStrings()
         {
-            WorkingUnits_HARTRateUnits = HARTMeasurementUnitsService.Default.GetWorkingUnitsStringForCategory(HARTMeasurementCategoryIndex.HARTMeasurementCategoryIndex_RATE, HARTRateUnits);
-            WorkingUnits_HARTVolumeUnits = HARTMeasurementUnitsService.Default.GetWorkingUnitsStringForCategory(HARTMeasurementCategoryIndex.HARTMeasurementCategoryIndex_TOTAL, HARTVolumeUnits);
-            WorkingUnits_HARTTemperatureUnits = HARTMeasurementUnitsService.Default.GetWorkingUnitsStringForCategory(HARTMeasurementCategoryIndex.HARTMeasurementCategoryIndex_TEMPERATURE, HARTTemperatureUnits);
+            WorkingUnits_HARTRateUnits = HARTMeasurementUnitsService.Default.GetWorkingUnitsStringForCategory(HARTMeasurementCategoryIndex.HARTrate, HARTRateUnits);
+            WorkingUnits_HARTVolumeUnits = HARTMeasurementUnitsService.Default.GetWorkingUnitsStringForCategory(HARTMeasurementCategoryIndex.HARTtotal, HARTVolumeUnits);
+            WorkingUnits_HARTTemperatureUnits = HARTMeasurementUnitsService.Default.GetWorkingUnitsStringForCategory(HARTMeasurementCategoryIndex.HARTtemp, HARTTemperatureUnits);
 
             // Here we calculate the MeterRangeLow and MeterRangeHigh HART units
             TurbineMeter tm = MC4DataStoreService.Current.DataObjects.Where(x => x is TurbineMeter).FirstOrDefault() as TurbineMeter;
@@ -549,29 +546,29 @@ namespace MC4Views_Target
             HARTMeasurementCategoryIndex cat = HARTMeasurementUnitsService.HARTMeasurementUnitsXRef[id];
             switch (cat)
             {
-                case HARTMeasurementCategoryIndex.HARTMeasurementCategoryIndex_RATE:
+                case HARTMeasurementCategoryIndex.HARTrate:
                     AItem.DynaCatUnitsData = HARTMeasurementUnitsService.Default.GetWorkingUnitsDataForDeviceVariable(id, HARTRateUnits);
                     AItem.DeviceVariableUnitsString = HARTMeasurementUnitsService.Default.GetWorkingUnitsStringForDeviceVariable(id, HARTRateUnits);
                     break;
-                case HARTMeasurementCategoryIndex.HARTMeasurementCategoryIndex_TOTAL:
+                case HARTMeasurementCategoryIndex.HARTtotal:
                     AItem.DynaCatUnitsData = HARTMeasurementUnitsService.Default.GetWorkingUnitsDataForDeviceVariable(id, HARTVolumeUnits);
                     AItem.DeviceVariableUnitsString = HARTMeasurementUnitsService.Default.GetWorkingUnitsStringForDeviceVariable(id, HARTVolumeUnits);
                     break;
-                case HARTMeasurementCategoryIndex.HARTMeasurementCategoryIndex_TEMPERATURE:
+                case HARTMeasurementCategoryIndex.HARTtemp:
                     AItem.DynaCatUnitsData = HARTMeasurementUnitsService.Default.GetWorkingUnitsDataForDeviceVariable(id, HARTTemperatureUnits);
                     AItem.DeviceVariableUnitsString = HARTMeasurementUnitsService.Default.GetWorkingUnitsStringForDeviceVariable(id, HARTTemperatureUnits);
                     break;
-                case HARTMeasurementCategoryIndex.HARTMeasurementCategoryIndex_STATIC_PRES:
+                case HARTMeasurementCategoryIndex.HARTfreq:
                     AItem.DynaCatUnitsData = HARTMeasurementUnitsService.Default.GetWorkingUnitsDataForDeviceVariable(id, 0);
                     AItem.DeviceVariableUnitsString = HARTMeasurementUnitsService.Default.GetWorkingUnitsStringForDeviceVariable(id, 0);
                     break;
-                case HARTMeasurementCategoryIndex.HARTMeasurementCategoryIndex_DELTA_PRES:
+                case HARTMeasurementCategoryIndex.HARTkfact:
                     AItem.DynaCatUnitsData = HARTMeasurementUnitsService.Default.GetWorkingUnitsDataForDeviceVariable(id, 0);
                     AItem.DeviceVariableUnitsString = HARTMeasurementUnitsService.Default.GetWorkingUnitsStringForDeviceVariable(id, 0);
                     break;
                 default:
-                    AItem.DynaCatUnitsData = HARTMeasurementUnitsService.Default.GetWorkingUnitsDataForCategory(HARTMeasurementCategoryIndex.HARTMeasurementCategoryIndex_NONE, 0);
-                    AItem.DeviceVariableUnitsString = HARTMeasurementUnitsService.Default.GetWorkingUnitsStringForCategory(HARTMeasurementCategoryIndex.HARTMeasurementCategoryIndex_NONE, 0);
+                    AItem.DynaCatUnitsData = HARTMeasurementUnitsService.Default.GetWorkingUnitsDataForCategory(HARTMeasurementCategoryIndex.HARTnone, 0);
+                    AItem.DeviceVariableUnitsString = HARTMeasurementUnitsService.Default.GetWorkingUnitsStringForCategory(HARTMeasurementCategoryIndex.HARTnone, 0);
                     break;
             }
         }

@@ -2,7 +2,6 @@
  * Only loads the markup of a read-only panel with a twelve-point table.
  */
 using System.Windows.Controls;
-using MC4Models_Target;
 
 namespace MC4Views_Target
 {

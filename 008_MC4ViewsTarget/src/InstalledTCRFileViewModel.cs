@@ -2,7 +2,6 @@ using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using DevExpress.Mvvm.POCO;
 using System;
-using System.ComponentModel.DataAnnotations;
 using System.IO;
 using MC4Core;
 using MC4Data_Target;
@@ -30,19 +29,19 @@ namespace MC4Views_Target
         public void Loaded()
 		{
             ReadFieldValuesFromDataStore();
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.Loaded, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogContentLoaded, this));
 		}
 
         public virtual string Title { get { return "Installed TCR File"; } }
 
         protected override void DoBeforeOK()
         {
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.BeforeOK, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnOK, this));
         }
 
         protected override void DoBeforeCancel()
         {
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.BeforeCancel, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnCancel, this));
         }
 
         [UID("1f4650b3-2f7c-4365-a386-cd4069d17d6a")]

@@ -1,5 +1,4 @@
 using System;
-using static MC4Data_Target.MC4BaseData;
 
 namespace MC4Views_Target
 {

@@ -165,9 +165,9 @@ namespace MC4Views_Target
 
             switch (((MeterFactor_t)this.MeterFactorType))
             {
-                case MeterFactor_t.Linear:
+                case MeterFactor_t.LinearMeterFactor:
                     break;
-                case MeterFactor_t.Multipoint:
+                case MeterFactor_t.MultipointMeterFactor:
 
                     actionsMenu.MenuItems.Add(new MenuSeparatorInfo());
 
@@ -219,9 +219,9 @@ namespace MC4Views_Target
         public virtual bool IsMultipointKFactorShowing { get { return (this.KFactorType == (ushort)KFactor_t.Multipoint) || IsInDesignMode; } set { } }
 
         [BindableProperty]
-        public virtual bool IsLinearMeterFactorShowing { get { return (this.MeterFactorType == (ushort)MeterFactor_t.Linear) || IsInDesignMode; } set { } }
+        public virtual bool IsLinearMeterFactorShowing { get { return (this.MeterFactorType == (ushort)MeterFactor_t.LinearMeterFactor) || IsInDesignMode; } set { } }
         [BindableProperty]
-        public virtual bool IsMultipointMeterFactorShowing { get { return (this.MeterFactorType == (ushort)MeterFactor_t.Multipoint) || IsInDesignMode; } set { } }
+        public virtual bool IsMultipointMeterFactorShowing { get { return (this.MeterFactorType == (ushort)MeterFactor_t.MultipointMeterFactor) || IsInDesignMode; } set { } }
 
 
         [UID("65ce9fee-fda9-4f9d-a6a8-3d04cad3d9e4")]
@@ -351,7 +351,7 @@ namespace MC4Views_Target
 
 
             // Validate Meter Factor points if needed...
-            if (this.MeterFactorType == (ushort)MeterFactor_t.Multipoint)
+            if (this.MeterFactorType == (ushort)MeterFactor_t.MultipointMeterFactor)
             {
                 if (this.MeterFactorPoints.Count < 2)
                 {

@@ -53,7 +53,7 @@ namespace MC4Views_Target
         {
             LogMessage(2, "SetModelViewPropertyFromMC4DataStoreWithConversion(" + AMVPropInfo.Name + ")");
             object lvvalue = APFLink.GetPropertyValue<object>();
-            if ((APFLink.FieldDef.RegEncoding == RegisterEncoding.SingleFloatEndianSwapped) && 
+            if ((APFLink.FieldDef.RegEncoding == RegisterEncoding.direct) && 
                       ((AMVPropInfo.PropertyType == typeof(Single)) || (AMVPropInfo.PropertyType == typeof(Single)) || (AMVPropInfo.PropertyType == typeof(UInt32)) || (AMVPropInfo.PropertyType == typeof(UInt16))))
             {  // then not a non-numeric type such as enum values or a string
 
@@ -68,11 +68,11 @@ namespace MC4Views_Target
                 {
                     LogMessage(2, string.Format("Src PFLink Device MeasCat: [{0}, {1:X4} {2}], Units: {3}, DispUnits: {4}",
                         APFLink.MeasurementCategory_Device.Name, (UInt32)APFLink.MeasurementCategory_Device.CategoryIndex, APFLink.MeasurementCategory_Device.CategoryIndex, APFLink.RegisterUnits, APFLink.RegisterDispUnits));
-                    UnitsSpec cm4dataunitsspec = new UnitsSpec(APFLink.MeasurementCategory_Device, APFLink.RegisterUnits, APFLink.RegisterDispUnits, UnitsSpecSource.DeviceData);
+                    UnitsSpec cm4dataunitsspec = new UnitsSpec(APFLink.MeasurementCategory_Device, APFLink.RegisterUnits, APFLink.RegisterDispUnits, UnitsSpecSource.DeviceUnits);
 
                     LogMessage(2, string.Format("Dst PFLink Working MeasCat: [{0}, {1:X4} {2}], Units: {3}, DispUnits: {4}",
                         APFLink.MeasurementCategory_Working.Name, (UInt32)APFLink.MeasurementCategory_Working.CategoryIndex, APFLink.MeasurementCategory_Working.CategoryIndex, APFLink.RegisterUnits, APFLink.RegisterDispUnits));
-                    UnitsSpec cviewunitsspec = new UnitsSpec(APFLink.MeasurementCategory_Working, APFLink.RegisterUnits, APFLink.RegisterDispUnits, UnitsSpecSource.WorkingUnits);
+                    UnitsSpec cviewunitsspec = new UnitsSpec(APFLink.MeasurementCategory_Working, APFLink.RegisterUnits, APFLink.RegisterDispUnits, UnitsSpecSource.DisplayUnits);
 
                     object lvconvertedvalue = MeasurementUnitsService.Convert(lvvalue, cm4dataunitsspec, cviewunitsspec, "SET MV");
                     if (ADoRounding) lvconvertedvalue = MeasurementUnitsService.Round(lvconvertedvalue, cviewunitsspec);
@@ -107,7 +107,7 @@ namespace MC4Views_Target
             LogMessage(2, "GetModelViewPropertyFromMC4DataStoreWithConversion(" + AMVPropInfo.Name + ")");
             object lvvalue = AMVPropInfo.GetValue(ASrcObj);
 
-            if ((APFLink.FieldDef.RegEncoding == RegisterEncoding.SingleFloatEndianSwapped) && 
+            if ((APFLink.FieldDef.RegEncoding == RegisterEncoding.direct) && 
                 ((AMVPropInfo.PropertyType == typeof(Single)) || (AMVPropInfo.PropertyType == typeof(Single)) || (AMVPropInfo.PropertyType == typeof(UInt32)) || (AMVPropInfo.PropertyType == typeof(UInt16))))
             {  // then not a non-numeric type such as enum values or a string
 
@@ -117,8 +117,8 @@ namespace MC4Views_Target
                     APFLink.SetPropertyValue<object>(lvvalue); // then not a conversion candidate so just set
                     return;
                 }   
-                UnitsSpec cviewunitsspec = new UnitsSpec(APFLink.MeasurementCategory_Working, APFLink.RegisterUnits, APFLink.RegisterDispUnits, UnitsSpecSource.WorkingUnits);
-                UnitsSpec cm4dataunitsspec = new UnitsSpec(APFLink.MeasurementCategory_Device, APFLink.RegisterUnits, APFLink.RegisterDispUnits, UnitsSpecSource.DeviceData);
+                UnitsSpec cviewunitsspec = new UnitsSpec(APFLink.MeasurementCategory_Working, APFLink.RegisterUnits, APFLink.RegisterDispUnits, UnitsSpecSource.DisplayUnits);
+                UnitsSpec cm4dataunitsspec = new UnitsSpec(APFLink.MeasurementCategory_Device, APFLink.RegisterUnits, APFLink.RegisterDispUnits, UnitsSpecSource.DeviceUnits);
 
                 object lvconvertedvalue = MeasurementUnitsService.Convert(lvvalue, cviewunitsspec, cm4dataunitsspec, "GET MV");
 

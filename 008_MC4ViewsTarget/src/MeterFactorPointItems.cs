@@ -3,7 +3,6 @@ using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using MC4Core;
 using MC4Data_Target;
-using MC4DeviceComm;
 
 namespace MC4Views_Target
 {

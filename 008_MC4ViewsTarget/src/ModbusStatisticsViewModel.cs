@@ -26,7 +26,7 @@ namespace MC4Views_Target
             // initialize local fields from the data store
             ReadFieldValuesFromDataStore();
 
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.CustomInitFinished, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogContentLoaded, this));
         }
 
         public string PageObjectViewName = "ModbusStatistics";
@@ -45,12 +45,12 @@ namespace MC4Views_Target
         
         protected override  void DoBeforeOK()
         {
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.CustomBeforeOK, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnOK, this));
         }
 
         protected override void DoBeforeCancel()
         {
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.CustomBeforeCancel, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnCancel, this));
         }
 
         #region Local Fields

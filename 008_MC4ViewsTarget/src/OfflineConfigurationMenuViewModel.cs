@@ -11,7 +11,6 @@ using Raize.CodeSiteLogging;
 using MC4Core;
 using MC4Data_Target;
 using MC4DebugLogs;
-using MC4DeviceComm;
 using MC4File;
 using MC4Views_Host;
 
@@ -58,7 +57,7 @@ namespace MC4Views_Target
 
             //display the content page
             Messenger.Default.Send(new FrameContentEventMessage(FrameContentEventMessageType.FrameContentLoaded, this));
-            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.SetLastPageDisplayed, PageObjectViewName));
+            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.HandleRannorexScreenNameChanged, PageObjectViewName));
 
             CodeSite.ExitMethod("OfflineConfigurationMenuViewModel.Loaded");
         }
@@ -118,7 +117,7 @@ namespace MC4Views_Target
         {
             switch (msg.MsgType)
             {
-                case ConfigMenuCommandMessageType.FileStatus:
+                case ConfigMenuCommandMessageType.DoUpdateChangeStatus:
                     if (msg.Argument.GetType().IsSubclassOf(typeof(OfflineModeFrameViewModel)))
                     {
                         CodeSite.Send(CodeSiteMsgType.Note, "OfflineConfigurationMenuViewModel.ProcessNotifyMessage " + Enum.GetName(typeof(ConfigMenuCommandMessageType), msg.MsgType));
@@ -337,7 +336,7 @@ namespace MC4Views_Target
         public void GoToConfigPage(object param)
         {
             string PageCaption = (string)param;
-            Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.NavigateToConfigurationPage, PageCaption));
+            Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.ConfigTargetViews, PageCaption));
         }
 
         public void ShowFieldsInspector()
@@ -349,7 +348,7 @@ namespace MC4Views_Target
         public void ShowChangeReport()
         {
             WaitIndicatorService.ShowIndicator("Working");
-            Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.NavigateToConfiguration, "ChangeReportFile"));
+            Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.TargetViews, "ChangeReportFile"));
 
             FrameViewCommandMessage msg = new FrameViewCommandMessage(FrameViewCommandMessageType.GetScrollViewerHeight, this);
             Messenger.Default.Send(msg);

@@ -74,7 +74,7 @@ namespace MC4Views_Target
 
             switch(msgType)
             {
-                case FrameContentEventMessageType.ScrollContentToTop:   this.vwrContent.ScrollToTop();      break;
+                case FrameContentEventMessageType.FrameContentLoaded:   this.vwrContent.ScrollToTop();      break;
             }
         }
 

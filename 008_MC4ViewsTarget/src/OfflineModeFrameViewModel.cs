@@ -18,11 +18,10 @@ using MC4Data_Target;
 using MC4Device_Target;
 using MC4File;
 
-using CSM = Raize.CodeSiteLogging.CodeSiteMethodExtension;
+using Raize.CodeSiteLogging;
 using static Raize.CodeSiteLogging.CodeSite;
 using static Raize.CodeSiteLogging.CodeSiteMsgType;
 
-using static MC4Core.DevUnitConversionServices;
 using static MC4Core.ErrorDialogService;
 
 using MC4Data_Target.ExtensionMethods_Generics;
@@ -123,7 +122,7 @@ namespace MC4Views_Target
       {
         try
           {
-            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.UpdateStatusText, "Loading..."));
+            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Loading..."));
 
             WaitIndicatorService.ShowIndicator("Reading file data");
 
@@ -132,7 +131,7 @@ namespace MC4Views_Target
             SetChangeStatus(false);
 
             // Update status
-            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.UpdateStatusText, "Configuration file loaded"));
+            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Configuration file loaded"));
           } // try
         catch (Exception XException)
           {
@@ -155,7 +154,7 @@ namespace MC4Views_Target
 
         // Load device table data into register table data store
         DebugLogs.Default.Log_UnitsInit(0, string.Format("[{0}] OfflineModelFrameViewModel.PopulateFromExistingFile() calling MC4DataStoreService.BuildMC4DataStoreAndMeasurementCategoriesFromDeviceDataStore()", DateTime.Now));
-        Data.MC4DataStoreService.BuildMC4DataStoreAndMeasurementCategoriesFromDeviceDataStore();
+        Data.MC4DataStoreService.BuildMC4DataStoreAndMeasurementCategoriesFromDeviceDataStore(DataStoreDataSource.OfflineFile);
 
         CodeSite.ExitMethod("OfflineModeFrameViewModel.PopulateFromExistingFile");
       }
@@ -164,7 +163,7 @@ namespace MC4Views_Target
       {
         try
           {
-            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.UpdateStatusText, "Creating..."));
+            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Creating..."));
 
             WaitIndicatorService.ShowIndicator("Generating default data");
 
@@ -181,7 +180,7 @@ namespace MC4Views_Target
             SetChangeStatus(true);
 
             // Update status
-            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.UpdateStatusText, "Configuration file created"));
+            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Configuration file created"));
           } // try
         catch (Exception XException)
           {
@@ -203,7 +202,7 @@ namespace MC4Views_Target
 
         // Load device table data into register table data store
         DebugLogs.Default.Log_UnitsInit(0, string.Format("[{0}] OfflineModelFrameViewModel.PopulateFromDefaults() calling MC4DataStoreService.BuildMC4DataStoreAndMeasurementCategoriesFromDeviceDataStore()", DateTime.Now));
-        Data.MC4DataStoreService.BuildMC4DataStoreAndMeasurementCategoriesFromDeviceDataStore();
+        Data.MC4DataStoreService.BuildMC4DataStoreAndMeasurementCategoriesFromDeviceDataStore(DataStoreDataSource.OfflineFile);
 
         CodeSite.ExitMethod("OfflineModeFrameViewModel.PopulateFromDefaults");
       }
@@ -415,7 +414,7 @@ namespace MC4Views_Target
     /// </summary>
     public void UpdateWindowTitle()
       {
-        Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.UpdateWindowTitle, Title));
+        Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetTitle, Title));
       }
 
     /// <summary>Process application event commands.
@@ -425,7 +424,7 @@ namespace MC4Views_Target
         CodeSite.Send(CodeSiteMsgType.Note, String.Format("OfflineModeFrameViewModel.ProcessApplicationEventMessage {0}", msg.MsgType));
         switch (msg.MsgType)
           {
-            case ApplicationEventMessageType.OnClosing:
+            case ApplicationEventMessageType.ApplicationClosingQuery:
               if (!PageNavigationService.IsSameTypeAsContentViewModelInMainWindow(this as ViewModelBase))
                 return; // Exit if not from correct instance
 
@@ -438,7 +437,7 @@ namespace MC4Views_Target
                                                                                      "  Cancel - Remain on this page.");
                   if (lResult == MessageResult.Cancel)
                     {
-                      Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.AboortClosingProcess, null));
+                      Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoCancelClosing, null));
                       break;
                     } // if
                   else
@@ -457,7 +456,7 @@ namespace MC4Views_Target
               if ((MC4DataStoreService.HasUserChanges) || (SDFFileService.FileSource == SDFFileSource.NewFileFromNothing))
                 PromptUserToSaveUnsavedChanges();
               break;
-            case ApplicationEventMessageType.OnClosed:
+            case ApplicationEventMessageType.ApplicationShutdown:
               if (FrameContentViewModel != null)
                 {
                   ((IHasDoUnloaded)FrameContentViewModel).DoUnloaded();
@@ -488,7 +487,7 @@ namespace MC4Views_Target
                 OK();
               else
                 Cancel();
-              Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.GotoPage, "DeviceSetup"));
+              Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.ConfigTargetViews, "DeviceSetup"));
               break;
           }
       }
@@ -500,7 +499,7 @@ namespace MC4Views_Target
 
         switch (msg.MsgType)
           {
-            case FrameContentEventMessageType.Loaded:
+            case FrameContentEventMessageType.FrameContentLoaded:
               PageTitle = (msg.Argument as ITitledPage).Title;
               break;
           }
@@ -516,7 +515,7 @@ namespace MC4Views_Target
         CodeSite.Send(CodeSiteMsgType.Note, "OfflineModeFrameViewModel.ProcessNavigationMessage " + msg.Destination);
         switch (msg.MsgType)
           {
-            case NavigationEventMessageType.PageReturn:
+            case NavigationEventMessageType.TargetViews:
               switch (msg.Destination)
                 {
                   case "OfflineConfigurationMenu":
@@ -543,7 +542,7 @@ namespace MC4Views_Target
                 };
               break;
 
-            case NavigationEventMessageType.GotoPage:
+            case NavigationEventMessageType.ConfigTargetViews:
               ContentHorzAlign = HorizontalAlignment.Left;
               ContentVertAlign = VerticalAlignment.Top;
               SetInConfigurationPage(true);
@@ -561,7 +560,7 @@ namespace MC4Views_Target
                                                          "Save the file before closing?");
         if (Result == MessageResult.Cancel)
           {
-            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.AboortClosingProcess, null));
+            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoCancelClosing, null));
           } // if
         else
         if (Result == MessageResult.Yes)
@@ -578,7 +577,7 @@ namespace MC4Views_Target
 
         Messenger.Default.Send(new ConfigMenuCommandMessage(ConfigMenuCommandMessageType.DoUpdateChangeStatus, this));
 
-        Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.UpdateStatusText, "Configuration file saved"));
+        Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Configuration file saved"));
       }
 
     private void UpdateChangeStatus()
@@ -645,7 +644,7 @@ namespace MC4Views_Target
           }
 
         FrameContent = null;
-        Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.GotoModePage, "OfflineStartPage"));
+        Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.HostViews, "OfflineStartPage"));
       }
 
     #endregion File Management
@@ -661,7 +660,7 @@ namespace MC4Views_Target
       {
         if (FrameContent != null)
           {
-            var LVisualChildren = FrameContent.GetChildren(includeSelf: true);
+            var LVisualChildren = FrameContent.GetChildren(true);
             foreach (Visual lChild in LVisualChildren)
               {
                 if (Validation.GetHasError(lChild))
@@ -700,7 +699,7 @@ namespace MC4Views_Target
             Messenger.Default.Send(new ConfigMenuCommandMessage(ConfigMenuCommandMessageType.DoUpdateChangeStatus, this));
 
             // Message Controller to change page
-            Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.PageReturn, "OfflineConfigurationMenu"));
+            Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.TargetViews, "OfflineConfigurationMenu"));
           } // try
         finally
           {
@@ -713,7 +712,7 @@ namespace MC4Views_Target
         CodeSite.Send(CodeSiteMsgType.Green, "OfflineModeFrameViewModel.PageReturnCancel");
 
         // Message Controller to change page
-        Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.PageReturn, "OfflineConfigurationMenu"));
+        Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.TargetViews, "OfflineConfigurationMenu"));
       }
 
     #endregion Page Navigation

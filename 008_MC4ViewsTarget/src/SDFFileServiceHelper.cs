@@ -7,11 +7,9 @@ using MC4Core;
 using MC4Data_Host;
 using MC4Data_Target;
 using MC4Data_Target.DataAccessStructures;
-using MC4Data_Target.Register;
 using MC4Device_Target;
 using MC4File;
 using MC4Views_Host;
-using MC4Views_Target.ExtensionMethods_DASRegister;
 using MC4Data_Target.ExtensionMethods_DASRegisterBase;
 using MC4Views_Target.ExtensionMethods_SDFFile;
 using MC4DebugLogs;
@@ -23,7 +21,7 @@ namespace MC4Views_Target
     {
         public static async Task<bool> SaveDataStoreToSRFFile(SDFFileSource ASource, bool ADoPromptForFilename)
         {
-            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.UpdateStatusBarMessage, "Saving configuration file"));
+            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Saving configuration file"));
             string sDefaultFileName = "";
             if(ASource == SDFFileSource.Device)
             {
@@ -42,7 +40,7 @@ namespace MC4Views_Target
                 SaveFileService.Default.Profiles[SaveFileService.CS_SAVESRF].DirectoryName = sDirectory;
                 if (!SaveFileService.Default.ShowDialog(SaveFileService.CS_SAVESRF, sDefaultFileName))
                 {
-                    Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.UpdateStatusBarMessage, "Save aborted"));
+                    Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Save aborted"));
                     return false;
                 }
 
@@ -50,7 +48,7 @@ namespace MC4Views_Target
             }
 
             WaitIndicatorService.ShowIndicator("Preparing data");
-            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.UpdateStatusBarMessage, "Preparing..."));
+            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Preparing..."));
 
             try
             {
@@ -86,7 +84,7 @@ namespace MC4Views_Target
                 catch (Exception ex)
                 {
                     ErrorDialogService.Show(ex, "Error on saving SRF file");
-                    Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.UpdateStatusBarMessage, "Error during save"));
+                    Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Error during save"));
                 }
 
                 MRUFilesService.Default.MaxItemCount = UserOptionsHostService.Default.UserSettings.MRUListSize;
@@ -97,11 +95,11 @@ namespace MC4Views_Target
 
                 if (ASource == SDFFileSource.Device)
                 {
-                    Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.UpdateStatusBarMessage, "SRF file saved"));
+                    Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "SRF file saved"));
                 }
                 else
                 {
-                    Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.UpdateStatusBarMessage, "Configuration file saved"));
+                    Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Configuration file saved"));
                 }
                 Messenger.Default.Send(new FileServiceEventMessage(FileServiceEventMessageType.SRFFileSaved, SDFFileService.File));
 
@@ -118,7 +116,7 @@ namespace MC4Views_Target
         
         public static async Task<bool> SaveDataStoreToSDFFile(string AFileName, byte[] AArchiveData)
         {
-            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.UpdateStatusBarMessage, "Saving data file"));
+            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Saving data file"));
 
 
             //create directory when missing
@@ -127,7 +125,7 @@ namespace MC4Views_Target
                 Directory.CreateDirectory(sPath);
 
             WaitIndicatorService.ShowIndicator("Preparing data");
-            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.UpdateStatusBarMessage, "Preparing..."));
+            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Preparing..."));
 
             try
             {
@@ -151,7 +149,7 @@ namespace MC4Views_Target
                 catch (Exception ex)
                 {
                     ErrorDialogService.Show(ex, "Error on saving SRF file");
-                    Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.UpdateStatusBarMessage, "Error during save"));
+                    Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Error during save"));
                 }
 
                 MRUFilesService.Default.MaxItemCount = UserOptionsHostService.Default.UserSettings.MRUListSize;
@@ -160,7 +158,7 @@ namespace MC4Views_Target
                 //file data is all now saved and we do a backup change to DCO.
                 MC4DataStoreService.BackupCurrentToFileOriginal();
 
-                Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.UpdateStatusBarMessage, "SDF file saved"));
+                Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "SDF file saved"));
                 Messenger.Default.Send(new FileServiceEventMessage(FileServiceEventMessageType.SDFFileSaved));
 
                 await Task.Delay(1000);

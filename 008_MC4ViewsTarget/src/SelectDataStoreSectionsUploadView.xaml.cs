@@ -1,4 +1,3 @@
-using MC4Data;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -136,7 +136,7 @@ namespace MC4Views_Target
         {
             CurrentPage = UploadSelectionPage.Selection;
 
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.GetData, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogContentLoaded, this));
         }
 
         #endregion Dialog lifecycle
@@ -485,9 +485,9 @@ namespace MC4Views_Target
             }
         }
 
-        protected override void DoBeforeOK() { Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.CloseOK, this)); }
+        protected override void DoBeforeOK() { Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnOK, this)); }
 
-        protected override void DoBeforeCancel() { Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.CloseCancel, this)); }
+        protected override void DoBeforeCancel() { Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnCancel, this)); }
 
         #endregion View model logic
     }

@@ -10,13 +10,11 @@ using System.Windows;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Layout.Core;
 using MC4Core;
 using MC4Data_Target;
 
 namespace MC4Views_Target
 {
-    using System.ComponentModel.DataAnnotations;
 
     [POCOViewModel]
     public class SelectDataStoreSectionsViewModel : DialogBaseViewModel
@@ -33,7 +31,7 @@ namespace MC4Views_Target
         {
             // Sent on every Loaded event, so a view that is unloaded and loaded again sends it
             // again.
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.Loaded, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogContentLoaded, this));
             //-----------------------------------------------------
             //  add any code to execute after the view is loaded
             //-----------------------------------------------------
@@ -129,7 +127,7 @@ namespace MC4Views_Target
         protected override void DoBeforeOK()
         {
             // notify host we are about to OK the dialog;
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.BeforeOK, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnOK, this));
         }
 
         /// <summary>
@@ -139,7 +137,7 @@ namespace MC4Views_Target
         protected override void DoBeforeCancel()
         {
             // notify host we are about cancel out of here.
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.BeforeCancel, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnCancel, this));
         }
     }
 }

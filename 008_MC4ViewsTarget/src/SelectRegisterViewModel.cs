@@ -66,7 +66,7 @@ namespace MC4Views_Target
             ReadFieldValuesFromDataStore();
             // A receiver gets this instance through the message and fills RegisterSelections on
             // it.
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.InitializeDialog, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogContentLoaded, this));
         }
 
         /// <summary>
@@ -125,7 +125,7 @@ namespace MC4Views_Target
         {
             // Receivers get this instance and read SelectedRegister from it. The message type
             // separates acceptance from a cancel.
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.BeforeOK, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnOK, this));
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace MC4Views_Target
         {
             // Carries the same instance as BeforeOK. The BeforeCancel type tells a receiver that
             // SelectedRegister is not to be applied.
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.BeforeCancel, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnCancel, this));
         }
 
         /// <summary>

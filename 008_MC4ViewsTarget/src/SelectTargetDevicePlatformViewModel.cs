@@ -1,5 +1,4 @@
 using MC4Data_Target;
-using MC4Data_Target.Utilities;
 
 
 namespace MC4Views_Target {

@@ -13,13 +13,11 @@ using DevExpress.Xpf;
 
 using MC4Core;
 using MC4Device_Target;
-using MC4Comm;
 using MC4Data_Target;
 using MC4File;
 
 namespace MC4Views_Target
 {
-    using System.ComponentModel.DataAnnotations;
     [POCOViewModel]
     public class TestDialogViewModel : DialogBaseViewModel
     {
@@ -35,7 +33,7 @@ namespace MC4Views_Target
         {
             // The view's Loaded event reaches this method through LoadedCommand, which is bound in
             // the XAML.
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.Loaded, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogContentLoaded, this));
             //-----------------------------------------------------
             //  add any code to execute after the view is loaded
             //-----------------------------------------------------
@@ -72,13 +70,13 @@ namespace MC4Views_Target
         protected override void DoBeforeOK()
         {
             // notify host we are about to OK the dialog;
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.BeforeOK, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnOK, this));
         }
 
         protected override void DoBeforeCancel()
         {
             // notify host we are about cancel out of here.
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.BeforeCancel, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnCancel, this));
         }
     }
 }

@@ -12,7 +12,6 @@ using System.Windows.Interop;
 
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
-using DevExpress.Data;
 
 using MC4Views_Target.ExtensionMethods_WPF;
 

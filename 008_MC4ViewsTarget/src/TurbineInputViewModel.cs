@@ -130,7 +130,7 @@ namespace MC4Views_Target
         [BindableProperty(true)]
         public virtual bool IsInputThresholdShowing
         {
-            get { return PulseInputType == (int)TurbineInput_t.InputTypeSinewave || ViewModelBase.IsInDesignMode; }
+            get { return PulseInputType == (int)TurbineInput_t.TurbineMagneticPickup || ViewModelBase.IsInDesignMode; }
             set { }
         }
     
@@ -140,12 +140,12 @@ namespace MC4Views_Target
         {
             switch ((TurbineInput_t)PulseInputType)
             {
-                case TurbineInput_t.InputTypeReedSwitch:
-                case TurbineInput_t.InputTypeHallEffect:
+                case TurbineInput_t.ClosedContactInput:
+                case TurbineInput_t.DigitalPulseInput:
                     if (InputThreshold != (ushort)TriLevelThreshold_t.Threshold_Normal)
                         InputThreshold = (ushort)TriLevelThreshold_t.Threshold_Normal;
                     break;
-                case TurbineInput_t.InputTypeSinewave:
+                case TurbineInput_t.TurbineMagneticPickup:
                     if (InputThreshold == (ushort)TriLevelThreshold_t.Threshold_Normal)
                        InputThreshold = 0;
                     break;
@@ -176,11 +176,11 @@ namespace MC4Views_Target
                 PulseInputTypeString = vm.CurrentOption.GetEnumDescription("ChangePulseInputType");
                 switch ((TurbineInput_t)PulseInputType)
                 {
-                    case TurbineInput_t.InputTypeReedSwitch:
-                    case TurbineInput_t.InputTypeHallEffect:
+                    case TurbineInput_t.ClosedContactInput:
+                    case TurbineInput_t.DigitalPulseInput:
                         InputThreshold = (ushort)TriLevelThreshold_t.Threshold_Normal;
                         break;
-                    case TurbineInput_t.InputTypeSinewave:
+                    case TurbineInput_t.TurbineMagneticPickup:
                         if (InputThreshold == (ushort)TriLevelThreshold_t.Threshold_Normal)
                             InputThreshold = 0;
                         break;

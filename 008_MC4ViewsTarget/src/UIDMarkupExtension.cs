@@ -9,7 +9,6 @@ using System.Reflection;
 
 using MC4Data_Target;
 using MC4Core;
-using MC4Data;
 
 namespace MC4Views_Target
 {

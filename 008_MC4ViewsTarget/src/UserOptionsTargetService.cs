@@ -5,8 +5,6 @@ using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 
 using MC4Data_Target;
-using MC4Data;
-using System.ComponentModel.DataAnnotations;
 
 using System.Reflection;
 using System.Linq;
@@ -83,7 +81,7 @@ namespace MC4Views_Target
       CodeSite.Send(">> UserOptionsTargetService.ProcessApplicationEventMessage", Enum.GetName(typeof(ApplicationEventMessageType), msg.MsgType));
       switch (msg.MsgType)
       {
-        case ApplicationEventMessageType.AllViewsClosed:
+        case ApplicationEventMessageType.ApplicationShutdown:
           {
             SaveToDisk();
             break;

@@ -8,11 +8,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 
-using DevExpress.Xpf.Editors.Validation;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.LayoutControl;
 
-using MC4Data;
 using MC4Core;
 using MC4Views_Target.ExtensionMethods_WPF;
 

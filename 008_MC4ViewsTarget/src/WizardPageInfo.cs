@@ -73,7 +73,7 @@ namespace MC4Views_Target
             // and a null provider, and the as casts give null rather than throwing when a result
             // is not the expected type.
             DXImageExtension me = new DXImageExtension();
-            me.Image = new DXImageConverter().ConvertFrom(null, null, imageURI) as DXImageInfo;
+            me.Image = new DXImageConverter().ConvertFrom(imageURI) as DXImageInfo;
             return me.ProvideValue(null) as ImageSource;
         }
         //==========================================================
@@ -86,7 +86,7 @@ namespace MC4Views_Target
 
             // Same steps as GetImageSource, but with the Office 2013 image set types.
             DXImageOffice2013Extension me = new DXImageOffice2013Extension();
-            me.Image = new DXImageOffice2013Converter().ConvertFrom(null, null, imageURI) as DXImageInfo;
+            me.Image = new DXImageOffice2013Converter().ConvertFrom(imageURI) as DXImageInfo;
             return me.ProvideValue(null) as ImageSource;
         }
 

@@ -3,18 +3,12 @@ using System.Windows.Controls;
 using System.Windows.Media;
 
 using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Grid.TreeList;
 using DevExpress.Xpf.Editors;
-using DevExpress.Xpf.Editors.Internal;
-using DevExpress.Xpf.Editors.Settings;
 using Color = System.Windows.Media.Color;
 
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.POCO;
-using FENMETRO.Data;
 using MC4Core;
-using LanguageResourceFile;
-using FENMETRO4.Data;
 using MC4Device_Target;
 
 

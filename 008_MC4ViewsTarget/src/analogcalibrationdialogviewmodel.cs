@@ -9,15 +9,8 @@ using DevExpress.Mvvm.DataAnnotations;
 using DevExpress.Mvvm.POCO;
 using MC4Core;
 
-using FENMETRO.Data;
-using FENMETRO4.Data;
 using MC4Device_Host;
 using MC4Device_Target;
-using MC4Device_Host.Interface;
-using MC4Device_Host.Objects;
-using MC4Device_Host.Objects.DeviceInterfaces;
-using MC4Device_Host.Objects.DeviceInterfaces.Command;
-using MC4Device_Target.Interface;
 using System.Diagnostics.Eventing.Reader;
 
 
@@ -139,7 +132,7 @@ namespace MC4Views_Target
             SelectedWizardPage = pageIntro;
             LowerShield();
 
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.SubscribeKeyEventHandlers, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogContentLoaded, this));
         }
 
         protected override void OnInitializeInDesignMode()
@@ -185,14 +178,14 @@ namespace MC4Views_Target
         protected override void DoBeforeOK()
         {
             this.ModalResult = System.Windows.Forms.DialogResult.OK;
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.UnsubscribeKeyEventHandlers, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnOK, this));
         }
 
 
         protected override void DoBeforeCancel()
         {
             this.ModalResult = System.Windows.Forms.DialogResult.Cancel;
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.UnsubscribeKeyEventHandlersOnCancel, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnCancel, this));
         }
 
         #endregion

@@ -70,7 +70,7 @@ namespace MC4Views_Target
                 switch (msg.MsgType)
                 {
                     // scroll to TOP
-                    case FrameContentEventMessageType.ScrollView_ShowTop:
+                    case FrameContentEventMessageType.FrameContentLoaded:
                         this.vwrContent.ScrollToTop();
                         break;
                     // not handled type message

@@ -10,12 +10,8 @@ namespace MC4Views_Target
 
     using DevExpress.Mvvm;
     using DevExpress.Mvvm.DataAnnotations;
-    using DevExpress.Mvvm.DataModel;
     using DevExpress.Mvvm.POCO;
     using DevExpress.Mvvm.UI.Interactivity;
-    using DevExpress.Mvvm.Native;
-    using DevExpress.Mvvm.ViewModel;
-    using DevExpress.Mvvm.ViewModel.Native;
     using DevExpress.Mvvm.UI;
     using DevExpress.Xpf.Core;
     using DevExpress.Xpf.Editors;

@@ -52,6 +52,11 @@ namespace Raize.CodeSiteLogging
       Trace.WriteLine(string.Format("CodeSite: [{0}] {1}", AType, AMsg));
     }
 
+    public static void Send(CodeSiteMsgType AType, string ALabel, object AValue)
+    {
+      Trace.WriteLine(string.Format("CodeSite: [{0}] {1} = {2}", AType, ALabel, AValue));
+    }
+
     public static void Write(string ALabel, object AValue)
     {
       Send(ALabel, AValue);

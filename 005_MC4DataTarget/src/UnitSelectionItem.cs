@@ -6,7 +6,7 @@ using MC4Data_Target;
 
 namespace MC4Data_Target
 {
-    public abstract class DO_UnitsItemBase : SelectionItem
+    public abstract class UnitSelectionItem : SelectionItem
     {
         public abstract int Index { get; set; }
         public abstract String Units_Name { get; set; }

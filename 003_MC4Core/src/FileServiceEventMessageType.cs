@@ -1,0 +1,8 @@
+namespace MC4Core
+{
+  public enum FileServiceEventMessageType
+  {
+    SRFFileSaved,
+    SDFFileSaved,
+  }
+}
