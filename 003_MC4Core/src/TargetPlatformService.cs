@@ -40,13 +40,21 @@ namespace MC4Core {
     }
 
     static T CreateInstanceOf<T>(Assembly AAssembly) where T : class {
-      Type type = LoadableTypes(AAssembly).FirstOrDefault(t => typeof(T).IsAssignableFrom(t) && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null);
-      return type == null ? null : (T)Activator.CreateInstance(type);
+      foreach (Type type in LoadableTypes(AAssembly)) {
+        try {
+          if (typeof(T).IsAssignableFrom(type) && !type.IsAbstract && type.GetConstructor(Type.EmptyTypes) != null)
+            return (T)Activator.CreateInstance(type);
+        }
+        catch (TypeLoadException) {
+          // a type resting on one that cannot load here (the WPF views where there is no WPF) is passed over
+        }
+      }
+      return null;
     }
 
     public void DiscoverTargets() {
       SupportedTargets.Clear();
-      string folder = Path.GetDirectoryName(typeof(TargetPlatformService).Assembly.Location);
+      string folder = AppDomain.CurrentDomain.BaseDirectory;
       foreach (string file in Directory.GetFiles(folder, "MC4Views_Target*.dll")) {
         try {
           Assembly assembly = Assembly.LoadFrom(file);
