@@ -1,5 +1,4 @@
 using MC4Data_Target;
-using MC4Views_Host;
 using System;
 
 namespace MC4Views_Target

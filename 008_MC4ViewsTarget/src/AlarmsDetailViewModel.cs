@@ -1,7 +1,6 @@
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using MC4Data_Target;
-using MC4Core;
 using System;
 
 namespace MC4Views_Target

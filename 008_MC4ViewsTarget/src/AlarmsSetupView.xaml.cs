@@ -6,7 +6,6 @@
  * on unload it calls Undo on them.
  */
 using DevExpress.Xpf.Grid;
-using Raize.CodeSiteLogging;
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -16,7 +15,6 @@ using System.Windows.Controls;
 using MC4Data_Target;
 using MC4Data_Target.ExtensionMethods_Generics;
 using MC4Views_Target.ExtensionMethods_WPF;
-using MC4Views_Host;
 
 namespace MC4Views_Target
 {

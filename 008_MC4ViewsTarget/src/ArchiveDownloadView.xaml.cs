@@ -1,5 +1,4 @@
 using DevExpress.Mvvm;
-using System.Windows;
 using System.Windows.Controls;
 
 namespace MC4Views_Target

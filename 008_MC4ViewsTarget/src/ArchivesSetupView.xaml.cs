@@ -3,18 +3,15 @@
  * row. When the page loads, it runs DoValidate on every DevExpress TextEdit that GetChildren
  * returns. When the page unloads, it calls Undo on each of those editors.
  */
-using DevExpress.Xpf.Grid;
 using Raize.CodeSiteLogging;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Media;
 using System.Windows.Controls;
 
-using MC4Data_Target;
 using MC4Device_Target;
 using MC4Data_Target.ExtensionMethods_Generics;
 using MC4Views_Target.ExtensionMethods_WPF;
-using MC4Views_Host;
 
 namespace MC4Views_Target
 {

@@ -5,7 +5,6 @@
  */
 namespace MC4Views_Target
 {
-  using DevExpress.Xpf.Editors;
   using MC4Views_Target.ExtensionMethods_WPF;
   using System.Windows;
   using System.Windows.Controls;

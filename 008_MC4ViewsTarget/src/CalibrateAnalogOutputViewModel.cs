@@ -1,4 +1,3 @@
-using MC4Core;
 
 
 namespace MC4Views_Target

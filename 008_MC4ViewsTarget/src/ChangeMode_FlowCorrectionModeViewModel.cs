@@ -13,7 +13,6 @@ namespace MC4Views_Target
 
     using MC4Core;
     using MC4Data_Target;
-    using MC4Device_Target;
     using MC4Device_Host;
     using Raize.CodeSiteLogging;
 

@@ -1,9 +1,7 @@
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
-using DevExpress.Mvvm.POCO;
 
 using MC4Core;
-using MC4Device_Host;
 using MC4Device_Target;
 using MC4Data_Target;
 

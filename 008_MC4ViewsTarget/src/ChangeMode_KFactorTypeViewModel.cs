@@ -1,13 +1,9 @@
-using System.Windows.Controls;
 
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
-using DevExpress.Mvvm.UI;
 
 using MC4Data_Target;
-using MC4DebugLogs;
 using MC4Core;
-using System.Windows;
 
 namespace MC4Views_Target
 {

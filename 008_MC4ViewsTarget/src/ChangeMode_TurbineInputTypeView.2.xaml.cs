@@ -1,8 +1,6 @@
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
-using DevExpress.Mvvm.POCO;
 using MC4Data_Target;
-using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 

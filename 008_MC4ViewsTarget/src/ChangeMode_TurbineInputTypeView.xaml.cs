@@ -6,7 +6,6 @@ namespace MC4Views_Target
 {
   using System.Windows.Controls;
 
-  using System.Windows;
 
   /// <summary>
   /// Interaction logic for ChangeMode_TurbineInputTypeView.xaml

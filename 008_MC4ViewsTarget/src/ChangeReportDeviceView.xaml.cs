@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using MC4Core;
 using MC4Data_Target;
 using DevExpress.Mvvm;
 

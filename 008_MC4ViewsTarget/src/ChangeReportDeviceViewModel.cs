@@ -1,11 +1,9 @@
 using System.Collections.ObjectModel;
-using System.Windows;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 
 using MC4Data_Target;
 using MC4Core;
-using Raize.CodeSiteLogging;
 
 namespace MC4Views_Target
 {

@@ -1,6 +1,5 @@
 using DevExpress.Mvvm;
 using System;
-using System.Windows;
 using System.Windows.Controls;
 
 namespace MC4Views_Target

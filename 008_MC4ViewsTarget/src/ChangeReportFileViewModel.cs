@@ -1,14 +1,11 @@
 using System;
 using System.Collections.ObjectModel;
-using System.Windows;
 using System.Windows.Controls;
 
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
-using DevExpress.Mvvm.UI;
 
 using MC4Data_Target;
-using MC4DebugLogs;
 using MC4Core;
 
 namespace MC4Views_Target

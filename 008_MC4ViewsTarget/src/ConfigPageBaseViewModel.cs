@@ -4,9 +4,7 @@ using MC4Data_Target;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using Raize.CodeSiteLogging;
@@ -15,7 +13,6 @@ using GlobalServices = MC4Core.GlobalServices;
 using System.Collections;
 using DevExpress.Mvvm.POCO;
 using MC4DebugLogs;
-using System.Windows.Threading;
 using MC4Data_Target.ExtensionMethods_Object;
 
 #endregion 

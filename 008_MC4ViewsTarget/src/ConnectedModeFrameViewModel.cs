@@ -1,15 +1,12 @@
 using System;
-using System.Diagnostics;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
-using System.IO;
 using Microsoft.Win32;
 using Raize.CodeSiteLogging;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
-using DevExpress.Xpf.Core;
 using MC4Core;
 using MC4Data_Target;
 using MC4CommCore;
@@ -17,7 +14,6 @@ using MC4DebugLogs;
 using MC4Device_Host;
 using MC4Device_Target;
 using MC4File;
-using MC4Views_Host;
 using MC4Views_Target.ExtensionMethods_WPF;
 
 namespace MC4Views_Target

@@ -1,8 +1,6 @@
-using System;
 using System.Collections.Generic;
 using MC4Core;
 using MC4Data_Target;
-using DevExpress.Mvvm.DataAnnotations;
 using Newtonsoft.Json;
 using System.ComponentModel;
 

@@ -1,10 +1,7 @@
-using System.ComponentModel;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
-using DevExpress.Mvvm.POCO;
 using MC4Core;
 using MC4Data_Target;
-using Newtonsoft.Json;
 
 namespace MC4Views_Target
 {

@@ -4,7 +4,6 @@
  */
 using System.Windows.Controls;
 
-using MC4Core;
 
 namespace MC4Views_Target
 {

@@ -1,10 +1,7 @@
-using System;
 using MC4Core;
 using MC4Data_Target;
-using MC4DebugLogs;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
-using Raize.CodeSiteLogging;
 
 namespace  MC4Views_Target
 {

@@ -6,7 +6,6 @@ namespace MC4Views_Target
     using System.Windows.Media;
     using System.Windows.Media.Imaging;
     using System.Reflection;
-    using DevExpress.Xpf.Grid;
     using DevExpress.Xpf.Editors;
     using MC4Views_Target.ExtensionMethods_WPF;
     using static MC4Views_Target.ExtensionMethods_WPF.WPFExtensionMethods;

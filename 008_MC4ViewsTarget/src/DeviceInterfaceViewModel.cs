@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using System.Windows;
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.LayoutControl;
 using DevExpress.Mvvm;
@@ -12,7 +11,6 @@ using DevExpress.Mvvm.POCO;
 using DevExpress.Mvvm.DataAnnotations;
 using MC4Core;
 using Raize.CodeSiteLogging;
-using MC4Data_Host;
 using MC4Data_Target;
 using MC4Data_Target.ExtensionMethods_Enum;
 

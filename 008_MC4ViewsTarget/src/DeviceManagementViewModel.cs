@@ -7,24 +7,19 @@ using System.Threading.Tasks;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.POCO;
 using DevExpress.Mvvm.DataAnnotations;
-using DevExpress.Xpf.Grid;
 using MC4Core;
 using GlobalServices = MC4Core.GlobalServices;
-using MC4Core.GlobalServices;
 using MC4Device_Target;
 using MC4Device_Host;
-using MC4CommCore;
 using MC4File;
 using MC4DebugLogs;
 using Raize.CodeSiteLogging;
 using MC4Data_Target;
 using MC4Views_Target.ExtensionMethods_SDFFile;
 
-using System.Windows.Threading;
 using System.Windows.Markup;
 
 using System.Windows.Controls;
-using System.Data;
 
 namespace MC4Views_Target
 {

@@ -8,10 +8,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 
-using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Editors;
 
-using DevExpress.Xpf.Grid;
 
 
 

@@ -12,10 +12,8 @@ using MC4Data_Target;
 using MC4Device_Host;
 using MC4Device_Target;
 using MC4DebugLogs;
-using System.Collections.Generic;
 using System.Runtime.Remoting.Contexts;
 using System.Windows;
-using System.Windows.Threading;
 using Newtonsoft.Json;
 using MC4CommCore;
 

@@ -1,21 +1,16 @@
 using System;
 using System.Linq;
-using System.Windows;
 using System.Windows.Controls;
 using System.Threading.Tasks;
-using System.Runtime.CompilerServices;
 using DevExpress.Mvvm.DataAnnotations;
 using DevExpress.Mvvm;
 
 using Newtonsoft.Json;
 using Raize.CodeSiteLogging;
 using MC4Core;
-using MC4CommCore;
 using MC4Data_Target;
-using MC4DebugLogs;
 using MC4Device_Host;
 using MC4Device_Target;
-using System.Timers;
 using DevExpress.Mvvm.POCO;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;

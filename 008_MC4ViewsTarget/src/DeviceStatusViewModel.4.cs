@@ -1,7 +1,5 @@
-using System.Runtime.Remoting.Lifetime;
 using MC4Core;
 using MC4Data_Target;
-using MC4DebugLogs;
 using DevExpress.Mvvm.DataAnnotations;
 
 namespace MC4Views_Target

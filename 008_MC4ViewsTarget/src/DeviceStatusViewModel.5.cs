@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 namespace MC4Views_Target
 {
     public partial class DeviceStatusViewModel : Level2PageBaseViewModel, ITitledPage

@@ -1,6 +1,4 @@
-using DevExpress.Mvvm.DataAnnotations;
 using MC4Data_Target;
-using MC4Device_Target;
 
 // Ignore Spelling: Enron
 

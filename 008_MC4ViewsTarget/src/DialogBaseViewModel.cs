@@ -1,13 +1,9 @@
 using DevExpress.Mvvm;
-using MC4Core;
 using MC4Data_Target;
-using MC4DebugLogs;
 using Raize.CodeSiteLogging;
 using System;
-using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
-using System.Resources;
 using System.Windows;
 using System.Windows.Forms;
 

@@ -2,17 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using System.IO;
 using System.Reflection;
 
 
 
-using DevExpress.Xpf.Grid;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using DevExpress.Mvvm.POCO;
 
-using System.Windows;
 
 using MC4Core;
 using MC4Data_Target;

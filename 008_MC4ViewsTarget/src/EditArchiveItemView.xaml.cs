@@ -2,7 +2,6 @@
  * Code-behind only loads the XAML, which declares the archive item's enabled combo box, register
  * name field and its button.
  */
-using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Grid;
 using MC4Core;
 using MC4Data_Target;

@@ -2,7 +2,6 @@
  * Loads the display-item editor markup; the register name field is read-only, and the button
  * beside it has no handler in the markup.
  */
-using System.Windows;
 using System.Windows.Controls;
 
 namespace MC4Views_Target

@@ -11,11 +11,9 @@ using MC4Data_Target;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using DevExpress.Mvvm.POCO;
-using DevExpress.Mvvm.UI;
 using DevExpress.Xpf.LayoutControl;
 
 using MC4Core;
-using Raize.CodeSiteLogging;
 
 namespace MC4Views_Target
 {

@@ -2,7 +2,6 @@
  * Code-behind only loads the XAML, which declares the HART item's variable combo box and text
  * fields.
  */
-using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Grid;
 using MC4Core;
 using MC4Data_Target;

@@ -12,7 +12,6 @@ namespace MC4Views_Target {
     using System.Collections.ObjectModel;
     using DevExpress.Mvvm;
     using DevExpress.Mvvm.DataAnnotations;
-    using DevExpress.Mvvm.POCO;
     using MC4Core;
     using MC4Data_Target;
     using MC4Data_Target.ExtensionMethods_Enum;

@@ -4,7 +4,6 @@
  */
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Input;
 
 namespace MC4Views_Target
 {

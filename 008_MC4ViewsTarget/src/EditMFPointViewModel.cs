@@ -11,11 +11,9 @@ namespace MC4Views_Target
     using DevExpress.Mvvm;
     using DevExpress.Mvvm.DataAnnotations;
 
-    using MC4Data_Target;
     using MC4Device_Target;
     using MC4Device_Host;
     using MC4Core;
-    using MC4File;
 
     /// <summary>
     /// Edit Meter Factor Point Dialog ViewModel

@@ -2,7 +2,6 @@
  * Code-behind for a single-value editor; its lone text field lives in the XAML and no handlers are
  * wired.
  */
-using System.Windows;
 using System.Windows.Controls;
 
 namespace MC4Views_Target

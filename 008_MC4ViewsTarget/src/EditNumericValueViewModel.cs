@@ -6,7 +6,6 @@
 namespace MC4Views_Target {
     using DevExpress.Mvvm;
     using DevExpress.Mvvm.DataAnnotations;
-    using DevExpress.Mvvm.POCO;
     using MC4Core;
 
     [POCOViewModel]

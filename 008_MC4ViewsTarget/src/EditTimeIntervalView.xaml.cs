@@ -3,7 +3,6 @@
  * picked.
  */
 using System;
-using System.Windows;
 using System.Windows.Controls;
 
 namespace MC4Views_Target

@@ -9,10 +9,8 @@
 namespace MC4Views_Target {
     using System;
     using System.Collections.ObjectModel;
-    using System.Linq;
     using DevExpress.Mvvm;
     using DevExpress.Mvvm.DataAnnotations;
-    using DevExpress.Mvvm.POCO;
     using MC4Core;
 
     [POCOViewModel]

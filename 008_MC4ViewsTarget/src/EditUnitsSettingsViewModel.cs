@@ -7,18 +7,15 @@
  * selections. On OK the selections are written back into the numeric fields before an OK message
  * goes out on the default Messenger.
  */
-using System;
 using System.Data;
 using System.Linq;
 using MC4Data_Target;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
-using DevExpress.Mvvm.POCO;
 using DevExpress.Mvvm.UI;
 using DevExpress.Xpf.LayoutControl;
 
 using MC4Core;
-using Raize.CodeSiteLogging;
 
 namespace MC4Views_Target
 {

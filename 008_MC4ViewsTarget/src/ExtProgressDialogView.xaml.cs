@@ -5,11 +5,9 @@
  */
 namespace MC4Views_Target
 {
-    using System.Windows;
     using System.Windows.Controls;
     using DevExpress.Mvvm;
 
-    using MC4Core;
 
     /// <summary>
     /// Interaction logic for ExtProgressDialogView.xaml

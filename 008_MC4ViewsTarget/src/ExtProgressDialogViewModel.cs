@@ -11,7 +11,6 @@ using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using MC4Core;
 using MC4Device_Host;
-using MC4Device_Target;
 using MC4Data_Target;
 using Raize.CodeSiteLogging;
 using System;

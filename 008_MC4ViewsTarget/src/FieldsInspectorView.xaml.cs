@@ -1,10 +1,7 @@
 using DevExpress.Mvvm;
-using DevExpress.Xpf.Grid;
 using MC4Data_Target;
-using MC4Device_Target;
 using MC4DebugLogs;
 using System;
-using System.Windows;
 using System.Windows.Controls;
 
 namespace MC4Views_Target

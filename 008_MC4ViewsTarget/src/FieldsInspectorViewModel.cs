@@ -1,20 +1,15 @@
 using System;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
-using DevExpress.Xpf.LayoutControl;
 using MC4Core;
 using MC4CommCore;
 using MC4Data_Target;
-using MC4Data_Host;
 using MC4Device_Target;
-using MC4Device_Host;
 using MC4File;
 using System.Windows.Forms;
-using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
 using DevExpress.Xpf.Grid;
-using System.Windows;
 using System.Diagnostics;
 
 namespace MC4Views_Target

@@ -4,7 +4,6 @@ using DevExpress.Mvvm.POCO;
 using MC4Core;
 using MC4Data_Target;
 using MC4Data_Target.ExtensionMethods_Enum;
-using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Raize.CodeSiteLogging;

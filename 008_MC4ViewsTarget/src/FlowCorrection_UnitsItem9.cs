@@ -1,4 +1,3 @@
-using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
@@ -11,7 +10,6 @@ using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.LayoutControl;
 
 using MC4Data_Target;
-using MC4CommCore;
 
 namespace MC4Views_Target
 {

@@ -1,4 +1,3 @@
-using DevExpress.Mvvm;
 using MC4Core;
 
 namespace MC4Views_Target

@@ -9,7 +9,6 @@ namespace MC4Views_Target
 {
     using System.Windows;
     using System.Windows.Controls;
-    using MC4Data_Target;
     using MC4Views_Target.ExtensionMethods_WPF;
 
     /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Windows;
 using System.Linq;
 using System.Collections.ObjectModel;
 using System.Collections.Generic;
@@ -10,7 +9,6 @@ using DevExpress.Mvvm.DataAnnotations;
 using DevExpress.Mvvm.POCO;
 using MC4Core;
 using MC4Data_Target.ExtensionMethods_Enum;
-using MC4CommCore;
 using Raize.CodeSiteLogging;
 
 namespace MC4Views_Target

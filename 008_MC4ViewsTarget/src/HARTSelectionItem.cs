@@ -1,4 +1,3 @@
-using DevExpress.Mvvm;
 using DevExpress.Xpf.Grid;
 using System;
 using System.Windows;
@@ -7,7 +6,6 @@ using System.Windows.Controls;
 using MC4CommCore;
 using MC4Core;
 using MC4Data_Target;
-using DD = MC4Device_Target;
 using MC = MC4Data_Target;
 using MC4Data_Host;
 using MC4Views_Host;

@@ -1,8 +1,6 @@
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
-using DevExpress.Mvvm.POCO;
 using System;
-using System.IO;
 using MC4Core;
 using MC4Data_Target;
 

@@ -11,7 +11,6 @@ namespace MC4Views_Target
     using DevExpress.Mvvm.POCO;
     using MC4Core;
     using MC4Data_Target;
-    using MC4Device_Target;
     using MC4Data_Target.ExtensionMethods_Enum;
     using Raize.CodeSiteLogging;
 

@@ -2,7 +2,6 @@ using DevExpress.Mvvm;
 using MC4Core;
 using Raize.CodeSiteLogging;
 using System;
-using System.CodeDom;
 using System.Linq;
 using System.Reflection;
 using System.Windows;

@@ -1,6 +1,5 @@
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
-using DevExpress.Mvvm.UI;
 
 using MC4Core;
 using MC4Data_Target;
@@ -9,9 +8,7 @@ using Raize.CodeSiteLogging;
 
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Reflection;
-using System.Windows.Controls;
 using System.Windows;
 
 namespace MC4Views_Target

@@ -1,4 +1,3 @@
-using System;
 
 namespace MC4Views_Target
 {

@@ -1,11 +1,8 @@
 using System;
-using System.Configuration.Assemblies;
 using System.Reflection;
-using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using Raize.CodeSiteLogging;
-using MC4DebugLogs;
 using MC4Data_Target;
 
 namespace MC4Views_Target

@@ -1,5 +1,4 @@
 using System;
-using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using MC4Core;
 using MC4Data_Target;

@@ -5,7 +5,6 @@
  */
 using MC4Core;
 using DevExpress.Mvvm;
-using DevExpress.Xpf.Core;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;

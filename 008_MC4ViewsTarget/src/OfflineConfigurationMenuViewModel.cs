@@ -1,6 +1,5 @@
 using System;
 using System.Collections.ObjectModel;
-using System.Windows.Controls;
 using System.Xml.Serialization;
 using System.IO;
 using System.Windows;
@@ -12,7 +11,6 @@ using MC4Core;
 using MC4Data_Target;
 using MC4DebugLogs;
 using MC4File;
-using MC4Views_Host;
 
 namespace MC4Views_Target
 {

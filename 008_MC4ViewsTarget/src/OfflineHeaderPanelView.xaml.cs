@@ -3,7 +3,6 @@
  */
 namespace MC4Views_Target
 {
-  using System.Windows;
   using System.Windows.Controls;
 
   /// <summary>

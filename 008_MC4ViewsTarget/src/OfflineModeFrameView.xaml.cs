@@ -1,14 +1,11 @@
 using DevExpress.Mvvm;
-using DevExpress.Xpf.Grid;
 using MC4Core;
 using System;
-using System.Linq;
 using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using System.Windows.Shapes;
 
 namespace MC4Views_Target
 {

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
@@ -9,17 +8,13 @@ using DevExpress.Mvvm.DataAnnotations;
 
 using DebugLogs = MC4DebugLogs.DebugLogsService;
 using Core = MC4Core;
-using Device = MC4Device_Target;
 using Data = MC4Data_Target;
-using File = MC4File;
 
 using MC4Core;
 using MC4Data_Target;
-using MC4Device_Target;
 using MC4File;
 
 using Raize.CodeSiteLogging;
-using static Raize.CodeSiteLogging.CodeSite;
 using static Raize.CodeSiteLogging.CodeSiteMsgType;
 
 using static MC4Core.ErrorDialogService;

@@ -9,10 +9,8 @@ using MC4Data_Target;
 using MC4Data_Target.DataAccessStructures;
 using MC4Device_Target;
 using MC4File;
-using MC4Views_Host;
 using MC4Data_Target.ExtensionMethods_DASRegisterBase;
 using MC4Views_Target.ExtensionMethods_SDFFile;
-using MC4DebugLogs;
 using System.IO;
 
 namespace MC4Views_Target 

@@ -6,12 +6,9 @@
  * GetSelections turns the current ticks into a DataStoreSelections object for whoever handles
  * those messages.
  */
-using System.Windows;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
-using DevExpress.Xpf.Grid;
 using MC4Core;
-using MC4Data_Target;
 
 namespace MC4Views_Target
 {

@@ -6,12 +6,9 @@
  * carrying this instance, and a receiver can then call GetSelections to read the ticks as a
  * DefaultsSelections object.
  */
-using System.Windows;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
-using DevExpress.Xpf.Grid;
 using MC4Core;
-using MC4Data_Target;
 
 namespace MC4Views_Target
 {

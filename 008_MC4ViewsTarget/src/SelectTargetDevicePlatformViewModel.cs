@@ -1,4 +1,3 @@
-using MC4Data_Target;
 
 
 namespace MC4Views_Target {

@@ -1,8 +1,6 @@
-using System.Windows;
 
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
-using DevExpress.Mvvm.POCO;
 
 using MC4Core;
 using MC4Data_Target;

@@ -1,13 +1,10 @@
 using System;
-using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
-using DevExpress.Mvvm.POCO;
 using MC4Core;
 using MC4Data_Target;
 using MC4Device_Target;
-using Newtonsoft.Json;
 
 namespace MC4Views_Target
 {

@@ -1,4 +1,3 @@
-using DevExpress.Mvvm;
 using DevExpress.Xpf.Grid;
 
 namespace MC4Views_Target

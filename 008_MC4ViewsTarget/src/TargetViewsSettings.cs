@@ -1,10 +1,8 @@
 using Newtonsoft.Json;
-using System.Xml.Serialization;
 using System.ComponentModel;
 
 using MC4Core;
 
-using Raize.CodeSiteLogging;
 
 namespace MC4Views_Target
 {

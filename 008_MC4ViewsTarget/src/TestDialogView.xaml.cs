@@ -5,7 +5,6 @@
  * message types are ignored.
  */
 using DevExpress.Mvvm;
-using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;

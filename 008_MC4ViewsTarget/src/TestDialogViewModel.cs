@@ -5,14 +5,11 @@
  * the payload, as in the other dialogs.
  */
 using System.Collections.ObjectModel;
-using System.Windows;
 
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
-using DevExpress.Xpf;
 
 using MC4Core;
-using MC4Device_Target;
 using MC4Data_Target;
 using MC4File;
 

@@ -6,7 +6,6 @@
 using System.Windows.Media;
 using System.Windows.Controls;
 using System.Windows;
-using System.Windows.Threading;
 using System.Windows.Media.Animation;
 using System.Windows.Interop;
 

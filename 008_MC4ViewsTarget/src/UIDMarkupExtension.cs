@@ -1,14 +1,12 @@
 using System;
 using System.Linq;
 
-using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
 
 using System.Reflection;
 
 using MC4Data_Target;
-using MC4Core;
 
 namespace MC4Views_Target
 {

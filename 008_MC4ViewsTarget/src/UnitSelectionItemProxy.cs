@@ -1,4 +1,3 @@
-using System;
 using System.ComponentModel;
 using System.Windows.Markup;
 using DevExpress.Xpf.Bars;
@@ -6,7 +5,6 @@ using MC4CommCore;
 using DevExpress.Xpf.LayoutControl;
 using DevExpress.Xpf.Core;
 using MC4Data_Target;
-using MC4Device_Target;
 using MC4Views_Target;
 
 namespace MC4Views_Target

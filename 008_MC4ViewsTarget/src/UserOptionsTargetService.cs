@@ -1,8 +1,6 @@
 using System;
-using System.Windows;
 using DevExpress.Xpf.Bars;
 using DevExpress.Mvvm;
-using DevExpress.Mvvm.DataAnnotations;
 
 using MC4Data_Target;
 

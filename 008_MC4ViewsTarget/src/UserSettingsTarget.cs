@@ -1,9 +1,7 @@
 using Newtonsoft.Json;
-using System.Xml.Serialization;
 
 using MC4Core;
 
-using Raize.CodeSiteLogging;
 
 namespace MC4Views_Target
 {

@@ -3,13 +3,11 @@
  * handler walks the control's descendants and acts only on the DevExpress TextEdit boxes among
  * them. Loading calls DoValidate on every box, and unloading calls Undo on every box.
  */
-using DevExpress.Mvvm;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 
 using DevExpress.Xpf.Editors;
-using DevExpress.Xpf.LayoutControl;
 
 using MC4Core;
 using MC4Views_Target.ExtensionMethods_WPF;

@@ -1,10 +1,8 @@
 using DevExpress.Mvvm;
-using DevExpress.Mvvm.POCO;
 using DevExpress.Mvvm.DataAnnotations;
 
 using MC4Core;
 using MC4Data_Target;
-using MC4Device_Host;
 using MC4Device_Target;
 using System.Windows;
 

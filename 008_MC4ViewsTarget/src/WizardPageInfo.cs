@@ -5,14 +5,12 @@
  * image converter and markup extension resolve it. One helper uses the standard image set and the
  * other the Office 2013 set. Pages start with no icon and display as their Name.
  */
-using System;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Media;
 
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Core.Native;
-using DevExpress.Xpf.LayoutControl;
 
 using MC4Core;
 

@@ -1,13 +1,10 @@
-using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Media;
 
 using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Editors;
 using Color = System.Windows.Media.Color;
 
 using DevExpress.Mvvm;
-using DevExpress.Mvvm.POCO;
 using MC4Core;
 using MC4Device_Target;
 

@@ -1,17 +1,13 @@
 using System;
 using System.Collections.ObjectModel;
-using System.Windows;
 using System.Windows.Input;
-using System.Security.Cryptography.X509Certificates;
 
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
-using DevExpress.Mvvm.POCO;
 using MC4Core;
 
 using MC4Device_Host;
 using MC4Device_Target;
-using System.Diagnostics.Eventing.Reader;
 
 
 namespace MC4Views_Target

@@ -2,16 +2,11 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using System.Windows.Media.Animation;
 using System.Windows.Media.Imaging;
-using System.Windows.Shapes;
 using System.Reflection;
-using System.IO;
 
 using MC4Core;
-using MC4Views_Host;
 using DevExpress.Mvvm;
-using DevExpress.Xpf.Navigation;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Core;
 using DevExpress.Mvvm.DataAnnotations;

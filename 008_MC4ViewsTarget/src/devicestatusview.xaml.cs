@@ -8,7 +8,6 @@ namespace MC4Views_Target
     using System.Windows;
     using System.Windows.Controls;
 
-    using DevExpress.Mvvm;
     using DevExpress.Mvvm.DataAnnotations;
     using DevExpress.Mvvm.POCO;
     using DevExpress.Mvvm.UI.Interactivity;

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Diagnostics;
 
 namespace MC4Views_Target.ExtensionMethods_ByteArray
 {

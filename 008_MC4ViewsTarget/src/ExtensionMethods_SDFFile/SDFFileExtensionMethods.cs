@@ -1,6 +1,5 @@
 using MC4File;
 using MC4Core;
-using System.IO;
 using MC4Data_Target;
 
 namespace MC4Views_Target.ExtensionMethods_SDFFile

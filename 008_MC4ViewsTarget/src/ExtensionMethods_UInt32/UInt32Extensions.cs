@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 
 namespace MC4Views_Target.ExtensionMethods_UInt32

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Media;
-using System.Windows;
 
 namespace MC4Views_Target.ExtensionMethods_Visual
 {
