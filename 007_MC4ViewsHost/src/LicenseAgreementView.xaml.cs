@@ -13,6 +13,14 @@ using DevExpress.Mvvm.DataAnnotations;
 
 namespace MC4Views_Host
 {
+    public partial class LicenseAgreementView : System.Windows.Controls.UserControl
+    {
+        public LicenseAgreementView()
+        {
+            InitializeComponent();
+        }
+    }
+
     [POCOViewModel]
 
     public class LicenseAgreementViewModel 
@@ -58,7 +66,7 @@ namespace MC4Views_Host
     {
         public static readonly DependencyProperty DocumentContentProperty =
     DependencyProperty.RegisterAttached(
-        nameof(DocumentContent),
+        "DocumentContent",
         typeof(string),
         typeof(RichTextBoxHelper),
         new FrameworkPropertyMetadata

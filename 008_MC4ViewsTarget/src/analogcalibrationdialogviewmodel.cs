@@ -5,6 +5,7 @@ using System.Windows.Input;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using MC4Core;
+using MC4Views_Host;
 
 using MC4Device_Host;
 using MC4Device_Target;
