@@ -26,9 +26,8 @@ namespace MC4.Tests
     {
       TestFolder.StartDebugLogs();
       Messenger.Default.Register<DialogServiceEventMessage>(this, msg => dialogs.Add(msg.MessageBoxText));
-      // the platform the target views module supplies when the program discovers its targets
-      if (TargetPlatformService.Default.FindTarget(64, 7) == null)
-        TargetPlatformService.Default.SupportedTargets.Add(new TargetDevice(64, 1, 7) { ProductName = "Totalizer" });
+      // the platforms of the target view modules beside the program, as the connect page finds them
+      TargetPlatformService.Default.DiscoverTargets();
       DeviceDataStoreService.Current.CopyFrom(DeviceDataStoreService.Defaults);
     }
 
@@ -51,6 +50,8 @@ namespace MC4.Tests
         Assert.Equal((1009u, (ushort)64, (ushort)7, 100234u), (id.FirmwareVersion, id.ProductCode, id.RegisterTableVersion, id.SerialNumber1));
         Assert.Equal("00400001_0007", TargetPlatformService.CurrentTargetDevice.TargetIDString);
         Assert.Equal(1.009f, TargetPlatformService.CurrentTargetDevice.FirmwareVersion, 3);
+        Assert.Equal("MC4Views_Target_00400001_0007", TargetPlatformService.CurrentTargetDevice.TargetViewAssembly.GetName().Name);
+        Assert.NotNull(TargetPlatformService.CurrentTargetDevice.DialogsService);
         Assert.Empty(dialogs);
       }
     }

@@ -9,6 +9,10 @@ namespace DevExpress.Mvvm.DataAnnotations
   [AttributeUsage(AttributeTargets.Property)]
   public class BindablePropertyAttribute : Attribute
   {
+    public BindablePropertyAttribute() : this(true)
+    {
+    }
+
     public BindablePropertyAttribute(bool isBindable)
     {
       IsBindable = isBindable;

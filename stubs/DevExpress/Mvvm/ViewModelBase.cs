@@ -41,5 +41,11 @@ namespace DevExpress.Mvvm
     protected virtual void OnInitializeInRuntime()
     {
     }
+
+    // The services that views declare are not served to the view models here: none is found.
+    protected T GetService<T>() where T : class
+    {
+      return null;
+    }
   }
 }
