@@ -1,5 +1,3 @@
-using LanguageResourceFile;
-using MC4Core;
 
 
 namespace MC4Views_Target

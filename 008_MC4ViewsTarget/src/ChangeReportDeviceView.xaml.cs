@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using MC4Core;
 using MC4Data_Target;
 using DevExpress.Mvvm;
 
@@ -22,7 +21,7 @@ namespace MC4Views_Target
     {
       switch (msg.MsgType)
       {
-        case FrameContentCommandMessageType.SetFrameContentHeight:
+        case FrameContentCommandMessageType.SetPageHeight:
         {
           dxgChangeReport.Height = ((int)msg.Argument) - 106 - 10; 
             break;

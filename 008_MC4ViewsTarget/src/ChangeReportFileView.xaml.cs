@@ -1,6 +1,5 @@
 using DevExpress.Mvvm;
 using System;
-using System.Windows;
 using System.Windows.Controls;
 
 namespace MC4Views_Target
@@ -33,7 +32,7 @@ namespace MC4Views_Target
         {
             switch (msg.MsgType)
             {
-                case FrameContentCommandMessageType.ChangeContentHeight:
+                case FrameContentCommandMessageType.SetPageHeight:
                     this.dxgChangeReport.Height = ((int)msg.Argument) - 106 - 10;   // TabStrip height + Margin Top + Margain Bottom
                     break;
             }

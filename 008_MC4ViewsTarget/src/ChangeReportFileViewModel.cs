@@ -1,14 +1,11 @@
 using System;
 using System.Collections.ObjectModel;
-using System.Windows;
 using System.Windows.Controls;
 
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
-using DevExpress.Mvvm.UI;
 
 using MC4Data_Target;
-using MC4DebugLogs;
 using MC4Core;
 
 namespace MC4Views_Target
@@ -75,7 +72,7 @@ namespace MC4Views_Target
                 ChangeReportItems = FieldsChangeReportService.File.ChangeReportItems;
 
             Messenger.Default.Send(new FrameContentEventMessage(FrameContentEventMessageType.FrameContentLoaded, this));
-            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.OfflineChangeHistoryFileNavigation, PageObjectViewName));
+            Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.HandleRannorexScreenNameChanged, PageObjectViewName));
         }
 
         /// <summary>

@@ -4,17 +4,15 @@ using MC4Data_Target;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 using Raize.CodeSiteLogging;
 using MC4Core;
+using GlobalServices = MC4Core.GlobalServices;
 using System.Collections;
 using DevExpress.Mvvm.POCO;
 using MC4DebugLogs;
-using System.Windows.Threading;
 using MC4Data_Target.ExtensionMethods_Object;
 
 #endregion 
@@ -254,7 +252,7 @@ namespace MC4Views_Target
             if (fi != null)
             {
                 string Name = (string)fi.GetValue(this);
-                Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.DoUpdateViewInCentralContentPane, (object)Name));
+                Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.DoUpdateLayout, (object)Name));
             }
 
         }

@@ -1,10 +1,7 @@
-using System;
 using MC4Core;
 using MC4Data_Target;
-using MC4DebugLogs;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
-using Raize.CodeSiteLogging;
 
 namespace  MC4Views_Target
 {
@@ -33,17 +30,17 @@ namespace  MC4Views_Target
         {
             ReadFieldValuesFromDataStore();
 
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogLoaded, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogContentLoaded, this));
         }
 
         protected override void DoBeforeOK()
         {
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.OK_Clicked, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnOK, this));
         }
 
         protected override void DoBeforeCancel()
         {
-            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.Cancel_Clicked, this));
+            Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnCancel, this));
         }
 
         [UID("bcd95b2f-d472-4b91-95fd-16917baa73e0")]

@@ -1,29 +1,19 @@
 using System;
 using System.Linq;
-using System.Windows;
 using System.Windows.Controls;
 using System.Threading.Tasks;
-using System.Runtime.CompilerServices;
 using DevExpress.Mvvm.DataAnnotations;
 using DevExpress.Mvvm;
 
 using Newtonsoft.Json;
 using Raize.CodeSiteLogging;
 using MC4Core;
-using MC4CommCore;
 using MC4Data_Target;
-using MC4DebugLogs;
 using MC4Device_Host;
 using MC4Device_Target;
-using MC4Device_Target.UserControls;
-using System.Timers;
 using DevExpress.Mvvm.POCO;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
-using static MC4CommCore.DummyPacket;
-using DevExpress.Xpf.Grid.LookUp;
-using static MC4Data_Target.MC4Device;
-using static MC4Core.DatabaseHelper;
 
 namespace MC4Views_Target
 {
@@ -39,7 +29,7 @@ namespace MC4Views_Target
             CodeSite.Send("meterRangeLow", meterRangeLow);
             CodeSite.Send("meterRangeHigh", meterRangeHigh);
 
-            var measCatT1Meter = MeasurementUnitsService.Device.MeasurementCategories[MeasurementCategoryIndex.MeterRange] as DynamicEditMeasurementCategory;
+            var measCatT1Meter = MeasurementUnitsService.Device.MeasurementCategories[MeasurementCategoryIndex.T1_METER] as DynamicEditMeasurementCategory;
 
             MeasurementUnitItem numUnitItem = (MeasurementUnitItem)measCatT1Meter.NumeratorUnitType.GetMeasurementUnitItemByIntegerIndex(measCatT1Meter.UserNumIndex);
 
@@ -47,7 +37,7 @@ namespace MC4Views_Target
 
 
 
-            var measCatT1Rate = MeasurementUnitsService.Working.MeasurementCategories[MeasurementCategoryIndex.T1FlowRate] as DynamicEditMeasurementCategory;
+            var measCatT1Rate = MeasurementUnitsService.Working.MeasurementCategories[MeasurementCategoryIndex.T1_RATE] as DynamicEditMeasurementCategory;
 
             MeasurementUnitItem numUnitItem2 = (MeasurementUnitItem)measCatT1Rate.NumeratorUnitType.GetMeasurementUnitItemByIntegerIndex(measCatT1Rate.UserNumIndex);
 

@@ -2,9 +2,7 @@
  * Code-behind only loads the XAML, which declares the HART item's variable combo box and text
  * fields.
  */
-using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Grid.LookUp;
 using MC4Core;
 using MC4Data_Target;
 using MC4Views_Host;

@@ -1,20 +1,15 @@
 using System;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
-using DevExpress.Xpf.LayoutControl;
 using MC4Core;
 using MC4CommCore;
 using MC4Data_Target;
-using MC4Data_Host;
 using MC4Device_Target;
-using MC4Device_Host;
 using MC4File;
 using System.Windows.Forms;
-using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
 using DevExpress.Xpf.Grid;
-using System.Windows;
 using System.Diagnostics;
 
 namespace MC4Views_Target
@@ -71,22 +66,19 @@ namespace MC4Views_Target
             CanEditValue = false;
             switch (SelectedField.DataType)
             {
-                case FieldDataType.DT_String:
+                case FieldDataType.dt_string:
                     CanEditValue = true;
                     break;
-                case FieldDataType.DT_Mnemonic:
+                case FieldDataType.dt_regaddr:
                     CanEditValue = true;
                     break;
-                case FieldDataType.DT_Float:
+                case FieldDataType.dt_float:
                     CanEditValue = true;
                     break;
-                case FieldDataType.DT_Float_AlwaysSingle:
+                case FieldDataType.dt_datetime:
                     CanEditValue = true;
                     break;
-                case FieldDataType.DT_DateTime:
-                    CanEditValue = true;
-                    break;
-                case FieldDataType.DT_Checkbox:
+                case FieldDataType.dt_bool:
                     CanEditValue = true;
                     break;
 

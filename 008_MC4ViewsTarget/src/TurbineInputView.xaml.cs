@@ -6,13 +6,11 @@
 using System.Windows.Media;
 using System.Windows.Controls;
 using System.Windows;
-using System.Windows.Threading;
 using System.Windows.Media.Animation;
 using System.Windows.Interop;
 
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
-using DevExpress.Data;
 
 using MC4Views_Target.ExtensionMethods_WPF;
 

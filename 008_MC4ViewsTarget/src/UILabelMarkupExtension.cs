@@ -1,15 +1,12 @@
 using System;
 using System.Linq;
 
-using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
 
 using System.Reflection;
 
 using MC4Data_Target;
-using MC4Core;
-using MC4Data;
 
 namespace MC4Views_Target
 {

@@ -1,12 +1,8 @@
 using System;
-using System.Windows;
 using DevExpress.Xpf.Bars;
 using DevExpress.Mvvm;
-using DevExpress.Mvvm.DataAnnotations;
 
 using MC4Data_Target;
-using MC4Data;
-using System.ComponentModel.DataAnnotations;
 
 using System.Reflection;
 using System.Linq;
@@ -83,7 +79,7 @@ namespace MC4Views_Target
       CodeSite.Send(">> UserOptionsTargetService.ProcessApplicationEventMessage", Enum.GetName(typeof(ApplicationEventMessageType), msg.MsgType));
       switch (msg.MsgType)
       {
-        case ApplicationEventMessageType.AllViewsClosed:
+        case ApplicationEventMessageType.ApplicationShutdown:
           {
             SaveToDisk();
             break;
