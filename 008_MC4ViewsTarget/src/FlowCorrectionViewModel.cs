@@ -195,10 +195,6 @@ namespace MC4Views_Target
 		[UILabel("Water Density")]
 		public virtual float WaterDensityatReferenceConditions { get; set; }
 
-		[UID("f0dd9901-bf4d-44a8-9bb5-13f19955586f")]
-		[UILabel("Water Density")]
-		public virtual float RefWaterDensityatReferenceConditions { get; set; }
-
 		[UID("c51dc3bc-9893-4265-8981-6882c500bb26")]
 		[UILabel("Methane")]
 		public virtual float Methane { get; set; }
@@ -282,10 +278,6 @@ namespace MC4Views_Target
 		[UID("bae0b92f-f5a4-467b-a09d-a2428277da09")]
 		[UILabel("n-Decane")]
 		public virtual float nDecane { get; set; }
-
-		[UID("3ff9e734-2a4a-41c7-9a20-fe1812e0014c")]
-		[UILabel("TOTAL")]
-		public virtual float MolarFractionTotal { get; set; }
 
 
 		public virtual IMessageBoxService MessageBoxService { get { return null; } }

@@ -595,7 +595,7 @@ namespace MC4Views_Target
 
                 for (int i = 0; i < KFactorPoints.Count - 1; i++)
                 {
-                    if (KFactorPointsList[i].Frequency > KFactorPointsList[i + 1].Frequency)
+                    if (KFactorPoints[i].Frequency > KFactorPoints[i + 1].Frequency)
                     {
                         KFactorPoints[i].SwapData(KFactorPoints[i + 1]);
                         isSwapped = true;
@@ -883,8 +883,8 @@ namespace MC4Views_Target
             {
                 case "KFactor":
                     vm.DialogTitle = "Edit Units Item - " + KFactor_UnitsItem.Units_Name;
-                    vm.PrepareSelectionLists(KFactor_UnitsItem);
                     vm.TransferIn(KFactor_UnitsItem);
+                    vm.PrepareSelectionLists(KFactor_UnitsItem);
 
                     this.DialogService.ShowDialog(null, vm.Title, typeof(EditUnitsSettingsView).Name, vm);
                     if (vm.ModalResult == System.Windows.Forms.DialogResult.OK)
@@ -897,8 +897,8 @@ namespace MC4Views_Target
 
                 case "MeterRange":
                     vm.DialogTitle = "Edit Units Item - " + MeterRange_UnitsItem.Units_Name;
-                    vm.PrepareSelectionLists(MeterRange_UnitsItem);
                     vm.TransferIn(MeterRange_UnitsItem);
+                    vm.PrepareSelectionLists(MeterRange_UnitsItem);
 
                     this.DialogService.ShowDialog(null, vm.Title, typeof(EditUnitsSettingsView).Name, vm);
                     if (vm.ModalResult == System.Windows.Forms.DialogResult.OK)

@@ -19,7 +19,8 @@ namespace MC4Views_Target
                 MC4DataStoreService.Current.UpdateUnitsStringFieldsInDeviceUnitsObjects(MeasurementUnitsService.Working);
             }
 
-            if ((APageView is DeviceInterfaceView) || (APageView is AlarmsSetupView) || (APageView is ArchivesSetupView) || (APageView is DigitalOutputsView))
+            if ((APageView is DeviceInterfaceView) || (APageView is AlarmsSetupView) || (APageView is ArchivesSetupView) || (APageView is DigitalOutputsView)
+                || (APageView is TurbineInputView) || (APageView is KFactorEntryView) || (APageView is FlowCorrectionView))
             {
                 MeasurementUnitsService.Working.UpdateDynamicCategoriesFromMC4DataStore(MC4DataStoreService.Current);
                 MC4DataStoreService.Current.UpdateUnitsStringFieldsInDeviceUnitsObjects(MeasurementUnitsService.Working);
@@ -51,7 +52,7 @@ namespace MC4Views_Target
             LogMessage(2, "SetModelViewPropertyFromMC4DataStoreWithConversion(" + AMVPropInfo.Name + ")");
             object lvvalue = APFLink.GetPropertyValue<object>();
             if ((APFLink.FieldDef.RegEncoding == RegisterEncoding.direct) && 
-                      ((AMVPropInfo.PropertyType == typeof(Single)) || (AMVPropInfo.PropertyType == typeof(Single)) || (AMVPropInfo.PropertyType == typeof(UInt32)) || (AMVPropInfo.PropertyType == typeof(UInt16))))
+                      ((AMVPropInfo.PropertyType == typeof(Single)) || (AMVPropInfo.PropertyType == typeof(Double)) || (AMVPropInfo.PropertyType == typeof(UInt32)) || (AMVPropInfo.PropertyType == typeof(UInt16))))
             {  // then not a non-numeric type such as enum values or a string
 
                 BaseMeasurementCategory lvmeascatWorking = APFLink.MeasurementCategory_Working;
@@ -105,7 +106,7 @@ namespace MC4Views_Target
             object lvvalue = AMVPropInfo.GetValue(ASrcObj);
 
             if ((APFLink.FieldDef.RegEncoding == RegisterEncoding.direct) && 
-                ((AMVPropInfo.PropertyType == typeof(Single)) || (AMVPropInfo.PropertyType == typeof(Single)) || (AMVPropInfo.PropertyType == typeof(UInt32)) || (AMVPropInfo.PropertyType == typeof(UInt16))))
+                ((AMVPropInfo.PropertyType == typeof(Single)) || (AMVPropInfo.PropertyType == typeof(Double)) || (AMVPropInfo.PropertyType == typeof(UInt32)) || (AMVPropInfo.PropertyType == typeof(UInt16))))
             {  // then not a non-numeric type such as enum values or a string
 
                 BaseMeasurementCategory lvmeascatWorking = APFLink.MeasurementCategory_Working;

@@ -62,11 +62,11 @@ namespace MC4Views_Target
         public virtual string MeterSize { get; set; }
 
         [UID("28b526b6-08e8-42d7-b0f6-a090577f232c")]
-        [UILabel("Calibrated By")]
+        [UILabel("Low Range")]
         public virtual float LowRange { get; set; }
 
         [UID("a6f83d11-9b0d-4acc-a929-f3db244a1cbe")]
-        [UILabel("Calibrated By")]
+        [UILabel("High Range")]
         public virtual float HighRange { get; set; }
 
         [UID("78143df1-f61b-4ba3-ab26-24b0bbc5b925")]

@@ -238,8 +238,8 @@ namespace MC4Views_Target
             {
                 case "FlowVolume":
                     vm.DialogTitle = "Edit Units Item - " + FlowVolume_UnitsItem.Units_Name;
-                    vm.PrepareSelectionLists(FlowVolume_UnitsItem);
                     vm.TransferIn(FlowVolume_UnitsItem);
+                    vm.PrepareSelectionLists(FlowVolume_UnitsItem);
                     DialogService.ShowDialog(null, vm.Title, (typeof(EditUnitsSettingsView)).Name, vm);
                     if (vm.ModalResult == DialogResult.OK)
                     {
@@ -249,8 +249,8 @@ namespace MC4Views_Target
                     break;
                 case "FlowRate":
                     vm.DialogTitle = "Edit Units Item - " + FlowRate_UnitsItem.Units_Name;
-                    vm.PrepareSelectionLists(FlowRate_UnitsItem);
                     vm.TransferIn(FlowRate_UnitsItem);
+                    vm.PrepareSelectionLists(FlowRate_UnitsItem);
                     DialogService.ShowDialog(null, vm.Title, (typeof(EditUnitsSettingsView)).Name, vm);
                     if (vm.ModalResult == DialogResult.OK)
                     {
@@ -365,14 +365,6 @@ namespace MC4Views_Target
         [UID("2416dbc2-e8a2-4c5d-b459-ffa5c25b8461")]
         [UILabel("Health Test Period")]
         public virtual ushort HealthTestPeriod { get; set; }
-        
-        [UID("33dd2a0b-b5f9-4262-a704-25f5198291cd")]
-        [UILabel("Event Count Threshold")]
-        public virtual ushort EventCountThreshold { get; set; }
-        
-        [UID("ff6c4c73-f740-4a87-9749-f5ea96624183")]
-        [UILabel("Event Accumulation Interval")]
-        public virtual ushort EventAccumulationInterval { get; set; }
         
         [UID("33dd2a0b-b5f9-4262-a704-25f5198291cd")]
         [UILabel("Bent Blade Count")]

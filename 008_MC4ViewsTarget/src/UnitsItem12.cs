@@ -79,7 +79,7 @@ namespace MC4Views_Target {
             }
         }
         
-        [MC4Data_Target.UID("7fec4c83-039d-4146-be06-56cab564e6ce")]
+        [MC4Data_Target.UID("08702957-fdab-465d-8add-32d1e5ee449a")]
         public override uint RateScalar {
             get {
                 return this._RateScalar;
@@ -99,7 +99,7 @@ namespace MC4Views_Target {
             }
         }
         
-        [MC4Data_Target.UID("08702957-fdab-465d-8add-32d1e5ee449a")]
+        [MC4Data_Target.UID("19c015b0-089e-4baa-9af1-ce26a88c6135")]
         public override uint Decimals {
             get {
                 return this._Decimals;

@@ -1,0 +1,109 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using DialogResult = System.Windows.Forms.DialogResult;
+using DevExpress.Mvvm;
+using MC4Data_Target;
+using MC4Data_Target.ExtensionMethods_Int;
+using MC4Views_Target;
+using Xunit;
+
+namespace MC4.Tests
+{
+  /// <summary>
+  /// The meter configuration pages (B4) below their views: a page reads the data store, edits
+  /// through its dialogs and writes the data store on OK, as the frames' OK does.
+  /// </summary>
+  public class MeterPagesTests
+  {
+    public MeterPagesTests()
+    {
+      TestFolder.StartDebugLogs();
+      DeviceDataStoreService.Current.CopyFrom(DeviceDataStoreService.Defaults);
+    }
+
+    /// <summary>
+    /// The user presses a dialog's OK: its validation and OK step run and it closes with OK (the
+    /// window close is its view's part).
+    /// </summary>
+    static void PressOK(MC4Views_Target.DialogBaseViewModel ADialog)
+    {
+      Assert.True((bool)Call(ADialog, "ValidateBeforeOK"));
+      Call(ADialog, "DoBeforeOK");
+      ADialog.ModalResult = DialogResult.OK;
+    }
+
+    static object Call(object AObj, string AMethod, params object[] AArgs)
+    {
+      MethodInfo method = AObj.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+        .First(m => m.Name == AMethod && m.GetParameters().Length == AArgs.Length);
+      return method.Invoke(AObj, AArgs);
+    }
+
+    static T Object<T>() where T : DataObject => MC4DataStoreService.Current.DataObjects.OfType<T>().Single();
+
+    /// <summary>
+    /// The page as its Loaded reads it: the data store built from the device data store, then
+    /// the page's fields and items read from it.
+    /// </summary>
+    static T Open<T>(T APage) where T : ConfigPageBaseViewModel
+    {
+      MC4DataStoreService.BuildMC4DataStoreAndMeasurementCategoriesFromDeviceDataStore(DataStoreDataSource.DeviceDataStore);
+      Call(APage, "ReadModelViewValuesFromMC4DataStore");
+      return APage;
+    }
+
+    /// <summary>
+    /// What the page's Add K-Factor Point does around its dialog (the page method itself names the
+    /// dialog's view type, which needs WPF): the next free point goes into the dialog, the dialog's
+    /// result comes back into the point, and the point joins the grid.
+    /// </summary>
+    static void AddKFPoint(KFactorEntryViewModel APage, float AFrequency, float AKFactor)
+    {
+      KFactorPointItem point = APage.KFactorPointsList[APage.KFactorPoints.Count];
+      point.ResetToDefaults();
+      var dialog = new EditKFPointViewModel();
+      dialog.TransferIn(point);
+      dialog.Frequency = AFrequency;
+      dialog.KFactor = AKFactor;
+      PressOK(dialog);
+      if (dialog.ModalResult == DialogResult.OK)
+      {
+        dialog.TransferOut(point);
+        APage.KFactorPoints.Add(point);
+      }
+      APage.NumberOfKFPoints = (ushort)APage.KFactorPoints.Count;
+    }
+
+    [Fact]
+    public void KFactorPointsEnteredInTheDialogAreWrittenSortedOnThePagesOK()
+    {
+      var page = Open(new KFactorEntryViewModel());
+      page.KFactorType = (ushort)KFactor_t.Multipoint;
+      AddKFPoint(page, 40f, 900.5f);
+      AddKFPoint(page, 12.5f, 905f);
+
+      Assert.True((bool)Call(page, "ValidateBeforeOK"));
+      Call(page, "WriteModelViewValuesToMC4DataStore");
+
+      TurbineMeter meter = Object<TurbineMeter>();
+      Assert.Equal(((ushort)1, (ushort)2), (meter.KFactorType, meter.NumberOfKFPoints));
+      Assert.Equal((12.5f, 905f, 40f, 900.5f), (meter.KF1_Frequency, meter.KF1_Factor, meter.KF2_Frequency, meter.KF2_Factor));
+      MC4DataStoreService.ConsolidateUserChangesToDeviceDataStore(DeviceDataStoreService.Current);
+      Assert.Equal(2, DeviceDataStoreService.Current.ReadUInt16AtRegisterIndex(RegisterIndex.Configuration_DeviceConfig_InputConfig_T1_FactorType));
+      Assert.Equal(12.5f, DeviceDataStoreService.Current.ReadFloat32AtRegisterIndex(RegisterIndex.FieldCal_MeterCal_MeterFact_T1_KF_Frequency1));
+    }
+
+    [Fact]
+    public void WaterDensityEditedOnTheFlowCorrectionPageReachesTheDataStore()
+    {
+      var page = Open(new FlowCorrectionViewModel());
+      page.WaterDensityatReferenceConditions = 999.1f;
+
+      Call(page, "WriteModelViewValuesToMC4DataStore");
+
+      Assert.Equal(999.1f, Object<FlowCorrection>().WaterDensityAtReferenceConditions);
+    }
+  }
+}
