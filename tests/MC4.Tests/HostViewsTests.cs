@@ -120,7 +120,7 @@ namespace MC4.Tests
       Assert.Equal(folder.File("meter.srf"), SDFFileService.File.FileName);
       Assert.Equal((NavigationEventMessageType.TargetViews, "OfflineModeFrame"), (navigations.Last().MsgType, navigations.Last().Destination));
       MRUFilesService.Default.RestoreItemsFromSettings();
-      Assert.Equal((folder.File("meter.srf"), "Totalizer | Register Table 7"), (page.MRUFileItems.Single().FileName, page.MRUFileItems.Single().TargetPlatform));
+      Assert.Equal((folder.File("meter.srf"), TargetPlatformService.Default.FindTarget(64, 7).ProductName + " | Register Table 7"), (page.MRUFileItems.Single().FileName, page.MRUFileItems.Single().TargetPlatform));
 
       TargetPlatformService.CurrentTargetDevice = null;
       page.SelectedTargetDevice = new TargetDeviceSelectionItem(TargetPlatformService.Default.FindTarget(64, 7));
