@@ -274,6 +274,7 @@ namespace MC4Views_Target
             catch (Exception ex)
             {
                 WaitIndicatorService.HideIndicator();
+                PageShieldEnable = false;
 
                 MC4DeviceProxyService.DeterminePortErrorAndShowDialog(ex, MC4.SerialParameters, "Unable to communicate with device.", true);
 
@@ -320,6 +321,7 @@ namespace MC4Views_Target
             {
                 Messenger.Default.Send(new FieldsInspectorComamndMessage(FieldsInspectorCommandMessageType.DoAppendOutputText, "** Exception occurred:\r\n" + ex.Message + "\r\n"));
                 Messenger.Default.Send(new FieldsInspectorComamndMessage(FieldsInspectorCommandMessageType.DoAppendOutputText, "\r\n"));
+                await MC4.DisconnectDeviceAsync();
 
                 return;
             }
@@ -356,6 +358,9 @@ namespace MC4Views_Target
 
 
             MC4.DASImpDataStore.CopyDASRegisterValuesFrom(DeviceDataStoreService.Current);
+            MC4.DASCommunications.CopyDASRegisterValuesFrom(DeviceDataStoreService.Current);
+            MC4.DASFCMeterCal.CopyDASRegisterValuesFrom(DeviceDataStoreService.Current);
+            MC4.DASFCHartConfig.CopyDASRegisterValuesFrom(DeviceDataStoreService.Current);
 
 
             Messenger.Default.Send(new FieldsInspectorComamndMessage(FieldsInspectorCommandMessageType.DoAppendOutputText, $"Connecting to device...\r\n"));
@@ -378,6 +383,7 @@ namespace MC4Views_Target
             catch (Exception ex)
             {
                 WaitIndicatorService.HideIndicator();
+                PageShieldEnable = false;
 
                 MC4DeviceProxyService.DeterminePortErrorAndShowDialog(ex, MC4.SerialParameters, "Unable to communicate with device.", true);
 
@@ -402,6 +408,7 @@ namespace MC4Views_Target
             {
                 Messenger.Default.Send(new FieldsInspectorComamndMessage(FieldsInspectorCommandMessageType.DoAppendOutputText, "** Exception occurred:\r\n" + ex.Message + "\r\n"));
                 Messenger.Default.Send(new FieldsInspectorComamndMessage(FieldsInspectorCommandMessageType.DoAppendOutputText, "\r\n"));
+                await MC4.DisconnectDeviceAsync();
                 return;
 
             }

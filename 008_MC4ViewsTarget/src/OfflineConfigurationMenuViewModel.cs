@@ -87,7 +87,7 @@ namespace MC4Views_Target
                 MC4DataStoreService.IsDataObjectChanged(typeof(SerialPort2), FileOriginal);
             IsChanged_EthernetPort = MC4DataStoreService.IsDataObjectChanged(typeof(EthernetPort), FileOriginal) ||
                 MC4DataStoreService.IsDataObjectChanged(typeof(TCPPort1), FileOriginal) ||
-                MC4DataStoreService.IsDataObjectChanged(typeof(TCPPort1), FileOriginal);
+                MC4DataStoreService.IsDataObjectChanged(typeof(TCPPort2), FileOriginal);
             IsChanged_DeviceInterface = MC4DataStoreService.IsDataObjectChanged(typeof(DeviceInterface), FileOriginal);
             IsChanged_ArchivesSetup = MC4DataStoreService.IsDataObjectChanged(typeof(DeviceArchive), FileOriginal);
             IsChanged_AlarmsSetup = MC4DataStoreService.IsDataObjectChanged(typeof(DeviceAlarms), FileOriginal);
@@ -116,7 +116,7 @@ namespace MC4Views_Target
             switch (msg.MsgType)
             {
                 case ConfigMenuCommandMessageType.DoUpdateChangeStatus:
-                    if (msg.Argument.GetType().IsSubclassOf(typeof(OfflineModeFrameViewModel)))
+                    if (msg.Argument is OfflineModeFrameViewModel)
                     {
                         CodeSite.Send(CodeSiteMsgType.Note, "OfflineConfigurationMenuViewModel.ProcessNotifyMessage " + Enum.GetName(typeof(ConfigMenuCommandMessageType), msg.MsgType));
                         UpdatePageChangeStates();
@@ -355,7 +355,7 @@ namespace MC4Views_Target
 
         public void SaveSRFFile()
         {
-            InternalSaveSRFFile((MC4File.SDFFileSource)MC4File.SDFFileService.FileSource == SDFFileSource.Offline);
+            InternalSaveSRFFile((MC4File.SDFFileSource)MC4File.SDFFileService.FileSource == SDFFileSource.NewFileFromNothing);
         }
 
         public void SaveSRFFileAs()
