@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.Mvvm.UI's BooleanToVisibilityConverter: true shows, anything else collapses.
+// Stand-in for DevExpress.Mvvm.UI's BooleanToVisibilityConverter: true shows, anything else collapses (the other way round when Inverse).
 using System;
 using System.Globalization;
 using System.Windows;
@@ -8,14 +8,16 @@ namespace DevExpress.Mvvm.UI
 {
   public class BooleanToVisibilityConverter : IValueConverter
   {
+    public bool Inverse { get; set; }
+
     public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
     {
-      return value is bool b && b ? Visibility.Visible : Visibility.Collapsed;
+      return (value is bool b && b) != Inverse ? Visibility.Visible : Visibility.Collapsed;
     }
 
     public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
     {
-      return value is Visibility v && v == Visibility.Visible;
+      return (value is Visibility v && v == Visibility.Visible) != Inverse;
     }
   }
 }
