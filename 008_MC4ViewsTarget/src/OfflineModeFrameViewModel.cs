@@ -569,6 +569,7 @@ namespace MC4Views_Target
     private async void InternalSaveSRFFile(bool ADoPromptForFilename)
       {
         await SDFFileServiceHelper.SaveDataStoreToSRFFile(SDFFileService.FileSource, ADoPromptForFilename);
+        UpdateChangeStatus();
 
         Messenger.Default.Send(new ConfigMenuCommandMessage(ConfigMenuCommandMessageType.DoUpdateChangeStatus, this));
 
