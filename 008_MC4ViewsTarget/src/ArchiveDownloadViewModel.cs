@@ -221,7 +221,8 @@ namespace MC4Views_Target
 
                     WaitIndicatorService.ShowIndicator("Reading archive data");
                     await MC4.ReadStructureAsync_ArchivePointers();
-                    await MC4DeviceProxyService.DownloadARCHImageAsync();
+                    if (!await MC4DeviceProxyService.DownloadARCHImageAsync())
+                        throw new InvalidOperationException("the archive blocks did not pass their CRC check");
 
                     await MC4.DisconnectDeviceAsync();
 

@@ -99,7 +99,7 @@ namespace MC4Views_Target
             IsChanged_DeviceSetup = MC4DataStoreService.IsDataObjectChanged(typeof(DeviceUnitsUser), orgObject);
             IsChanged_DeviceIdentification = MC4DataStoreService.IsDataObjectChanged(typeof(DeviceIdentification), orgObject);
             IsChanged_SerialPorts = MC4DataStoreService.IsDataObjectChanged(typeof(SerialPort1), orgObject) || MC4DataStoreService.IsDataObjectChanged(typeof(SerialPort2), orgObject);
-            IsChanged_EthernetPort = MC4DataStoreService.IsDataObjectChanged(typeof(EthernetPort), orgObject) || MC4DataStoreService.IsDataObjectChanged(typeof(TCPPort1), orgObject) || MC4DataStoreService.IsDataObjectChanged(typeof(TCPPort1), orgObject);
+            IsChanged_EthernetPort = MC4DataStoreService.IsDataObjectChanged(typeof(EthernetPort), orgObject) || MC4DataStoreService.IsDataObjectChanged(typeof(TCPPort1), orgObject) || MC4DataStoreService.IsDataObjectChanged(typeof(TCPPort2), orgObject);
             IsChanged_DeviceInterface = MC4DataStoreService.IsDataObjectChanged(typeof(DeviceInterface), orgObject);
             IsChanged_ArchivesSetup = MC4DataStoreService.IsDataObjectChanged(typeof(DeviceArchive), orgObject);
             IsChanged_AlarmsSetup = MC4DataStoreService.IsDataObjectChanged(typeof(DeviceAlarms), orgObject);
@@ -327,14 +327,14 @@ namespace MC4Views_Target
                 retval = SDFFileExtensionMethods.CheckFileTargetMatches(MC4File.SDFFileService.File, TargetPlatformService.CurrentTargetDevice.TargetIDString);
                 switch (retval)
                 {
-                    case FileTargetCheckResult.FileIsNull:
+                    case FileTargetCheckResult.ftcNoFile:
                         ErrorDialogService.Show("SDFFileService.File is null", "Unable to open file");
                         return;
-                    case FileTargetCheckResult.IncorrectFileFormat:
+                    case FileTargetCheckResult.ftcNotSupported:
                         ErrorDialogService.Show("The selected file does not contain configuration data for an MC Synergy Totalizer", "Unable to open file");
                         return; // Early exit
 
-                    case FileTargetCheckResult.IncorrectFileTarget:
+                    case FileTargetCheckResult.ftcFileTargetAndCurrentTargetDoNotMatch:
                         string msg = $"Incompatible file format\r\n\r\nSelected file's target device platform does not match the connected device platform. [File Target ID: {SDFFileService.File.Target.TargetIDString}]";
                         ErrorDialogService.Show(msg, "Unable to open file");
                         SDFFileService.ClearFile();
@@ -418,7 +418,7 @@ namespace MC4Views_Target
 
         public async void SaveToSRF()
         {
-            await SDFFileServiceHelper.SaveDataStoreToSRFFile(SDFFileSource.SilloSelect_Totalizer, true);
+            await SDFFileServiceHelper.SaveDataStoreToSRFFile(SDFFileSource.Device, true);
         }
 
 

@@ -109,7 +109,7 @@ namespace MC4Views_Target
       // File source is the device, do the reading
       try
         {
-        if (MC4File.SDFFileService.FileSource == SDFFileSource.Device)
+        if (MC4File.SDFFileService.FileSource == SDFFileSource.DeviceLive)
           {
           WaitIndicatorService.ShowIndicator("Reading device data");
 
@@ -692,6 +692,7 @@ namespace MC4Views_Target
         }
       else if (result == MessageResult.Yes)
         {
+        MC4DataStoreService.CurrentOnSave.CopyFrom(MC4DataStoreService.Current);
         MC4DataStoreService.CurrentOnSave.LogAllFieldsToDebugFile("MC4DataStore_BeforeSave_A1_OnlySave");
         await MC4DeviceProxyService.UploadRT6ConfigurationAsync ("ConnectedModeFrameViewModel.PromptUserAndUploadUnsavedChanges");
         MC4DeviceProxyService.SyncDeviceSerialParamsToDataStoreValues ();

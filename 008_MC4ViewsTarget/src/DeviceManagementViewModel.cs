@@ -599,8 +599,8 @@ namespace MC4Views_Target
     {
       System.Windows.RoutedEventArgs eventargs = arg as System.Windows.RoutedEventArgs;
       string buttonname = (eventargs.Source as System.Windows.Controls.Button).Name;
-      TextBlock blk = (eventargs.Source as System.Windows.Controls.Button).Content as TextBlock;
-      string buttontext = blk.Text;
+      object content = (eventargs.Source as System.Windows.Controls.Button).Content;
+      string buttontext = (content as TextBlock)?.Text ?? content?.ToString();
 
       MC4DevCommand command;
       switch (buttonname)
@@ -796,15 +796,15 @@ namespace MC4Views_Target
         FileTargetCheckResult targetcheckresult = SDFFileExtensionMethods.CheckFileTargetMatches(SDFFileService.File, TargetPlatformService.CurrentTargetDevice.TargetIDString);
         switch (targetcheckresult)
         {
-          case FileTargetCheckResult.FileHeaderMissing:
+          case FileTargetCheckResult.ftcNoFile:
             ErrorDialogService.Show("SDFFileService.File is null", "Unable to open file");
             break;
 
-          case FileTargetCheckResult.TargetDeviceDataMissing:
+          case FileTargetCheckResult.ftcNotSupported:
             ErrorDialogService.Show("The selected file does not contain configuration data for an MC Synergy Totalizer", "Unable to open file");
             break;
 
-          case FileTargetCheckResult.TargetTypeDoesntMatch:
+          case FileTargetCheckResult.ftcFileTargetAndCurrentTargetDoNotMatch:
             string msg = "Incompatible file format\r\n\r\nSelected file's target device platform does not match the connected device platform. [File Target ID: " +
                          SDFFileService.File.Target.TargetIDString + "]";
             ErrorDialogService.Show(msg, "Unable to open file");
@@ -1118,7 +1118,7 @@ namespace MC4Views_Target
           WaitIndicatorService.ShowIndicator("Cancelling calibration mode...");
           try
           {
-            bool success = await MC4DeviceCoreService.SendDeviceCommandCore(MC4DeviceCommandType.CalibratedOutputCntl,
+            bool success = await MC4DeviceCoreService.SendDeviceCommandCore(MC4DeviceCommandType.CALIBRATE_ANALOG_OUTPUT,
                                                                             new ushort[] { 0, 0 });
           }
           finally

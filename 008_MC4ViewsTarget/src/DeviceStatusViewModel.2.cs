@@ -481,7 +481,7 @@ namespace MC4Views_Target
         {
             switch (msg.MsgType)
             {
-                case DeviceServiceEventMessageType.WaitingForDestinationFrameLoaded:
+                case DeviceServiceEventMessageType.DataRetrievedFromDevice:
                     // the frame exists and is loaded...
                     if (msg.Argument1.GetType().IsSubclassOf(typeof(ConnectedModeFrameViewModel)))
                     {
@@ -501,7 +501,7 @@ namespace MC4Views_Target
                     }
                     break;
 
-                case DeviceServiceEventMessageType.ConnectedSuccessfully:
+                case DeviceServiceEventMessageType.TimeRetrievedFromDevice:
                     WaitIndicatorService.IgnoreHideRequests = true;
                     try
                     {

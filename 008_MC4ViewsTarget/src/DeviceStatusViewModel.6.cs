@@ -88,7 +88,7 @@ namespace MC4Views_Target {
 		[UILabel("IPv4 Primary DNS")]
 		public virtual string IPv4PrimaryDNSString { get; set; }
 
-		[UID("0fcaf605-ca4c-4c35-9494-9b41c2c58c76")]
+		[UID("43cdda4d-784d-4183-bc5c-48fc9665bb62")]
 		[UILabel("IPv4 Secondary DNS")]
 		public virtual string IPv4SecondaryDNSString { get; set; }
 

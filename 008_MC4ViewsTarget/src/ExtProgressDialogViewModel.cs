@@ -214,12 +214,11 @@ namespace MC4Views_Target
                     IsActivateButtonsEnabled = true;
                     break;
 
-                // The two registrations are dropped before closing, so no further progress or
+                // All registrations are dropped before closing, so no further progress, status or
                 // command messages reach this instance. The null-conditional call makes the close
                 // a no-op when no window service is attached.
                 case ExtProgressDialogCommandMessageType.DoCloseExtProgressDialog:
-                    Messenger.Default.Unregister<ProgressEventMessage>(this);
-                    Messenger.Default.Unregister<ExtProgressDialogCommandMesssage>(this);
+                    Messenger.Default.Unregister(this);
 
                     CurrentWindowService?.Close();
                     break;
