@@ -21,7 +21,7 @@ namespace MC4Views_Target
         {
             InitializeComponent();
 
-            string assemblyName = System.IO.Path.GetFileName(Assembly.GetExecutingAssembly().FullName); ;
+            string assemblyName = Assembly.GetExecutingAssembly().GetName().Name;
             //The format for the Resource path must be the short name of the current .Net Assembly file. (Do not include the .dll or .exe extensions!)
             //The Resource path must then be appended with the resource directory and the resource file name.
             string resURI_DisplayPanel_Left = "pack://application:,,,/" + assemblyName + ";Component/Resources/displaypanel_left.png";

@@ -27,7 +27,7 @@ namespace MC4Views_Target
         {
             InitializeComponent();
 
-            string assyname = System.IO.Path.GetFileName(Assembly.GetExecutingAssembly().FullName);
+            string assyname = Assembly.GetExecutingAssembly().GetName().Name;
 
             string leftpanelUri = string.Format("pack://application:,,,/{0};Component/Resources/displaypanel_left.png", assyname);
             string middlepanelUri = string.Format("pack://application:,,,/{0};Component/Resources/displaypanel_middle.png", assyname);
