@@ -140,7 +140,7 @@ namespace MC4Views_Target
             switch (msg.MsgType)
             {
                 case ConfigMenuCommandMessageType.DoUpdateChangeStatus:
-                    if (msg.Argument.GetType().IsSubclassOf(typeof(ConnectedModeFrameViewModel)))
+                    if (msg.Argument is ConnectedModeFrameViewModel)
                     {
                         CodeSite.Send(CodeSiteMsgType.Note, "ConfigurationMenuViewModel.ProcessNotifyMessage " + Enum.GetName(typeof(ConfigMenuCommandMessageType), msg.MsgType));
                         this.UpdatePageChangeStates();
@@ -155,7 +155,7 @@ namespace MC4Views_Target
             switch (msg.MsgType)
             {
                 case DeviceServiceEventMessageType.ValueChanged: // when something in the host service changed
-                    if (msg.Argument1.GetType().IsSubclassOf(typeof(ConnectedModeFrameViewModel)))
+                    if (msg.Argument1 is ConnectedModeFrameViewModel)
                     {
                         CodeSite.Send(CodeSiteMsgType.Note, "ConfigurationMenuViewModel.ProcessDeviceServiceEventMessagee " + Enum.GetName(typeof(DeviceServiceEventMessageType), msg.MsgType));
                         this.UpdatePageChangeStates();

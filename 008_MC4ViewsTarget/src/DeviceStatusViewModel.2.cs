@@ -483,7 +483,7 @@ namespace MC4Views_Target
             {
                 case DeviceServiceEventMessageType.DataRetrievedFromDevice:
                     // the frame exists and is loaded...
-                    if (msg.Argument1.GetType().IsSubclassOf(typeof(ConnectedModeFrameViewModel)))
+                    if (msg.Argument1 is ConnectedModeFrameViewModel)
                     {
                         CodeSite.Send(CodeSiteMsgType.Note, "DeviceStatusViewModel.ProcessDeviceServiceEventMessage " + Enum.GetName(typeof(DeviceServiceEventMessageType), msg.MsgType));
                         WaitIndicatorService.ShowIndicator("Refreshing page");
