@@ -71,7 +71,7 @@ namespace MC4Views_Target
                     Type collectionType = pi.PropertyType.GetGenericArguments()[0];
                     DebugLogsService.Default.Log_UnitsData(1, "Enter Collection: " + pi.Name);
                     //private units items properties only
-                    IEnumerable list = (IEnumerable)pi.GetValue(this, null);
+                    IEnumerable list = (IEnumerable)pi.GetValue(targetobj, null);
                     foreach (var item in list)
                     {
                         ReadModelViewValuesFromMC4DataStore(item);
@@ -167,7 +167,7 @@ namespace MC4Views_Target
                 {
                     Type collectionType = pi.PropertyType.GetGenericArguments()[0];
                     //private units items properties only
-                    IEnumerable list = (IEnumerable)pi.GetValue(this, null);
+                    IEnumerable list = (IEnumerable)pi.GetValue(srcobj, null);
                     foreach (var item in list)
                     {
                         WriteModelViewValuesToMC4DataStore(item);

@@ -37,7 +37,7 @@ namespace MC4Views_Target
         [UID("f24d6a0e-a7b8-4de1-a9de-870ffab1a6da")]
         public override uint Decimals { get { return _Decimals; } set { this.SetField(ref _Decimals, value, "Decimals"); } }
         protected string _UnitsString;
-        [UID("fd0c2c01-b3e9-4308-9279-1dc19d42145f")]
+        // DigitalOutputsViewModel.DO1_DynaCatUnitsString holds this field; it is set with the register
         public override string UnitsString { get { return _UnitsString; } set { this.SetField(ref _UnitsString, value, "UnitsString"); } }
 
     }

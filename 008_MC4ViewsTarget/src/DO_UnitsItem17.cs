@@ -37,7 +37,7 @@ namespace MC4Views_Target
         [UID("fe328bbc-8990-44e3-9787-787eacf1091f")]
         public override uint Decimals { get { return _Decimals; } set { this.SetField(ref _Decimals, value, "Decimals"); } }
         protected string _UnitsString;
-        [UID("f9b575d1-c4e9-4b7c-9019-6fe55b0ea0a4")]
+        // DigitalOutputsViewModel.DO2_DynaCatUnitsString holds this field; it is set with the register
         public override string UnitsString { get { return _UnitsString; } set { this.SetField(ref _UnitsString, value, "UnitsString"); } }
 
     }

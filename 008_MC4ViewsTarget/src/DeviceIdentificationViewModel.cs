@@ -35,6 +35,10 @@ namespace MC4Views_Target
         [UILabel("Legal Description")]
         public virtual string LegalDescription { get; set; }
 
+        [UID("4ba432cd-2508-4edd-ae6c-bc753deec46f")]
+        [UILabel("Measurement Type")]
+        public virtual string MeasurementType { get; set; }
+
         [UID("cd917ad6-9122-4b87-adbd-5aafb85f07e4")]
         [UILabel("User Note")]
         public virtual string UserNote { get; set; }
@@ -101,6 +105,8 @@ namespace MC4Views_Target
             if (this.SiteWellName == null) this.SiteWellName = "";
             if (this.FieldLeaseName == null) this.FieldLeaseName = "";
             if (this.LocationName == null) this.LocationName = "";
+            if (this.DeviceMeterName == null) this.DeviceMeterName = "";
+            if (this.MeasurementType == null) this.MeasurementType = "";
             if (this.LegalDescription == null) this.LegalDescription = "";
             if (this.UserNote == null) this.UserNote = "";
         }

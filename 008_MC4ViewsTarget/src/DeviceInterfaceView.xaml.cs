@@ -20,7 +20,7 @@ namespace MC4Views_Target
         public DeviceInterfaceView()
         {
             InitializeComponent();
-            string Current_Assembly = Path.GetFileName(Assembly.GetExecutingAssembly().FullName);
+            string Current_Assembly = Assembly.GetExecutingAssembly().GetName().Name;
             string Format_Resource = @"pack://application:,,,/" + Current_Assembly + ";Component/Resources/MCIV_LCD_Capture2.png";
             imgLCDDisplay.Source = new BitmapImage(new System.Uri(Format_Resource));
         }

@@ -4,8 +4,8 @@
  * Denominator must be set before PrepareSelectionLists is called with the item being edited,
  * because that method uses them to preselect entries while it fills the three pick lists and
  * decides which options the view shows. UpdateStringLookups rebuilds UnitsString from the current
- * selections. On OK the selections are written back into the numeric fields before an OK message
- * goes out on the default Messenger.
+ * selections. On OK the selections are written back into the numeric fields and UnitsString is
+ * rebuilt from them before an OK message goes out on the default Messenger.
  */
 using System.Data;
 using System.Linq;
@@ -186,6 +186,7 @@ namespace MC4Views_Target
             // For K-Factor and the two turbine meter items the ×1000 flag is cleared whatever it
             // held; for example, an IsX1000 of 1 becomes 0.
             if (_isT1KFACT || _isT1METER) IsX1000 = 0;
+            UpdateStringLookups();
             Messenger.Default.Send<CustomDialogEventMessage>(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogReturnOK, this));
         }
 

@@ -28,9 +28,9 @@ namespace MC4Views_Target
             get
             {
                 Type vmtype = this.GetType();
-                if (vmtype.IsSubclassOf(typeof(ConfigPageBaseViewModel)))
+                if (vmtype.IsSubclassOf(typeof(Level2PageBaseViewModel)))
                 {
-                    while (vmtype.BaseType != typeof(ConfigPageBaseViewModel))
+                    while (vmtype.BaseType != typeof(Level2PageBaseViewModel))
                         vmtype = vmtype.BaseType;
                 }
                 return vmtype.GetProperties();
@@ -73,7 +73,7 @@ namespace MC4Views_Target
                     "Level2PageBaseViewModel.ReadModelViewValuesFromMC4DataStore(" + targetobj.GetType().Name + ")"));
 
             // First, get the underlying model object.
-            Type objtype = this.GetType();
+            Type objtype = targetobj.GetType();
             while (objtype.BaseType != typeof(Level2PageBaseViewModel))
                 objtype = objtype.BaseType;
             DebugLogsService.Default.Log_UnitsData(
@@ -82,7 +82,7 @@ namespace MC4Views_Target
 
             // Get its property list.
             PropertyInfo[] propinfoarray = objtype.GetProperties();
-            bool isdeviceststusviewmodel = this is DeviceStatusViewModel;
+            bool isdeviceststusviewmodel = targetobj is DeviceStatusViewModel;
             foreach (PropertyInfo pi in propinfoarray)
             {
                 object[] customattrarray = pi.GetCustomAttributes(true);
@@ -103,7 +103,7 @@ namespace MC4Views_Target
 
                         // Convert the field value to its display representation and set it into the property.
                         MeasurementUnitsServiceHelper.SetModelViewPropertyFromMC4DataStoreWithConversion(
-                            pi, this, pflink, isdeviceststusviewmodel);
+                            pi, targetobj, pflink, isdeviceststusviewmodel);
                     }
                 }
             }
