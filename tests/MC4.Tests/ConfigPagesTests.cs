@@ -1,0 +1,105 @@
+using System.Linq;
+using System.Reflection;
+using DevExpress.Mvvm;
+using MC4Data_Target;
+using MC4Views_Target;
+using Xunit;
+
+namespace MC4.Tests
+{
+  /// <summary>
+  /// Configuration pages and their dialogs as the frame runs them: the page reads the data store on
+  /// load, a dialog edits an item between TransferIn and TransferOut, and the page's OK writes the
+  /// data store. The view's window service is the one part a view would give; here it does nothing.
+  /// </summary>
+  public class ConfigPagesTests
+  {
+    public ConfigPagesTests()
+    {
+      TestFolder.StartDebugLogs();
+      DeviceDataStoreService.Current.CopyFrom(DeviceDataStoreService.Defaults);
+      MC4DataStoreService.BuildMC4DataStoreAndMeasurementCategoriesFromDeviceDataStore(DataStoreDataSource.DeviceDataStore);
+    }
+
+    class NoWindow : ICurrentWindowService
+    {
+      public void Close() { }
+      public void Show() { }
+      public void Activate() { }
+    }
+
+    class AlarmDialog : EditAlarmItemViewModel
+    {
+      public override ICurrentWindowService WindowService => new NoWindow();
+    }
+
+    class UnitsDialog : EditUnitsSettingsViewModel
+    {
+      public override ICurrentWindowService WindowService => new NoWindow();
+    }
+
+    static T Object<T>() where T : DataObject => MC4DataStoreService.Current.DataObjects.OfType<T>().Single();
+
+    // DoLoaded's read and the frame's OK write (the rest of Loaded builds WPF menus)
+    static void Read(ConfigPageBaseViewModel APage) =>
+      typeof(ConfigPageBaseViewModel).GetMethod("ReadModelViewValuesFromMC4DataStore", BindingFlags.Instance | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null).Invoke(APage, null);
+
+    static void Write(ConfigPageBaseViewModel APage) =>
+      typeof(ConfigPageBaseViewModel).GetMethod("WriteModelViewValuesToMC4DataStore", BindingFlags.Instance | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null).Invoke(APage, null);
+
+    [Fact]
+    public void AlarmItemEditedInItsDialogIsWrittenOnThePagesOK()
+    {
+      var page = new AlarmsSetupViewModel();
+      Read(page);
+      AlarmSelectionItem item = page.SelectionItemsList[2];
+      RegisterSelectionItem register = DeviceRegisterSelections.Default.GetSelectionList(SelectionUsageType.ALAR).Last();
+
+      var dialog = new AlarmDialog();
+      dialog.TransferIn(item);
+      dialog.RegisterSelection = (regaddr)register.Address;
+      dialog.RegisterSelectionName = register.ResolvedAltDisplayName;
+      dialog.ThresholdType = 5;
+      dialog.LowThreshold = 20f;
+      dialog.HighThreshold = 75.5f;
+      dialog.AlarmLabel = "Tank high";
+      dialog.OK();
+      dialog.TransferOut(item);
+      Write(page);
+
+      DeviceAlarms alarms = Object<DeviceAlarms>();
+      Assert.Equal(((ushort)register.Address, "Tank high", (ushort)5, 20f, 75.5f),
+        ((ushort)alarms.Alarm3_RegisterSelection, alarms.Alarm3_ItemLabel, alarms.Alarm3_ThresholdType, alarms.Alarm3_LowThreshold, alarms.Alarm3_HighThreshold));
+    }
+
+    [Fact]
+    public void DigitalOutputUnitsChosenWithTheRegisterAreNotOverwrittenOnOK()
+    {
+      var page = new DigitalOutputsViewModel();
+      Read(page);
+      page.DO1_DynaCatUnitsString = "L";
+      Write(page);
+      Assert.Equal("L", Object<DeviceUnitsInternal>().DIG_OUT1_UnitsString);
+    }
+
+    [Fact]
+    public void UnitsDialogReturnsTheUnitsTextOfTheNewSelection()
+    {
+      var page = new DeviceSetupViewModel();
+      Read(page);
+      UnitSelectionItem item = page.SelectionItemsList[0];
+      string before = item.UnitsString;
+
+      var dialog = new UnitsDialog();
+      dialog.TransferIn(item);
+      dialog.PrepareSelectionLists(item);
+      dialog.SelectedNumerator = dialog.NumeratorSelections.First(n => n.ItemIndex != item.Numerator);
+      dialog.OK();
+      dialog.TransferOut(item);
+
+      Assert.Equal(dialog.SelectedNumerator.ItemIndex, item.Numerator);
+      Assert.NotEqual(before, item.UnitsString);
+      Assert.Equal(MeasurementUnitsService.GenerateWorkingUnitsString(item.Category, item.RateScalar, item.Numerator, item.Denominator, item.IsRate != 0, item.Decimals, false, item.IsX1000 != 0), item.UnitsString);
+    }
+  }
+}
