@@ -30,8 +30,7 @@ namespace MC4.Tests
     {
       TestFolder.StartDebugLogs();
       Messenger.Default.Register<DialogServiceEventMessage>(this, msg => dialogs.Add(msg.MessageBoxText));
-      if (TargetPlatformService.Default.FindTarget(64, 7) == null)
-        TargetPlatformService.Default.SupportedTargets.Add(new TargetDevice(64, 1, 7) { ProductName = "Totalizer" });
+      TargetPlatformService.Default.DiscoverTargets();
       DeviceDataStoreService.Current.CopyFrom(DeviceDataStoreService.Defaults);
     }
 

@@ -28,9 +28,7 @@ namespace MC4.Tests
       TestFolder.StartDebugLogs();
       Messenger.Default.Register<DialogServiceEventMessage>(this, msg => { dialogs.Add(msg.MessageBoxText); connectEnded.TrySetResult(false); });
       Messenger.Default.Register<NavigationEventMessage>(this, msg => { navigations.Add(msg); connectEnded.TrySetResult(true); });
-      TargetPlatformService.Default.SupportedTargets.Clear();
-      if (TargetPlatformService.Default.FindTarget(64, 7) == null)
-        TargetPlatformService.Default.SupportedTargets.Add(new TargetDevice(64, 1, 7) { ProductName = "Totalizer" });
+      TargetPlatformService.Default.DiscoverTargets();
       TargetPlatformService.CurrentTargetDevice = null;
       MRUConnectionsService.Default.ClearMRUList();
       MRUFilesService.Default.ClearMRUList();
