@@ -213,7 +213,8 @@ namespace MC4Interface
                     CreatePagesMenu(),
                     CreateActionsMenu(),
                     CreateToolsMenu(),
-                    CreateHelpMenu()
+                    CreateHelpMenu(),
+                    CreateDebugMenu()
                 };
                 MC4Core.MainMenuService.Default.InitializeMainMenuCollection(menuitems);
 
