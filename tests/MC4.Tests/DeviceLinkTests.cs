@@ -57,7 +57,7 @@ namespace MC4.Tests
     }
 
     [Fact]
-    public async Task DataStoreIsReadIntoTheDataObjectsAndAnEditIsWrittenBack()
+    public async Task DataStoreIsReadIntoTheDataObjectsAndEditsAreWrittenBack()
     {
       using (var device = new DeviceStandIn())
       {
@@ -67,21 +67,6 @@ namespace MC4.Tests
         Assert.Equal(1.009f, MC4DeviceProxyService.FirmwareVersion, 3);
 
         Object<TurbineMeter>().KF2_Factor = 1234.5f;
-        Assert.True(await MC4DeviceProxyService.UploadRT6ConfigurationAsync("test"));
-
-        DeviceDataStoreService.Current.CopyFrom(DeviceDataStoreService.Defaults);
-        Assert.True(await MC4DeviceProxyService.ReadDeviceDataStore(this, "test"));
-        Assert.Equal(1234.5f, Object<TurbineMeter>().KF2_Factor);
-        Assert.Empty(dialogs);
-      }
-    }
-
-    [Fact]
-    public async Task AlarmItemAndPortSettingsAreWrittenToTheDeviceAndReadBack()
-    {
-      using (var device = new DeviceStandIn())
-      {
-        Assert.True(await MC4DeviceProxyService.ReadDeviceDataStore(this, "test"));
         DeviceAlarms alarms = Object<DeviceAlarms>();
         alarms.Alarm3_HighThreshold = 75.5f;
         alarms.Alarm3_RegisterSelection = (regaddr)8214;
@@ -91,6 +76,7 @@ namespace MC4.Tests
 
         DeviceDataStoreService.Current.CopyFrom(DeviceDataStoreService.Defaults);
         Assert.True(await MC4DeviceProxyService.ReadDeviceDataStore(this, "test"));
+        Assert.Equal(1234.5f, Object<TurbineMeter>().KF2_Factor);
         alarms = Object<DeviceAlarms>();
         Assert.Equal((75.5f, (ushort)8214, "Tank high"), (alarms.Alarm3_HighThreshold, (ushort)alarms.Alarm3_RegisterSelection, alarms.Alarm3_ItemLabel));
         Assert.Equal((ushort)2, Object<SerialPort2>().Parity);
