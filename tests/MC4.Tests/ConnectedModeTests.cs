@@ -21,27 +21,8 @@ namespace MC4.Tests
   /// download, device management), in the order the view models make their calls, against the
   /// flow-computer stand-in.
   /// </summary>
-  public class ConnectedModeTests : IDisposable
+  public class ConnectedModeTests : DeviceJobTestBase
   {
-    readonly TestFolder folder = new TestFolder();
-    readonly List<string> dialogs = new List<string>();
-
-    public ConnectedModeTests()
-    {
-      TestFolder.StartDebugLogs();
-      Messenger.Default.Register<DialogServiceEventMessage>(this, msg => dialogs.Add(msg.MessageBoxText));
-      TargetPlatformService.Default.DiscoverTargets();
-      DeviceDataStoreService.Current.CopyFrom(DeviceDataStoreService.Defaults);
-    }
-
-    public void Dispose()
-    {
-      Messenger.Default.Unregister(this);
-      folder.Dispose();
-    }
-
-    static T Object<T>() where T : DataObject => MC4DataStoreService.Current.DataObjects.OfType<T>().Single();
-
     /// <summary>
     /// The connect page finds the device's platform; the connected frame reads its data store.
     /// </summary>

@@ -17,28 +17,8 @@ namespace MC4.Tests
   /// The device jobs through the program's own device classes, against the flow-computer stand-in
   /// on a pseudo-terminal.
   /// </summary>
-  public class DeviceLinkTests : IDisposable
+  public class DeviceLinkTests : DeviceJobTestBase
   {
-    readonly TestFolder folder = new TestFolder();
-    readonly List<string> dialogs = new List<string>();
-
-    public DeviceLinkTests()
-    {
-      TestFolder.StartDebugLogs();
-      Messenger.Default.Register<DialogServiceEventMessage>(this, msg => dialogs.Add(msg.MessageBoxText));
-      // the platforms of the target view modules beside the program, as the connect page finds them
-      TargetPlatformService.Default.DiscoverTargets();
-      DeviceDataStoreService.Current.CopyFrom(DeviceDataStoreService.Defaults);
-    }
-
-    public void Dispose()
-    {
-      Messenger.Default.Unregister(this);
-      folder.Dispose();
-    }
-
-    static T Object<T>() where T : DataObject => MC4DataStoreService.Current.DataObjects.OfType<T>().Single();
-
     [Fact]
     public async Task ConnectionCheckIdentifiesTheDeviceAndItsPlatform()
     {

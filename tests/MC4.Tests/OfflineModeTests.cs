@@ -21,27 +21,12 @@ namespace MC4.Tests
   /// file calls the offline frame makes, in its order, with a configuration page and the file
   /// helper of the program doing their part; the inspector's own write to the device stand-in.
   /// </summary>
-  public class OfflineModeTests : IDisposable
+  public class OfflineModeTests : DeviceJobTestBase
   {
-    readonly TestFolder folder = new TestFolder();
-    readonly List<string> dialogs = new List<string>();
-
     public OfflineModeTests()
     {
-      TestFolder.StartDebugLogs();
-      Messenger.Default.Register<DialogServiceEventMessage>(this, msg => dialogs.Add(msg.MessageBoxText));
-      TargetPlatformService.Default.DiscoverTargets();
       TargetPlatformService.CurrentTargetDevice = TargetPlatformService.Default.FindTarget(64, 7);
-      DeviceDataStoreService.Current.CopyFrom(DeviceDataStoreService.Defaults);
     }
-
-    public void Dispose()
-    {
-      Messenger.Default.Unregister(this);
-      folder.Dispose();
-    }
-
-    static T Object<T>() where T : DataObject => MC4DataStoreService.Current.DataObjects.OfType<T>().Single();
 
     /// <summary>
     /// The Device Identification page as the offline frame shows it: Loaded reads its values.
