@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using DevExpress.Mvvm;
 using MC4Core;
@@ -174,12 +175,15 @@ namespace MC4.Tests
     {
       var service = new ShownDialogs();
       var dialogs = new MC4HostViewsDialogs();
+      // when the program runs, its own assembly is the entry assembly (the test host gives none)
+      typeof(MC4AssemblyInfo).GetField("_EntryAssemblyInfo", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new AssemblyInformation(typeof(MC4Interface.program).Assembly));
 
       foreach (string name in new[] { "Options", "About", "VersionsInfo", "LicenseAgreement", "TechSupport", "SelectDevicePlatform" })
         dialogs.ShowDialog(name, service);
 
       Assert.Equal(new[] { "OptionsDialogView", "AboutView", "VersionsInfoView", "LicenseAgreementView", "TechSupportView", "SelectDevicePlatformView" }, service.Shown.Select(s => s.View));
       Assert.Equal(new[] { typeof(OptionsDialogViewModel), typeof(AboutViewModel), typeof(VersionsInfoViewModel), typeof(LicenseAgreementViewModel), typeof(TechSupportViewModel), typeof(SelectDevicePlatformViewModel) }, service.Shown.Select(s => s.ViewModel.GetType()));
+      Assert.Equal(("TALRATRA MC Synergy", "1.0.0.0"), (((AboutViewModel)service.Shown[1].ViewModel).ProductName, ((AboutViewModel)service.Shown[1].ViewModel).Version));
       Assert.Contains(((VersionsInfoViewModel)service.Shown[2].ViewModel).AssemblyVersions, v => v.StartsWith("MC4Core.dll  "));
       Assert.StartsWith(@"{\rtf1", ((LicenseAgreementViewModel)service.Shown[3].ViewModel).EULA);
       Assert.Contains(((SelectDevicePlatformViewModel)service.Shown[5].ViewModel).TargetDeviceSelections, s => s.TargetDeviceRef.TargetIDString == "00400001_0007");
