@@ -73,9 +73,12 @@ namespace MC4Interface
         public void Loaded()
         {
             // InitialMessage is set by the window constructor before the view loads, so adding it
-            // here puts it in the list once, at load time.
+            // here puts it in the list once, at load time; its details show until a row is chosen.
             if (InitialMessage != null)
+            {
                 AddToCollection(InitialMessage);
+                DisplayException = InitialMessage.Exception;
+            }
         }
 
         public void AddToCollection(UnhandledExceptionMessenger item)
