@@ -1168,7 +1168,7 @@ namespace MC4Interface
         /// </summary>
         private void RestoreWindowState()
         {
-            // Works only on the values in AppWindowSettings, not on the window itself. A saved
+            // Works on the values in AppWindowSettings, which the window follows through its bindings. A saved
             // minimized state becomes a normal 1024x768 window; a rectangle not fully inside the
             // monitors' working areas is moved to 0,0.
             CodeSite.EnterMethod(this.GetCurrentExecutingMethodName(true));
