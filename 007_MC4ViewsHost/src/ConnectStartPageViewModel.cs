@@ -801,27 +801,46 @@ namespace MC4Views_Host
             InternalConnect(serialparams);
         }
 
+        /// <summary>
+        /// Looks for a device on each listed port with the Express Connect baud search, at the
+        /// address and with the options of the settings; each device that answers is listed.
+        /// </summary>
         public async void Discover()
         {
             WaitIndicatorService.ShowIndicator("Searching for devices");
             DiscoverItems.Clear();
-            await Task.Delay(2000);
-            WaitIndicatorService.HideIndicator();
-
-            var item = new DiscoverItem(ConnectionPortType.Serial, "COM1", 9600, 8, "N", 1, 1);
-            item.SerialNumber = "1234";
-            item.TargetDevicePlatform = "MC Synergy Totalizer | Register Table 3";
-            DiscoverItems.Add(item);
-
-            var item2 = new DiscoverItem(ConnectionPortType.Serial, "COM2", 38400, 8, "N", 1, 1);
-            item2.SerialNumber = "45678";
-            item2.TargetDevicePlatform = "MC Synergy Totalizer | Register Table 4";
-            DiscoverItems.Add(item2);
-
-            var item3 = new DiscoverItem(ConnectionPortType.Serial, "COM3", 9600, 8, "N", 1, 1);
-            item3.SerialNumber = "9888";
-            item3.TargetDevicePlatform = "MC Synergy Totalizer | Register Table 4";
-            DiscoverItems.Add(item3);
+            MC4DeviceCore core = MC4DeviceCore.DefaultCore;
+            var serialparams = GlobalsRegistry.Default.FindObjectByType<SerialConnectionParams>();
+            try
+            {
+                foreach (string port in ComPorts.ToList())
+                {
+                    SaveUISettingsToSerialConnectionParams(serialparams);
+                    serialparams.PortName = port;
+                    core.SerialParameters = serialparams;
+                    try
+                    {
+                        await core.ExpressConnectToDeviceAsync();
+                        var devid = core.DeviceIDResponse;
+                        var item = new DiscoverItem(ConnectionPortType.Serial, port, serialparams.BaudRate, serialparams.DataBits, SerialConnectionParams.ParityToLetter(serialparams.Parity), SerialConnectionParams.StopBitsToNumber(serialparams.StopBits), serialparams.SlaveAddress);
+                        item.SerialNumber = $"{devid.SerialNumber1}";
+                        item.TargetDevicePlatform = TargetPlatformService.Default.FindTarget(devid.ProductCode, devid.RegisterTableVersion)?.UserReadableTargetDescription;
+                        DiscoverItems.Add(item);
+                    }
+                    catch (Exception ex)
+                    {
+                        CodeSite.SendException("ConnectStartPageViewModel.Discover " + port, ex);
+                    }
+                    finally
+                    {
+                        await core.DisconnectDeviceAsync();
+                    }
+                }
+            }
+            finally
+            {
+                WaitIndicatorService.HideIndicator();
+            }
         }
 
         public void ClearDiscoveryList()

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -105,6 +106,30 @@ namespace MC4.Tests
         Assert.Null(TargetPlatformService.CurrentTargetDevice);
         Assert.Empty(navigations);
         Assert.Empty(MRUConnectionsService.Default.MRUConnectionItems);
+      }
+    }
+
+    [Fact]
+    public async Task DiscoverListsTheDeviceOnItsPortAndNothingWhereNoDeviceAnswers()
+    {
+      var searched = new TaskCompletionSource<bool>();
+      Messenger.Default.Register<WaitIndicatorEventMessage>(this, msg => { if (msg.Type == WaitIndicatorEventMessageType.SetLoadingIndicatorDisable) searched.TrySetResult(true); });
+      using (var nodevice = new DeviceStandIn(false))
+      using (var device = new DeviceStandIn())
+      {
+        var page = ConnectPage(device);
+        page.Timeout = 500;
+        page.Retries = 1;
+        // the port list as Loaded leaves it
+        page.ComPorts = new ObservableCollection<string> { nodevice.Params.PortName, device.Params.PortName };
+
+        page.Discover();
+
+        Assert.True(await Task.WhenAny(searched.Task, Task.Delay(60000)) == searched.Task);
+        DiscoverItem found = page.DiscoverItems.Single();
+        Assert.Equal((device.Params.PortName, 9600, (ushort)1, "100234"), (found.ComPort, found.BaudRate, found.SlaveAddress, found.SerialNumber));
+        Assert.Equal(TargetPlatformService.Default.FindTarget(64, 7).UserReadableTargetDescription, found.TargetDevicePlatform);
+        Assert.Empty(dialogs);
       }
     }
 
