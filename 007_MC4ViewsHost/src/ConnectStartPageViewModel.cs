@@ -677,6 +677,8 @@ namespace MC4Views_Host
                 {
                     ClearReceivedData();
                     serialport.DataReceived -= Serialport_DataReceived;
+                    // the protocol opens the port again itself, with its receive and transmit cycles
+                    serialport.Close();
                 }
 
                 WaitIndicatorService.ShowIndicator("Working");
