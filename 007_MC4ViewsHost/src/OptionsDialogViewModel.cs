@@ -442,6 +442,8 @@ namespace MC4Views_Host
       try
         {
         File.Delete(UserOptionsHostService.Default.UserSettings.SettingsFilePath);
+        // the settings in memory go back to the defaults too, so the save at quit keeps them
+        UserOptionsHostService.Default.ReadFromDisk();
         InfoDialogService.Show("Settings file deleted. Closing Options dialog box now.");
         Cancel();
         }

@@ -193,6 +193,9 @@ namespace MC4.Tests
 
       reopened.SetAllDefaults();
       Assert.Equal(defaultTimeout, reopened.DeviceCommandTimeout);
+
+      reopened.DeleteSettingsFile();
+      Assert.Equal((defaultTimeout, "ArchiveData"), (UserOptionsHostService.Default.UserSettings.DeviceCommandTimeout, UserOptionsHostService.Default.UserSettings.FileNamePrefix));
     }
 
     [Fact]
