@@ -203,7 +203,7 @@ namespace MC4Views_Target
             viewModel.TransferIn(SelectedItem);
 
             //Invoke Dialog. Write back on OK.
-            DialogService.ShowDialog(null, viewModel.Title, typeof(EditAlarmItemView).Name, viewModel);
+            DialogService.ShowDialog(null, viewModel.Title, nameof(EditAlarmItemView), viewModel);
             if (viewModel.ModalResult == System.Windows.Forms.DialogResult.OK)
             {
                 //Copy working object back to source object.

@@ -465,7 +465,7 @@ namespace MC4Views_Target
             newPointItem.ResetToDefaults();
             vm.TransferIn(newPointItem);
 
-            this.DialogService.ShowDialog(null, vm.Title, typeof(EditKFPointView).Name, vm);
+            this.DialogService.ShowDialog(null, vm.Title, nameof(EditKFPointView), vm);
             if (vm.ModalResult == System.Windows.Forms.DialogResult.OK)
             {
                 vm.TransferOut(newPointItem);

@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Reflection;
 using DevExpress.Mvvm;
+using DevExpress.Mvvm.POCO;
 using MC4Data_Target;
 using MC4Views_Target;
 using Xunit;
@@ -10,7 +11,7 @@ namespace MC4.Tests
   /// <summary>
   /// Configuration pages and their dialogs as the frame runs them: the page reads the data store on
   /// load, a dialog edits an item between TransferIn and TransferOut, and the page's OK writes the
-  /// data store. The view's window service is the one part a view would give; here it does nothing.
+  /// data store. The views' dialog and window services are what a view would give.
   /// </summary>
   public class ConfigPagesTests
   {
@@ -19,23 +20,6 @@ namespace MC4.Tests
       TestFolder.StartDebugLogs();
       DeviceDataStoreService.Current.CopyFrom(DeviceDataStoreService.Defaults);
       MC4DataStoreService.BuildMC4DataStoreAndMeasurementCategoriesFromDeviceDataStore(DataStoreDataSource.DeviceDataStore);
-    }
-
-    class NoWindow : ICurrentWindowService
-    {
-      public void Close() { }
-      public void Show() { }
-      public void Activate() { }
-    }
-
-    class AlarmDialog : EditAlarmItemViewModel
-    {
-      public override ICurrentWindowService WindowService => new NoWindow();
-    }
-
-    class UnitsDialog : EditUnitsSettingsViewModel
-    {
-      public override ICurrentWindowService WindowService => new NoWindow();
     }
 
     static T Object<T>() where T : DataObject => MC4DataStoreService.Current.DataObjects.OfType<T>().Single();
@@ -50,23 +34,27 @@ namespace MC4.Tests
     [Fact]
     public void AlarmItemEditedInItsDialogIsWrittenOnThePagesOK()
     {
-      var page = new AlarmsSetupViewModel();
+      var page = ViewModelSource.Create(() => new AlarmsSetupViewModel());
       Read(page);
-      AlarmSelectionItem item = page.SelectionItemsList[2];
+      page.SelectedItem = page.SelectionItemsList[2];
       RegisterSelectionItem register = DeviceRegisterSelections.Default.GetSelectionList(SelectionUsageType.ALAR).Last();
+      var dialogs = new ViewSide.Dialogs(vm =>
+      {
+        var dialog = (EditAlarmItemViewModel)vm;
+        dialog.RegisterSelection = (regaddr)register.Address;
+        dialog.RegisterSelectionName = register.ResolvedAltDisplayName;
+        dialog.ThresholdType = 5;
+        dialog.LowThreshold = 20f;
+        dialog.HighThreshold = 75.5f;
+        dialog.AlarmLabel = "Tank high";
+        ViewSide.Run(dialog, "OKCommand");
+      });
+      ViewSide.Serve(page, dialogs);
 
-      var dialog = new AlarmDialog();
-      dialog.TransferIn(item);
-      dialog.RegisterSelection = (regaddr)register.Address;
-      dialog.RegisterSelectionName = register.ResolvedAltDisplayName;
-      dialog.ThresholdType = 5;
-      dialog.LowThreshold = 20f;
-      dialog.HighThreshold = 75.5f;
-      dialog.AlarmLabel = "Tank high";
-      dialog.OK();
-      dialog.TransferOut(item);
+      ViewSide.Run(page, "EditItemCommand");
       Write(page);
 
+      Assert.Equal("EditAlarmItemView", dialogs.Shown.Single().View);
       DeviceAlarms alarms = Object<DeviceAlarms>();
       Assert.Equal(((ushort)register.Address, "Tank high", (ushort)5, 20f, 75.5f),
         ((ushort)alarms.Alarm3_RegisterSelection, alarms.Alarm3_ItemLabel, alarms.Alarm3_ThresholdType, alarms.Alarm3_LowThreshold, alarms.Alarm3_HighThreshold));
@@ -90,11 +78,11 @@ namespace MC4.Tests
       UnitSelectionItem item = page.SelectionItemsList[0];
       string before = item.UnitsString;
 
-      var dialog = new UnitsDialog();
+      var dialog = ViewSide.Serve(ViewModelSource.Create(() => new EditUnitsSettingsViewModel()), new ViewSide.DialogWindow());
       dialog.TransferIn(item);
       dialog.PrepareSelectionLists(item);
       dialog.SelectedNumerator = dialog.NumeratorSelections.First(n => n.ItemIndex != item.Numerator);
-      dialog.OK();
+      ViewSide.Run(dialog, "OKCommand");
       dialog.TransferOut(item);
 
       Assert.Equal(dialog.SelectedNumerator.ItemIndex, item.Numerator);

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using DevExpress.Mvvm;
+using DevExpress.Mvvm.POCO;
 using MC4Core;
 using MC4Data_Host;
 using MC4File;
@@ -43,33 +44,20 @@ namespace MC4.Tests
     }
 
     /// <summary>
-    /// The dialog service of the main window's view: records which view and view model it is asked
-    /// to show.
+    /// The options dialog as the main window's dialog service shows it: its view's window service
+    /// closes the dialog.
     /// </summary>
-    class ShownDialogs : IDialogService
-    {
-      public readonly List<(string View, object ViewModel)> Shown = new List<(string, object)>();
-      public UICommand ShowDialog(IEnumerable<UICommand> dialogCommands, string title, string documentType, object viewModel)
-      {
-        Shown.Add((documentType, viewModel));
-        return null;
-      }
-    }
-
-    /// <summary>
-    /// The options dialog as its view serves it: the window service closes the dialog.
-    /// </summary>
-    class ShownOptionsDialog : OptionsDialogViewModel, ICurrentWindowService
-    {
-      public override ICurrentWindowService WindowService => this;
-      public void Close() { }
-      public void Show() { }
-      public void Activate() { }
-    }
+    static OptionsDialogViewModel ShownOptionsDialog() =>
+      ViewSide.Serve(ViewModelSource.Create(() => new OptionsDialogViewModel()), new ViewSide.DialogWindow());
 
     ConnectStartPageViewModel ConnectPage(DeviceStandIn ALink)
     {
-      var page = new ConnectStartPageViewModel() { ComPort = ALink.Params.PortName, BaudRate = 9600, SlaveAddress = 1, Timeout = 2000, Retries = 2 };
+      var page = ViewModelSource.Create(() => new ConnectStartPageViewModel());
+      page.ComPort = ALink.Params.PortName;
+      page.BaudRate = 9600;
+      page.SlaveAddress = 1;
+      page.Timeout = 2000;
+      page.Retries = 2;
       return page;
     }
 
@@ -78,7 +66,7 @@ namespace MC4.Tests
     {
       using (var device = new DeviceStandIn())
       {
-        ConnectPage(device).ConnectParameters();
+        ViewSide.Run(ConnectPage(device), "ConnectParametersCommand");
 
         Assert.True(await Task.WhenAny(connectEnded.Task, Task.Delay(30000)) == connectEnded.Task && connectEnded.Task.Result, string.Join("; ", dialogs));
         Assert.Equal("00400001_0007", TargetPlatformService.CurrentTargetDevice.TargetIDString);
@@ -99,7 +87,7 @@ namespace MC4.Tests
     {
       using (var nodevice = new DeviceStandIn(false))
       {
-        ConnectPage(nodevice).ConnectParameters();
+        ViewSide.Run(ConnectPage(nodevice), "ConnectParametersCommand");
 
         Assert.True(await Task.WhenAny(connectEnded.Task, Task.Delay(30000)) == connectEnded.Task);
         Assert.Contains(dialogs, d => d.Contains("No answer from the device"));
@@ -123,7 +111,7 @@ namespace MC4.Tests
         // the port list as Loaded leaves it
         page.ComPorts = new ObservableCollection<string> { nodevice.Params.PortName, device.Params.PortName };
 
-        page.Discover();
+        ViewSide.Run(page, "DiscoverCommand");
 
         Assert.True(await Task.WhenAny(searched.Task, Task.Delay(60000)) == searched.Task);
         DiscoverItem found = page.DiscoverItems.Single();
@@ -137,9 +125,10 @@ namespace MC4.Tests
     public void OfflinePageReopensASavedFileAndMakesANewOneForTheChosenPlatform()
     {
       new SDFFile(64, 1, 7, 1.009f).WriteToFile(folder.File("meter.srf"));
-      var page = new OfflineStartPageViewModel() { SelectedMRUFileItem = new MRUFileItem(folder.File("meter.srf"), "") };
+      var page = ViewModelSource.Create(() => new OfflineStartPageViewModel());
+      page.SelectedMRUFileItem = new MRUFileItem(folder.File("meter.srf"), "");
 
-      page.OfflineRecentFile();
+      ViewSide.Run(page, "OfflineRecentFileCommand");
 
       Assert.Equal("00400001_0007", TargetPlatformService.CurrentTargetDevice.TargetIDString);
       Assert.Equal(folder.File("meter.srf"), SDFFileService.File.FileName);
@@ -149,7 +138,7 @@ namespace MC4.Tests
 
       TargetPlatformService.CurrentTargetDevice = null;
       page.SelectedTargetDevice = new TargetDeviceSelectionItem(TargetPlatformService.Default.FindTarget(64, 7));
-      page.OfflineNewFile();
+      ViewSide.Run(page, "OfflineNewFileCommand");
 
       Assert.Equal("00400001_0007", SDFFileService.File.Target.TargetIDString);
       Assert.Equal(SDFFileSource.NewFileFromNothing, SDFFileService.FileSource);
@@ -162,9 +151,10 @@ namespace MC4.Tests
     {
       new SDFFile(65, 1, 3, 1.0f).WriteToFile(folder.File("other.srf"));
       MRUFilesService.Default.AddUpdateMRUList(folder.File("other.srf"), "Other");
-      var page = new OfflineStartPageViewModel() { SelectedMRUFileItem = MRUFilesService.Default.MRUFileItems[0] };
+      var page = ViewModelSource.Create(() => new OfflineStartPageViewModel());
+      page.SelectedMRUFileItem = MRUFilesService.Default.MRUFileItems[0];
 
-      page.OfflineRecentFile();
+      ViewSide.Run(page, "OfflineRecentFileCommand");
 
       Assert.Contains(dialogs, d => d.Contains("does not match any supported device platforms"));
       Assert.Null(SDFFileService.File);
@@ -177,31 +167,31 @@ namespace MC4.Tests
     {
       var updates = new List<OptionsDialogEventMessage>();
       Messenger.Default.Register<OptionsDialogEventMessage>(this, msg => updates.Add(msg));
-      var dialog = new ShownOptionsDialog();
-      dialog.Loaded();
+      var dialog = ShownOptionsDialog();
+      ViewSide.Run(dialog, "LoadedCommand");
       int defaultTimeout = dialog.DeviceCommandTimeout;
       dialog.DeviceCommandTimeout = defaultTimeout + 1500;
       dialog.FileNamePrefix = "MTR";
 
-      dialog.OK();
+      ViewSide.Run(dialog, "OKCommand");
 
       Assert.Single(updates);
-      var reopened = new ShownOptionsDialog();
-      reopened.Loaded();
+      var reopened = ShownOptionsDialog();
+      ViewSide.Run(reopened, "LoadedCommand");
       Assert.Equal((defaultTimeout + 1500, "MTR"), (reopened.DeviceCommandTimeout, reopened.FileNamePrefix));
       Assert.Equal(defaultTimeout + 1500, SettingsBase.InitializeFromDisk<UserSettingsHost>().DeviceCommandTimeout);
 
-      reopened.SetAllDefaults();
+      ViewSide.Run(reopened, "SetAllDefaultsCommand");
       Assert.Equal(defaultTimeout, reopened.DeviceCommandTimeout);
 
-      reopened.DeleteSettingsFile();
+      ViewSide.Run(reopened, "DeleteSettingsFileCommand");
       Assert.Equal((defaultTimeout, "ArchiveData"), (UserOptionsHostService.Default.UserSettings.DeviceCommandTimeout, UserOptionsHostService.Default.UserSettings.FileNamePrefix));
     }
 
     [Fact]
     public void HostDialogsShowEachViewWithItsViewModel()
     {
-      var service = new ShownDialogs();
+      var service = new ViewSide.Dialogs();
       var dialogs = new MC4HostViewsDialogs();
       // when the program runs, its own assembly is the entry assembly (the test host gives none)
       typeof(MC4AssemblyInfo).GetField("_EntryAssemblyInfo", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new AssemblyInformation(typeof(MC4Interface.program).Assembly));
@@ -210,7 +200,7 @@ namespace MC4.Tests
         dialogs.ShowDialog(name, service);
 
       Assert.Equal(new[] { "OptionsDialogView", "AboutView", "VersionsInfoView", "LicenseAgreementView", "TechSupportView", "SelectDevicePlatformView" }, service.Shown.Select(s => s.View));
-      Assert.Equal(new[] { typeof(OptionsDialogViewModel), typeof(AboutViewModel), typeof(VersionsInfoViewModel), typeof(LicenseAgreementViewModel), typeof(TechSupportViewModel), typeof(SelectDevicePlatformViewModel) }, service.Shown.Select(s => s.ViewModel.GetType()));
+      Assert.Equal(new[] { typeof(OptionsDialogViewModel), typeof(AboutViewModel), typeof(VersionsInfoViewModel), typeof(LicenseAgreementViewModel), typeof(TechSupportViewModel), typeof(SelectDevicePlatformViewModel) }, service.Shown.Select(s => s.ViewModel.GetType().BaseType));
       Assert.Equal(("TALRATRA MC Synergy", "1.0.0.0"), (((AboutViewModel)service.Shown[1].ViewModel).ProductName, ((AboutViewModel)service.Shown[1].ViewModel).Version));
       Assert.Contains(((VersionsInfoViewModel)service.Shown[2].ViewModel).AssemblyVersions, v => v.StartsWith("MC4Core.dll  "));
       Assert.StartsWith(@"{\rtf1", ((LicenseAgreementViewModel)service.Shown[3].ViewModel).EULA);

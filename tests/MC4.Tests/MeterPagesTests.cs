@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using DialogResult = System.Windows.Forms.DialogResult;
 using DevExpress.Mvvm;
+using DevExpress.Mvvm.POCO;
 using MC4Data_Target;
 using MC4Data_Target.ExtensionMethods_Int;
 using MC4Views_Target;
@@ -21,17 +21,6 @@ namespace MC4.Tests
     {
       TestFolder.StartDebugLogs();
       DeviceDataStoreService.Current.CopyFrom(DeviceDataStoreService.Defaults);
-    }
-
-    /// <summary>
-    /// The user presses a dialog's OK: its validation and OK step run and it closes with OK (the
-    /// window close is its view's part).
-    /// </summary>
-    static void PressOK(MC4Views_Target.DialogBaseViewModel ADialog)
-    {
-      Assert.True((bool)Call(ADialog, "ValidateBeforeOK"));
-      Call(ADialog, "DoBeforeOK");
-      ADialog.ModalResult = DialogResult.OK;
     }
 
     static object Call(object AObj, string AMethod, params object[] AArgs)
@@ -54,35 +43,20 @@ namespace MC4.Tests
       return APage;
     }
 
-    /// <summary>
-    /// What the page's Add K-Factor Point does around its dialog (the page method itself names the
-    /// dialog's view type, which needs WPF): the next free point goes into the dialog, the dialog's
-    /// result comes back into the point, and the point joins the grid.
-    /// </summary>
-    static void AddKFPoint(KFactorEntryViewModel APage, float AFrequency, float AKFactor)
-    {
-      KFactorPointItem point = APage.KFactorPointsList[APage.KFactorPoints.Count];
-      point.ResetToDefaults();
-      var dialog = new EditKFPointViewModel();
-      dialog.TransferIn(point);
-      dialog.Frequency = AFrequency;
-      dialog.KFactor = AKFactor;
-      PressOK(dialog);
-      if (dialog.ModalResult == DialogResult.OK)
-      {
-        dialog.TransferOut(point);
-        APage.KFactorPoints.Add(point);
-      }
-      APage.NumberOfKFPoints = (ushort)APage.KFactorPoints.Count;
-    }
-
     [Fact]
     public void KFactorPointsEnteredInTheDialogAreWrittenSortedOnThePagesOK()
     {
-      var page = Open(new KFactorEntryViewModel());
+      var page = Open(ViewModelSource.Create(() => new KFactorEntryViewModel()));
       page.KFactorType = (ushort)KFactor_t.Multipoint;
-      AddKFPoint(page, 40f, 900.5f);
-      AddKFPoint(page, 12.5f, 905f);
+      var entries = new Queue<(float, float)>(new[] { (40f, 900.5f), (12.5f, 905f) });
+      ViewSide.Serve(page, new ViewSide.Dialogs(vm =>
+      {
+        var dialog = (EditKFPointViewModel)vm;
+        (dialog.Frequency, dialog.KFactor) = entries.Dequeue();
+        ViewSide.Run(dialog, "OKCommand");
+      }));
+      ViewSide.Run(page, "AddKFPointCommand");
+      ViewSide.Run(page, "AddKFPointCommand");
 
       Assert.True((bool)Call(page, "ValidateBeforeOK"));
       Call(page, "WriteModelViewValuesToMC4DataStore");
@@ -98,7 +72,7 @@ namespace MC4.Tests
     [Fact]
     public void WaterDensityEditedOnTheFlowCorrectionPageReachesTheDataStore()
     {
-      var page = Open(new FlowCorrectionViewModel());
+      var page = Open(ViewModelSource.Create(() => new FlowCorrectionViewModel()));
       page.WaterDensityatReferenceConditions = 999.1f;
 
       Call(page, "WriteModelViewValuesToMC4DataStore");

@@ -1,6 +1,7 @@
 /*
  * Stand-in for DevExpress.Mvvm's BindableBase and ViewModelBase: property change notification,
- * and the initialization hooks that the view models override (a program is never in design mode).
+ * the initialization hooks that the view models override (a program is never in design mode), and
+ * the view model's services, which its view registers and GetService reads.
  */
 using System.ComponentModel;
 
@@ -25,8 +26,10 @@ namespace DevExpress.Mvvm
     }
   }
 
-  public abstract class ViewModelBase : BindableBase
+  public abstract class ViewModelBase : BindableBase, ISupportServices
   {
+    IServiceContainer serviceContainer;
+
     public static bool IsInDesignMode { get { return false; } }
 
     protected ViewModelBase()
@@ -42,10 +45,14 @@ namespace DevExpress.Mvvm
     {
     }
 
-    // The services that views declare are not served to the view models here: none is found.
+    IServiceContainer ISupportServices.ServiceContainer
+    {
+      get { return serviceContainer ?? (serviceContainer = new ServiceContainer()); }
+    }
+
     protected T GetService<T>() where T : class
     {
-      return null;
+      return ((ISupportServices)this).ServiceContainer.GetService<T>();
     }
   }
 }

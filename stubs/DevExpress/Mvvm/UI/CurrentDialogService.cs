@@ -1,9 +1,7 @@
-// Stand-in for DevExpress.Mvvm.UI's CurrentDialogService: declares in a view's Interaction.Behaviors the service for the dialog that holds the view (nothing serves it to the view model here).
-using DevExpress.Mvvm.UI.Interactivity;
-
+// Stand-in for DevExpress.Mvvm.UI's CurrentDialogService: declared in a view's Interaction.Behaviors, it serves the view model the dialog that holds the view.
 namespace DevExpress.Mvvm.UI
 {
-  public class CurrentDialogService : Behavior
+  public class CurrentDialogService : ServiceBase, ICurrentDialogService
   {
   }
 }

@@ -1,9 +1,13 @@
-// Stand-in for DevExpress.Mvvm.UI's DispatcherService: declares in a view's Interaction.Behaviors the service for the view's dispatcher (nothing serves it to the view model here).
-using DevExpress.Mvvm.UI.Interactivity;
+// Stand-in for DevExpress.Mvvm.UI's DispatcherService: declared in a view's Interaction.Behaviors, it runs the view model's actions later on the view's dispatcher.
+using System;
 
 namespace DevExpress.Mvvm.UI
 {
-  public class DispatcherService : Behavior
+  public class DispatcherService : ServiceBase, IDispatcherService
   {
+    public void BeginInvoke(Action action)
+    {
+      AssociatedObject.Dispatcher.BeginInvoke(action);
+    }
   }
 }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.Xpf.Editors' HyperlinkEdit: a WPF button showing a link text, raising RequestNavigation.
+// Stand-in for DevExpress.Xpf.Editors' HyperlinkEdit: a WPF button showing its link text (Text or EditValue), raising RequestNavigation when clicked.
 using System;
 using System.Windows.Controls;
 
@@ -6,10 +6,16 @@ namespace DevExpress.Xpf.Editors
 {
   public class HyperlinkEdit : Button
   {
-    public string Text { get; set; }
-    public object EditValue { get; set; }
+    public string Text { get { return Content as string; } set { Content = value; } }
+    public object EditValue { get { return Content; } set { Content = value; } }
     public bool AllowAutoNavigate { get; set; }
 
     public event EventHandler<HyperlinkEditRequestNavigationEventArgs> RequestNavigation;
+
+    protected override void OnClick()
+    {
+      base.OnClick();
+      RequestNavigation?.Invoke(this, new HyperlinkEditRequestNavigationEventArgs());
+    }
   }
 }

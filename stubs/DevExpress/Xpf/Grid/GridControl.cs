@@ -23,6 +23,7 @@ namespace DevExpress.Xpf.Grid
     public GridDataController DataController { get; } = new GridDataController();
 
     public event EventHandler<GridColumnDataEventArgs> CustomUnboundColumnData;
+    public event EventHandler<CurrentItemChangedEventArgs> CurrentItemChanged;
 
     public int VisibleRowCount
     {
