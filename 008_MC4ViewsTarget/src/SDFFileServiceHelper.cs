@@ -312,7 +312,7 @@ namespace MC4Views_Target
             DeviceDataStoreService.BackupCurrentToOriginal();
 
             MC4DebugLogs.DebugLogsService.Default.Log_UnitsInit(0, string.Format("[{0}] MC4Device_Target.ImportDataStoreFromSRFFile() calling MC4DataStoreService.BuildMC4DataStoreAndMeasurementCategoriesFromDeviceDataStore()", DateTime.Now));
-            MC4DataStoreService.BuildMC4DataStoreAndMeasurementCategoriesFromDeviceDataStore(DataStoreDataSource.NotSpecified);
+            MC4DataStoreService.BuildMC4DataStoreAndMeasurementCategoriesFromDeviceDataStore(DataStoreDataSource.OfflineFile);
 
         }
 

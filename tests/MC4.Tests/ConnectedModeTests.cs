@@ -86,6 +86,11 @@ namespace MC4.Tests
         await MC4DeviceProxyService.ReadDataStoreFromDevice(this, "test");
         Assert.Equal(((ushort)3600, 900f), (Object<DeviceArchive>().IntervalPeriod, Object<TurbineMeter>().KF2_Factor));
         SDFFileServiceHelper.ImportDataStoreFromSRFFile(selections);
+        // the imported section shows as changed against the device read
+        menu.UpdatePageChangeStates();
+        Assert.Equal((false, true), (menu.IsChanged_ArchivesSetup, menu.IsChanged_KFactorEntry));
+        FieldsChangeReportService.Device.ProduceFieldsChangeReport();
+        Assert.Equal(new[] { ("KF2_Factor", "900", "555.5") }, FieldsChangeReportService.Device.FilteredChangeReportItems.Select(c => (c.FieldName, c.OriginalValue, c.NewValue)));
         Assert.True(await MC4DeviceProxyService.UploadRT6ConfigurationAsync("test"));
 
         // the device now holds the file's meter calibration and its own configuration
