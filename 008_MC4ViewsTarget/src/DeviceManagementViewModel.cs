@@ -436,7 +436,7 @@ namespace MC4Views_Target
 
         await MC4DeviceCoreService.UploadROMImageAsync(memStream);
         TaskProgressService.ProgressStep("DeviceManagementViewModel.UploadROMImage");
-        return true;
+        return MC4DeviceCoreService.DeviceCore.ROMImageUploaded;
       }
       catch (Exception ex)
       {
