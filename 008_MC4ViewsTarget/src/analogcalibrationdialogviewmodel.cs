@@ -128,6 +128,7 @@ namespace MC4Views_Target
             pageIntro.Glyph = WizardPageInfo.GetImageSource("Next_16x16");
             SelectedWizardPage = pageIntro;
             LowerShield();
+            RaisePropertiesChanged();
 
             Messenger.Default.Send(new CustomDialogEventMessage(CustomDialogEventMessageType.DialogContentLoaded, this));
         }
@@ -326,7 +327,7 @@ namespace MC4Views_Target
             this.IsProgressBarShowing = false; //--hide 'modal' mode (overlay a translucent image above the page to prevent user interaction during wait period)
         }
 
-        public void TitleMouseButtonUpCommand()
+        public void TitleMouseButtonUp()
         {
             if ((Keyboard.GetKeyStates(Key.LeftShift) == KeyStates.Down) &&
                 (Keyboard.GetKeyStates(Key.LeftCtrl) == KeyStates.Down))
