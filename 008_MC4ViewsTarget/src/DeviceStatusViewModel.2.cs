@@ -362,6 +362,10 @@ namespace MC4Views_Target
         public virtual string PreviousIntervalLabel { get; set; }
 
         public virtual bool HasTimeCheckBeenDone { get; set; }
+        public async void CheckClock()
+        {
+            await MC4DeviceProxyService.DownloadTimeSyncAsync(this, "DeviceStatusViewModel.CheckClock");
+        }
         public async void CheckTimeSync()
         {
             DateTime devicetime = MC4DeviceProxyService.Device.DASTimeSync.ReadRDateRTimeAtDASRegisterIndex(RegisterIndex.RDate, RegisterIndex.RTime);
