@@ -105,6 +105,9 @@ namespace MC4.Tests
       // the name the save dialog gives
       SDFFileService.File.FileName = folder.File("new.srf");
       Assert.True(await SDFFileServiceHelper.SaveDataStoreToSRFFile(SDFFileService.FileSource, false));
+      // now an existing, saved file: Save keeps its name, Close and quitting do not ask
+      Assert.Equal(SDFFileSource.ExistingFileFromExternalSource, SDFFileService.FileSource);
+      Assert.True(MC4DataStoreService.Current.IsConfigurationEqual(MC4DataStoreService.FileOriginal));
       DeviceDataStoreService.Current.WriteUInt16AtRegisterIndex(RegisterIndex.Configuration_DeviceConfig_ArchiveConfig_IntervalPeriod, 60);
       OpenFile(folder.File("new.srf"));
 

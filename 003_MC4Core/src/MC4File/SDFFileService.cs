@@ -38,6 +38,8 @@ namespace MC4File {
 
     public static void SaveFile() {
       File.WriteToFile(File.FileName);
+      if (FileSource == SDFFileSource.NewFileFromNothing)
+        FileSource = SDFFileSource.ExistingFileFromExternalSource;
     }
   }
 }
