@@ -80,6 +80,7 @@ namespace MC4Views_Target
             CodeSite.EnterMethod("OfflineConfigurationMenuViewModel.UpdatePageChangeStates");
 
             MC4DataStore FileOriginal = MC4DataStoreService.FileOriginal;
+            CurrentFileName = SDFFileService.File.FileName;
 
             IsChanged_DeviceSetup = MC4DataStoreService.IsDataObjectChanged(typeof(DeviceUnitsUser), FileOriginal);
             IsChanged_DeviceIdentification = MC4DataStoreService.IsDataObjectChanged(typeof(DeviceIdentification), FileOriginal);
