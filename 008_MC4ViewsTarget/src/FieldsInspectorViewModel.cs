@@ -511,9 +511,8 @@ namespace MC4Views_Target
         // Save SRF
         public async void SaveSRF()
         {
-            await SDFFileServiceHelper.SaveDataStoreToSRFFile(SDFFileService.FileSource, true);
-
-            MC4Core.InfoDialogService.Show("DeviceDataStore saved to SRF file:\n" + SDFFileService.File.FileName);
+            if (await SDFFileServiceHelper.SaveDataStoreToSRFFile(SDFFileService.FileSource, true))
+                MC4Core.InfoDialogService.Show("DeviceDataStore saved to SRF file:\n" + SDFFileService.File.FileName);
         }
 
     }

@@ -21,6 +21,8 @@ namespace MC4Views_Target
         {
             Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Saving configuration file"));
             string sDefaultFileName = "";
+            if (SDFFileService.File == null)
+                ASource = SDFFileSource.Device;
             if(ASource == SDFFileSource.Device)
             {
                 DateTime dtNow = DateTime.Now;

@@ -59,16 +59,7 @@ namespace MC4.Tests
 
         // configuration menu: Save To SRF File, a new file for the connected device under the
         // name offered from its serial number (the file dialog, which WPF shows, is left out)
-        string workdir = Directory.GetCurrentDirectory();
-        Directory.SetCurrentDirectory(folder.Path);
-        try
-        {
-          Assert.True(await SDFFileServiceHelper.SaveDataStoreToSRFFile(SDFFileSource.Device, false));
-        }
-        finally
-        {
-          Directory.SetCurrentDirectory(workdir);
-        }
+        Assert.True(await SaveSrfInFolder(SDFFileSource.Device));
         string saved = folder.File(SDFFileService.File.FileName);
         Assert.StartsWith("MCS_sn100234_", SDFFileService.File.FileName);
 

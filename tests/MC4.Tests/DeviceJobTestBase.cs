@@ -1,9 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using DevExpress.Mvvm;
 using MC4Core;
 using MC4Data_Target;
+using MC4File;
+using MC4Views_Target;
 
 namespace MC4.Tests
 {
@@ -29,6 +33,24 @@ namespace MC4.Tests
     {
       Messenger.Default.Unregister(this);
       folder.Dispose();
+    }
+
+    /// <summary>
+    /// SDFFileServiceHelper.SaveDataStoreToSRFFile without its file dialog (which WPF shows): a
+    /// device file is saved in the test folder under the name offered from the serial number.
+    /// </summary>
+    protected async Task<bool> SaveSrfInFolder(SDFFileSource ASource)
+    {
+      string workdir = Directory.GetCurrentDirectory();
+      Directory.SetCurrentDirectory(folder.Path);
+      try
+      {
+        return await SDFFileServiceHelper.SaveDataStoreToSRFFile(ASource, false);
+      }
+      finally
+      {
+        Directory.SetCurrentDirectory(workdir);
+      }
     }
 
     protected static T Object<T>() where T : DataObject => MC4DataStoreService.Current.DataObjects.OfType<T>().Single();

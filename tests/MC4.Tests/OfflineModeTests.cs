@@ -173,6 +173,12 @@ namespace MC4.Tests
         Assert.Equal(1234.5f, Object<TurbineMeter>().KF2_Factor);
         Assert.Equal((ushort)2, Object<SerialPort2>().Parity);
       }
+
+      // SaveSRF in connected mode, where no file is open: the store is saved as a device file
+      SDFFileService.ClearFile();
+      SDFFileService.FileSource = SDFFileSource.DeviceLive;
+      Assert.True(await SaveSrfInFolder(SDFFileService.FileSource));
+      Assert.True(System.IO.File.Exists(folder.File(SDFFileService.File.FileName)));
       Assert.Empty(dialogs);
     }
   }
