@@ -21,6 +21,8 @@ namespace MC4Views_Target
         {
             Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Saving configuration file"));
             string sDefaultFileName = "";
+            if (SDFFileService.File == null)
+                ASource = SDFFileSource.Device;
             if(ASource == SDFFileSource.Device)
             {
                 DateTime dtNow = DateTime.Now;
@@ -312,7 +314,7 @@ namespace MC4Views_Target
             DeviceDataStoreService.BackupCurrentToOriginal();
 
             MC4DebugLogs.DebugLogsService.Default.Log_UnitsInit(0, string.Format("[{0}] MC4Device_Target.ImportDataStoreFromSRFFile() calling MC4DataStoreService.BuildMC4DataStoreAndMeasurementCategoriesFromDeviceDataStore()", DateTime.Now));
-            MC4DataStoreService.BuildMC4DataStoreAndMeasurementCategoriesFromDeviceDataStore(DataStoreDataSource.NotSpecified);
+            MC4DataStoreService.BuildMC4DataStoreAndMeasurementCategoriesFromDeviceDataStore(DataStoreDataSource.OfflineFile);
 
         }
 

@@ -59,16 +59,7 @@ namespace MC4.Tests
 
         // configuration menu: Save To SRF File, a new file for the connected device under the
         // name offered from its serial number (the file dialog, which WPF shows, is left out)
-        string workdir = Directory.GetCurrentDirectory();
-        Directory.SetCurrentDirectory(folder.Path);
-        try
-        {
-          Assert.True(await SDFFileServiceHelper.SaveDataStoreToSRFFile(SDFFileSource.Device, false));
-        }
-        finally
-        {
-          Directory.SetCurrentDirectory(workdir);
-        }
+        Assert.True(await SaveSrfInFolder(SDFFileSource.Device));
         string saved = folder.File(SDFFileService.File.FileName);
         Assert.StartsWith("MCS_sn100234_", SDFFileService.File.FileName);
 
@@ -86,6 +77,11 @@ namespace MC4.Tests
         await MC4DeviceProxyService.ReadDataStoreFromDevice(this, "test");
         Assert.Equal(((ushort)3600, 900f), (Object<DeviceArchive>().IntervalPeriod, Object<TurbineMeter>().KF2_Factor));
         SDFFileServiceHelper.ImportDataStoreFromSRFFile(selections);
+        // the imported section shows as changed against the device read
+        menu.UpdatePageChangeStates();
+        Assert.Equal((false, true), (menu.IsChanged_ArchivesSetup, menu.IsChanged_KFactorEntry));
+        FieldsChangeReportService.Device.ProduceFieldsChangeReport();
+        Assert.Equal(new[] { ("KF2_Factor", "900", "555.5") }, FieldsChangeReportService.Device.FilteredChangeReportItems.Select(c => (c.FieldName, c.OriginalValue, c.NewValue)));
         Assert.True(await MC4DeviceProxyService.UploadRT6ConfigurationAsync("test"));
 
         // the device now holds the file's meter calibration and its own configuration
