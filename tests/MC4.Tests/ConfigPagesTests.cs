@@ -63,7 +63,7 @@ namespace MC4.Tests
     [Fact]
     public void DigitalOutputUnitsChosenWithTheRegisterAreNotOverwrittenOnOK()
     {
-      var page = new DigitalOutputsViewModel();
+      var page = ViewModelSource.Create(() => new DigitalOutputsViewModel());
       Read(page);
       page.DO1_DynaCatUnitsString = "L";
       Write(page);
@@ -73,7 +73,7 @@ namespace MC4.Tests
     [Fact]
     public void UnitsDialogReturnsTheUnitsTextOfTheNewSelection()
     {
-      var page = new DeviceSetupViewModel();
+      var page = ViewModelSource.Create(() => new DeviceSetupViewModel());
       Read(page);
       UnitSelectionItem item = page.SelectionItemsList[0];
       string before = item.UnitsString;

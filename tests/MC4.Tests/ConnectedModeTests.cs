@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using DevExpress.Mvvm;
+using DevExpress.Mvvm.POCO;
 using MC4Core;
 using MC4Data_Host;
 using MC4Data_Target;
@@ -43,7 +44,7 @@ namespace MC4.Tests
         Object<TCPPort2>().TCPPortNumber = 5020;
 
         // configuration menu flags and the device change report, against the device read
-        var menu = new ConnectedConfigurationMenuViewModel();
+        var menu = ViewModelSource.Create(() => new ConnectedConfigurationMenuViewModel());
         try
         {
           menu.UpdatePageChangeStates();
@@ -69,8 +70,8 @@ namespace MC4.Tests
         Assert.Equal(FileTargetCheckResult.ftcFileTargetAndCurrentTargetMatch, SDFFileService.File.CheckFileTargetMatches(TargetPlatformService.CurrentTargetDevice.TargetIDString));
         SDFFileServiceHelper.ImportDataStoreFromSRFFile_Import(saved);
         Assert.Equal(555.5f, MC4DataStoreService.Import.DataObjects.OfType<TurbineMeter>().Single().KF2_Factor);
-        var sections = new SelectDataStoreSectionsUploadViewModel();
-        sections.ClearAllSelections();
+        var sections = ViewModelSource.Create(() => new SelectDataStoreSectionsUploadViewModel());
+        ViewSide.Run(sections, "ClearAllSelectionsCommand");
         sections.SetOverrideValues(MC4DataStoreService.Import);
         sections.IsMeterCalChecked = true;
         DataStoreSelections selections = sections.GetSelections();
@@ -123,7 +124,7 @@ namespace MC4.Tests
       {
         var sent = new List<string>();
         Messenger.Default.Register<BaseDeviceProxyCommEventMessage>(this, msg => { if (msg.Msg?.StartsWith("Command ") == true) sent.Add(msg.Msg); });
-        var defaults = new SelectDefaultsSectionsViewModel();
+        var defaults = ViewModelSource.Create(() => new SelectDefaultsSectionsViewModel());
         defaults.SelectAllSelections();
         defaults.IsTCRChecked = false;
         DefaultsSelections selections = defaults.GetSelections();

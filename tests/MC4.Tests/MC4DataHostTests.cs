@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using DevExpress.Mvvm;
+using DevExpress.Mvvm.POCO;
 using MC4Core;
 using MC4Data_Host;
 using Xunit;
@@ -85,13 +86,6 @@ namespace MC4.Tests
     public virtual string DialogTitle { get; set; }
   }
 
-  /// <summary>
-  /// A generated subclass stands where ViewModelSource puts its proxy of a view model.
-  /// </summary>
-  public class OptionsTestDialogViewModelProxy : OptionsTestDialogViewModel
-  {
-  }
-
   public class UserOptionsTests
   {
     [Fact]
@@ -100,7 +94,8 @@ namespace MC4.Tests
       using (var folder = new TestFolder())
       {
         var service = new UserOptionsHostService();
-        var dialog = new OptionsTestDialogViewModelProxy { DialogTitle = "Options" };
+        var dialog = ViewModelSource.Create(() => new OptionsTestDialogViewModel());
+        dialog.DialogTitle = "Options";
         try
         {
           service.TransferOptionsToDialogVM(dialog);

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using DevExpress.Mvvm;
+using DevExpress.Mvvm.POCO;
 using MC4Core;
 using MC4Data_Target;
 using MC4Data_Target.DataAccessStructures;
@@ -31,21 +32,24 @@ namespace MC4.Tests
     /// <summary>
     /// The Device Identification page as the offline frame shows it: Loaded reads its values.
     /// </summary>
-    class IdentificationPage : DeviceIdentificationViewModel
+    static DeviceIdentificationViewModel IdentificationPage()
     {
-      public IdentificationPage() { ReadModelViewValuesFromMC4DataStore(); }
-
-      /// <summary>
-      /// OfflineModeFrameViewModel.OK on this page: validate, then write the page into the store.
-      /// </summary>
-      public void OK()
-      {
-        Assert.True((bool)Internal("ValidateBeforeOK"));
-        Internal("WriteModelViewValuesToMC4DataStore");
-      }
-
-      object Internal(string AName) => typeof(ConfigPageBaseViewModel).GetMethod(AName, BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(this, null);
+      var page = ViewModelSource.Create(() => new DeviceIdentificationViewModel());
+      Internal(page, "ReadModelViewValuesFromMC4DataStore");
+      return page;
     }
+
+    /// <summary>
+    /// OfflineModeFrameViewModel.OK on the page: validate, then write the page into the store.
+    /// </summary>
+    static void PageOK(ConfigPageBaseViewModel APage)
+    {
+      Assert.True((bool)Internal(APage, "ValidateBeforeOK"));
+      Internal(APage, "WriteModelViewValuesToMC4DataStore");
+    }
+
+    static object Internal(ConfigPageBaseViewModel APage, string AName) =>
+      typeof(ConfigPageBaseViewModel).GetMethod(AName, BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(APage, null);
 
     /// <summary>
     /// OfflineModeFrameViewModel.PopulateFromExistingFile, after the start page read the file.
@@ -68,9 +72,9 @@ namespace MC4.Tests
       file.WriteToFile(file.FileName);
       OpenFile(folder.File("site.srf"));
 
-      var page = new IdentificationPage();
+      var page = IdentificationPage();
       page.CompanyName = "Acme Gas";
-      page.OK();
+      PageOK(page);
 
       // the frame's change status and the menu's flag for the page
       Assert.False(MC4DataStoreService.Current.IsConfigurationEqual(MC4DataStoreService.FileOriginal));
@@ -83,7 +87,7 @@ namespace MC4.Tests
 
       DeviceDataStoreService.Current.CopyFrom(DeviceDataStoreService.Defaults);
       OpenFile(folder.File("site.srf"));
-      Assert.Equal("Acme Gas", new IdentificationPage().CompanyName);
+      Assert.Equal("Acme Gas", IdentificationPage().CompanyName);
       Assert.Equal(folder.File("site.srf"), MRUFilesService.Default.MRUFileItems[0].FileName);
       Assert.Empty(dialogs);
     }
