@@ -78,7 +78,7 @@ namespace DevExpress.Mvvm.POCO
     {
       if (module == null)
         module = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("DevExpress.Mvvm.POCO.Generated"), AssemblyBuilderAccess.Run).DefineDynamicModule("POCO");
-      TypeBuilder builder = module.DefineType(type.FullName + "_" + generatedTypes.Count, TypeAttributes.Public | TypeAttributes.Class, type);
+      TypeBuilder builder = module.DefineType(type.FullName.Replace('+', '_') + "_" + generatedTypes.Count, TypeAttributes.Public | TypeAttributes.Class, type);
 
       foreach (ConstructorInfo constructor in type.GetConstructors(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Where(c => c.IsPublic || c.IsFamily || c.IsFamilyOrAssembly))
       {
