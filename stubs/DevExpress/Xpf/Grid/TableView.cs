@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.Xpf.Grid's TableView: the table view of a GridControl.
+// Stand-in for DevExpress.Xpf.Grid's TableView: the table view of a GridControl; its grid is editable where AllowEditing, and raises RowDoubleClick when a row is double-clicked.
 using System;
 
 namespace DevExpress.Xpf.Grid
@@ -14,6 +14,11 @@ namespace DevExpress.Xpf.Grid
     public void MoveFirstRow()
     {
       FocusedRowHandle = 0;
+    }
+
+    internal void RaiseRowDoubleClick()
+    {
+      RowDoubleClick?.Invoke(this, EventArgs.Empty);
     }
   }
 }
