@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.POCO;
 using MC4Data_Target;
@@ -24,18 +23,11 @@ namespace MC4.Tests
 
     static T Object<T>() where T : DataObject => MC4DataStoreService.Current.DataObjects.OfType<T>().Single();
 
-    // DoLoaded's read and the frame's OK write (the rest of Loaded builds WPF menus)
-    static void Read(ConfigPageBaseViewModel APage) =>
-      typeof(ConfigPageBaseViewModel).GetMethod("ReadModelViewValuesFromMC4DataStore", BindingFlags.Instance | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null).Invoke(APage, null);
-
-    static void Write(ConfigPageBaseViewModel APage) =>
-      typeof(ConfigPageBaseViewModel).GetMethod("WriteModelViewValuesToMC4DataStore", BindingFlags.Instance | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null).Invoke(APage, null);
-
     [Fact]
     public void AlarmItemEditedInItsDialogIsWrittenOnThePagesOK()
     {
       var page = ViewModelSource.Create(() => new AlarmsSetupViewModel());
-      Read(page);
+      FrameSide.Read(page);
       page.SelectedItem = page.SelectionItemsList[2];
       RegisterSelectionItem register = DeviceRegisterSelections.Default.GetSelectionList(SelectionUsageType.ALAR).Last();
       var dialogs = new ViewSide.Dialogs(vm =>
@@ -52,7 +44,7 @@ namespace MC4.Tests
       ViewSide.Serve(page, dialogs);
 
       ViewSide.Run(page, "EditItemCommand");
-      Write(page);
+      FrameSide.Write(page);
 
       Assert.Equal("EditAlarmItemView", dialogs.Shown.Single().View);
       DeviceAlarms alarms = Object<DeviceAlarms>();
@@ -64,9 +56,9 @@ namespace MC4.Tests
     public void DigitalOutputUnitsChosenWithTheRegisterAreNotOverwrittenOnOK()
     {
       var page = ViewModelSource.Create(() => new DigitalOutputsViewModel());
-      Read(page);
+      FrameSide.Read(page);
       page.DO1_DynaCatUnitsString = "L";
-      Write(page);
+      FrameSide.Write(page);
       Assert.Equal("L", Object<DeviceUnitsInternal>().DIG_OUT1_UnitsString);
     }
 
@@ -74,7 +66,7 @@ namespace MC4.Tests
     public void UnitsDialogReturnsTheUnitsTextOfTheNewSelection()
     {
       var page = ViewModelSource.Create(() => new DeviceSetupViewModel());
-      Read(page);
+      FrameSide.Read(page);
       UnitSelectionItem item = page.SelectionItemsList[0];
       string before = item.UnitsString;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.POCO;
 using MC4Data_Target;
@@ -23,13 +22,6 @@ namespace MC4.Tests
       DeviceDataStoreService.Current.CopyFrom(DeviceDataStoreService.Defaults);
     }
 
-    static object Call(object AObj, string AMethod, params object[] AArgs)
-    {
-      MethodInfo method = AObj.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
-        .First(m => m.Name == AMethod && m.GetParameters().Length == AArgs.Length);
-      return method.Invoke(AObj, AArgs);
-    }
-
     static T Object<T>() where T : DataObject => MC4DataStoreService.Current.DataObjects.OfType<T>().Single();
 
     /// <summary>
@@ -39,7 +31,7 @@ namespace MC4.Tests
     static T Open<T>(T APage) where T : ConfigPageBaseViewModel
     {
       MC4DataStoreService.BuildMC4DataStoreAndMeasurementCategoriesFromDeviceDataStore(DataStoreDataSource.DeviceDataStore);
-      Call(APage, "ReadModelViewValuesFromMC4DataStore");
+      FrameSide.Read(APage);
       return APage;
     }
 
@@ -58,8 +50,8 @@ namespace MC4.Tests
       ViewSide.Run(page, "AddKFPointCommand");
       ViewSide.Run(page, "AddKFPointCommand");
 
-      Assert.True((bool)Call(page, "ValidateBeforeOK"));
-      Call(page, "WriteModelViewValuesToMC4DataStore");
+      Assert.True(FrameSide.Validate(page));
+      FrameSide.Write(page);
 
       TurbineMeter meter = Object<TurbineMeter>();
       Assert.Equal(((ushort)1, (ushort)2), (meter.KFactorType, meter.NumberOfKFPoints));
@@ -75,7 +67,7 @@ namespace MC4.Tests
       var page = Open(ViewModelSource.Create(() => new FlowCorrectionViewModel()));
       page.WaterDensityatReferenceConditions = 999.1f;
 
-      Call(page, "WriteModelViewValuesToMC4DataStore");
+      FrameSide.Write(page);
 
       Assert.Equal(999.1f, Object<FlowCorrection>().WaterDensityAtReferenceConditions);
     }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
 using DevExpress.Mvvm;
 using DevExpress.Mvvm.POCO;
@@ -35,7 +34,7 @@ namespace MC4.Tests
     static DeviceIdentificationViewModel IdentificationPage()
     {
       var page = ViewModelSource.Create(() => new DeviceIdentificationViewModel());
-      Internal(page, "ReadModelViewValuesFromMC4DataStore");
+      FrameSide.Read(page);
       return page;
     }
 
@@ -44,12 +43,9 @@ namespace MC4.Tests
     /// </summary>
     static void PageOK(ConfigPageBaseViewModel APage)
     {
-      Assert.True((bool)Internal(APage, "ValidateBeforeOK"));
-      Internal(APage, "WriteModelViewValuesToMC4DataStore");
+      Assert.True(FrameSide.Validate(APage));
+      FrameSide.Write(APage);
     }
-
-    static object Internal(ConfigPageBaseViewModel APage, string AName) =>
-      typeof(ConfigPageBaseViewModel).GetMethod(AName, BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(APage, null);
 
     /// <summary>
     /// OfflineModeFrameViewModel.PopulateFromExistingFile, after the start page read the file.
