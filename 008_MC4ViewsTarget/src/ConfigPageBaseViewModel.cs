@@ -261,6 +261,8 @@ namespace MC4Views_Target
             string PageObjectInfo = GetType().Name;
             CodeSite.EnterMethod("### ConfigPageBaseViewModel.DoUnloaded ### " + PageObjectInfo);
             DebugLogsService.Default.LogEnd_UnitsData();
+            // A page left is not shown again: it answers no more messages.
+            Messenger.Default.Unregister(this);
             CodeSite.ExitMethod("### ConfigPageBaseViewModel.DoUnloaded ### " + PageObjectInfo);
         }
 

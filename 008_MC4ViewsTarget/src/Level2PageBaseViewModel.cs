@@ -135,6 +135,8 @@ namespace MC4Views_Target
 	        CodeSite.EnterMethod("### Level2PageBaseViewModel.DoUnloaded ### " + viewmodelname);
 
             DebugLogsService.Default.LogEnd_UnitsData();
+            // A page left is not shown again: it answers no more messages.
+            Messenger.Default.Unregister(this);
 
 	        CodeSite.ExitMethod("### Level2PageBaseViewModel.DoUnloaded ### " + viewmodelname);
         }

@@ -637,9 +637,13 @@ namespace MC4Views_Target
           {
             if (FrameContentViewModel is ConfigPageBaseViewModel)
               (FrameContentViewModel as ConfigPageBaseViewModel).DoUnloaded();
+            else if (FrameContentViewModel is Level2PageBaseViewModel)
+              (FrameContentViewModel as Level2PageBaseViewModel).DoUnloaded();
           }
 
         FrameContent = null;
+        // The next file opened gets a new frame: this one answers no more messages.
+        Messenger.Default.Unregister(this);
         Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.HostViews, "OfflineStartPage"));
       }
 
