@@ -397,7 +397,10 @@ namespace MC4Views_Target
 
           if (MC4DataStoreService.HasUserChanges)       // Page saves or throws away unsaved changes
             {
-            await PromptUserAndUploadUnsavedChanges();
+            // Yes held this closing through the upload: close again once this closing has ended,
+            // now with nothing left to write
+            if (await PromptUserAndUploadUnsavedChanges() == MessageResult.Yes)
+              Application.Current.Dispatcher.BeginInvoke(new Action(() => Application.Current.MainWindow.Close()));
             }
 
           break;
@@ -692,6 +695,8 @@ namespace MC4Views_Target
         }
       else if (result == MessageResult.Yes)
         {
+        // Closing goes on at the upload's first await: hold it until the upload is done
+        Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.DoCancelClosing, null));
         MC4DataStoreService.CurrentOnSave.CopyFrom(MC4DataStoreService.Current);
         MC4DataStoreService.CurrentOnSave.LogAllFieldsToDebugFile("MC4DataStore_BeforeSave_A1_OnlySave");
         await MC4DeviceProxyService.UploadRT6ConfigurationAsync ("ConnectedModeFrameViewModel.PromptUserAndUploadUnsavedChanges");
