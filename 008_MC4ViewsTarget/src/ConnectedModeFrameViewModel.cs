@@ -759,8 +759,6 @@ namespace MC4Views_Target
 
       MC4DataStoreService.LoadAllZero();
 
-      // The next connection gets a new frame: this one answers no more messages.
-      Messenger.Default.Unregister(this);
       Messenger.Default.Send<NavigationEventMessage>(new NavigationEventMessage(NavigationEventMessageType.HostViews, "ConnectStartPage"));
       }
 

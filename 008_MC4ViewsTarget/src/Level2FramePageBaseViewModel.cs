@@ -112,6 +112,8 @@ namespace MC4Views_Target
             // Clear the frame content.
             FrameContent = null;
             PageNavigationService.ContentViewInModeFrame = null;
+            // The main window replaces a frame it unloads, and the next one is new: this one answers no more messages.
+            Messenger.Default.Unregister(this);
 	        CodeSite.ExitMethod("### Level2FramePageBaseViewModel.DoUnloaded ### " + viewmodelname);
         }
     }

@@ -642,8 +642,6 @@ namespace MC4Views_Target
           }
 
         FrameContent = null;
-        // The next file opened gets a new frame: this one answers no more messages.
-        Messenger.Default.Unregister(this);
         Messenger.Default.Send(new NavigationEventMessage(NavigationEventMessageType.HostViews, "OfflineStartPage"));
       }
 
