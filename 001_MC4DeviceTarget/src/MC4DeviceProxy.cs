@@ -44,6 +44,7 @@ namespace MC4Device_Target
         public static void DisposeSingleton()
         {
             _mc4deviceproxy?.Dispose();
+            _mc4deviceproxy = null;
         }
 
         #endregion
