@@ -307,17 +307,24 @@ namespace MC4Device_Target
                 var adjustedtime = ADateTime.Add(elapsed);
 
                 MC4DevCommand cmd;
-                cmd = new MC4DevCommand(MC4DeviceCommandType.SetCurrentDateCommand,
-                              (UInt16)(adjustedtime.Year),
-                              (UInt16)(adjustedtime.Month),
-                              (UInt16)(adjustedtime.Day));
-                await MC4.WriteCommandRegisters_InRetryLoop(cmd);
+                try
+                {
+                    cmd = new MC4DevCommand(MC4DeviceCommandType.SetCurrentDateCommand,
+                                  (UInt16)(adjustedtime.Year),
+                                  (UInt16)(adjustedtime.Month),
+                                  (UInt16)(adjustedtime.Day));
+                    await MC4.WriteCommandRegisters_InRetryLoop(cmd);
 
-                cmd = new MC4DevCommand(MC4DeviceCommandType.SetCurrentTimeCommand,
-                              (UInt16)(adjustedtime.Hour),
-                              (UInt16)(adjustedtime.Minute),
-                              (UInt16)(adjustedtime.Second));
-                await MC4.WriteCommandRegisters_InRetryLoop(cmd);
+                    cmd = new MC4DevCommand(MC4DeviceCommandType.SetCurrentTimeCommand,
+                                  (UInt16)(adjustedtime.Hour),
+                                  (UInt16)(adjustedtime.Minute),
+                                  (UInt16)(adjustedtime.Second));
+                    await MC4.WriteCommandRegisters_InRetryLoop(cmd);
+                }
+                finally
+                {
+                    await MC4.DisconnectDeviceAsync();
+                }
             }
             finally
             {
@@ -349,7 +356,14 @@ namespace MC4Device_Target
                     return false;
                 }
                 WaitIndicatorService.ShowIndicator("Sending device command");
-                await MC4.WriteCommandRegisters_InRetryLoop(ACommand);
+                try
+                {
+                    await MC4.WriteCommandRegisters_InRetryLoop(ACommand);
+                }
+                finally
+                {
+                    await MC4.DisconnectDeviceAsync();
+                }
                 Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, $"{ADesc} command sent"));
                 return true;
             }
@@ -385,7 +399,14 @@ namespace MC4Device_Target
                 }
 
                 var cmd = new MC4DevCommand(ACommandType, args);
-                await MC4.WriteCommandRegisters_InRetryLoop(cmd);
+                try
+                {
+                    await MC4.WriteCommandRegisters_InRetryLoop(cmd);
+                }
+                finally
+                {
+                    await MC4.DisconnectDeviceAsync();
+                }
 
                 return true;
             }

@@ -74,6 +74,7 @@ namespace MC4.Tests
         Assert.Equal(12345.5f, MC4DeviceProxyService.Device.DASSoftwareRealtime.ReadFloat32AtDASRegisterIndex(RegisterIndex.RTdata_DeviceData_HoldingRegsExt_T1GrandTotal));
 
         Assert.True(await MC4DeviceProxyService.SendDeviceCommand(MC4DeviceCommandType.ResetGrandTotal));
+        Assert.False(MC4DeviceProxyService.Device.IsConnected);
         Assert.True(await MC4DeviceProxyService.DownloadSoftwareRealtimeAsync(this, "test"));
         Assert.Equal(0f, Object<DeviceRealTimeData>().T1GrandTotal);
       }
@@ -87,6 +88,7 @@ namespace MC4.Tests
         Assert.True(await MC4DeviceProxyService.DownloadSoftwareRealtimeAsync(this, "test"));
         var settime = new DateTime(2030, 6, 15, 10, 20, 30);
         Assert.True(await MC4DeviceProxyService.SynchronizeDeviceTime(settime));
+        Assert.False(MC4DeviceProxyService.Device.IsConnected);
         Assert.True(await MC4DeviceProxyService.DownloadTimeSyncAsync(this, "test"));
 
         DateTime devicetime = MC4DeviceProxyService.Device.DASTimeSync.ReadRDateRTimeAtDASRegisterIndex(RegisterIndex.RDate, RegisterIndex.RTime);
