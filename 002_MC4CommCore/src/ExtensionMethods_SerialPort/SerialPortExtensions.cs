@@ -8,7 +8,7 @@ namespace MC4CommCore.ExtensionMethods_SerialPort
     {
         public static string ConfigDescription(this SerialPort aPort)
         {
-            return $"{aPort.PortName}:{aPort.BaudRate},{aPort.DataBits},{aPort.Parity.GetEnumDescription().First()},{(int)aPort.StopBits}";
+            return $"{aPort.PortName}:{aPort.BaudRate},{aPort.DataBits},{aPort.Parity.GetEnumDescription().First()},{(aPort.StopBits == StopBits.OnePointFive ? "1.5" : ((int)aPort.StopBits).ToString())}";
         }
     }
 }
