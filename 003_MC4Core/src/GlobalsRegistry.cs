@@ -40,11 +40,11 @@ namespace MC4Core {
 
 
     /// <summary>
-    /// Matches the exact runtime type only, not subclasses. The result is the boxed KeyValuePair,
-    /// not the stored object, and with no match it is a pair whose Key and Value are null.
+    /// Matches the exact runtime type only, not subclasses. The result is the stored object, or
+    /// null when there is none.
     /// </summary>
     public object FindObjectByType(Type AType) {
-      return RegisteredObjects.Where(p => p.Value.GetType() == AType).FirstOrDefault();
+      return RegisteredObjects.Where(p => p.Value.GetType() == AType).Select(p => p.Value).FirstOrDefault();
     }
 
     public T FindObjectByType<T>() where T: class {
@@ -56,8 +56,8 @@ namespace MC4Core {
 
 
     public object FindObjectByName(string AName) {
-      // Returns the boxed KeyValuePair for the name, not the object itself.
-      return RegisteredObjects.Where(p => p.Key == AName).FirstOrDefault();
+      // Returns the object registered under the name, or null when there is none.
+      return RegisteredObjects.Where(p => p.Key == AName).Select(p => p.Value).FirstOrDefault();
     }
 
   }
