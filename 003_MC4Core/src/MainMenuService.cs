@@ -268,10 +268,10 @@ namespace MC4Core {
         if (item is MenuItemInfo) {
           MenuItemInfo  e = (item as MenuItemInfo);
           // Only Caption, MenuID, the glyphs and Command are copied. Delegate.Clone makes a new
-          // delegate with the same target and methods. A null glyph or Command throws
-          // NullReferenceException.
+          // delegate with the same target and methods. A null glyph or Command is copied as
+          // null.
           MenuItemInfo  newItem = new MenuItemInfo() { Caption = e.Caption, MenuID = e.MenuID,
-                    SmallGlyph = e.SmallGlyph.Clone(), LargeGlyph = e.LargeGlyph.Clone(), Command = (Action)e.Command.Clone() };
+                    SmallGlyph = e.SmallGlyph?.Clone(), LargeGlyph = e.LargeGlyph?.Clone(), Command = (Action)e.Command?.Clone() };
           result.MenuItems.Add(newItem);
         }
         else if (item is MenuSeparatorInfo) {
