@@ -25,14 +25,15 @@ namespace MC4Data_Host {
         {
             var tempReader = new BinaryReader(AMemStream);
             var tempData = tempReader.ReadBytes(2);
+            if (tempData.Length < 2) throw new EndOfStreamException();
             this.TypedValue[0] = (char)tempData[0];
             this.TypedValue[1] = (char)tempData[1];
         }
         public override List<byte> GetValueBytes() {
 
             var tempResult = new List<byte>();
-            tempResult.Add(Convert.ToByte(this.TypedValue[0]));
-            tempResult.Add(Convert.ToByte(this.TypedValue[1]));
+            tempResult.Add(unchecked((byte)this.TypedValue[0]));
+            tempResult.Add(unchecked((byte)this.TypedValue[1]));
             return tempResult;
         }
 
