@@ -25,6 +25,8 @@ namespace MC4Data_Host {
         {
             var tempReader = new BinaryReader(AMemStream);
             var tempData = tempReader.ReadBytes(4);
+            if (tempData.Length < 4)
+                throw new EndOfStreamException();
             this.TypedValue[0] = (char)tempData[0];
             this.TypedValue[1] = (char)tempData[1];
             this.TypedValue[2] = (char)tempData[2];
@@ -33,10 +35,10 @@ namespace MC4Data_Host {
         public override List<byte> GetValueBytes() {
 
             var tempResult = new List<byte>();
-            tempResult.Add(Convert.ToByte(this.TypedValue[0]));
-            tempResult.Add(Convert.ToByte(this.TypedValue[1]));
-            tempResult.Add(Convert.ToByte(this.TypedValue[2]));
-            tempResult.Add(Convert.ToByte(this.TypedValue[3]));
+            tempResult.Add(unchecked((byte)this.TypedValue[0]));
+            tempResult.Add(unchecked((byte)this.TypedValue[1]));
+            tempResult.Add(unchecked((byte)this.TypedValue[2]));
+            tempResult.Add(unchecked((byte)this.TypedValue[3]));
             return tempResult;
         }
 

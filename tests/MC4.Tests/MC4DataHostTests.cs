@@ -52,6 +52,10 @@ namespace MC4.Tests
       Assert.Equal(3, crclist.Packets[0].PopulateRegistersFromPayloadExt(new byte[] { 1, 0, 0, 0, 2, 0, 0, 0, 3, 0, 0, 1, 9, 9 }));
       Assert.Equal(new uint[] { 1, 2, 0x01000003, 0 }, crclist.Packets[0].Registers.Take(4).Select(r => ((DASRegister_uint32)r).TypedValue));
       Assert.Equal(0, crclist.Packets[1].PopulateRegistersFromPayloadExt(new byte[0]));
+      var text = new DASPacket();
+      text.AddRegister(new DASRegister_char4("Name1", null));
+      text.AddRegister(new DASRegister_char4("Name2", null));
+      Assert.Equal(1, text.PopulateRegistersFromPayloadExt(Encoding.ASCII.GetBytes("Tank\0\0")));
     }
 
     [Fact]
