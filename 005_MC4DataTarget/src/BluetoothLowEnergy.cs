@@ -47,7 +47,7 @@ namespace MC4Data_Target
             this.SessionPeriod = BitConverter.ToUInt16(data, (int)dataindex + pos); pos += 2;
 
             Array.Copy(data, dataindex + pos, SessionPeriodString_bytes, 0, SessionPeriodString_bytes.Length); pos += SessionPeriodString_bytes.Length;
-            this.SessionPeriodString = Encoding.UTF8.GetString(SessionPeriodString_bytes);
+            this.SessionPeriodString = Encoding.UTF8.GetString(SessionPeriodString_bytes).TrimEnd('\0');
 
             this.PairCode = BitConverter.ToUInt32(data, (int)dataindex + pos); pos += 4;
 
@@ -76,7 +76,7 @@ namespace MC4Data_Target
             data.AddRange(BitConverter.GetBytes(this.SessionPeriod));
 
             Array.Clear(this.SessionPeriodString_bytes, 0, this.SessionPeriodString_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(this.SessionPeriodString), this.SessionPeriodString_bytes, Math.Min(this.SessionPeriodString.Length, this.SessionPeriodString_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(this.SessionPeriodString), this.SessionPeriodString_bytes, Math.Min(Encoding.UTF8.GetByteCount(this.SessionPeriodString), this.SessionPeriodString_bytes.Length));
             data.AddRange(this.SessionPeriodString_bytes);
 
             data.AddRange(BitConverter.GetBytes(this.PairCode));
