@@ -79,7 +79,7 @@ namespace MC4Data_Target
             ProductCode = System.BitConverter.ToUInt16(data, dataindex + bytescount);
             bytescount += 2;
             System.Array.Copy(data, dataindex + bytescount, ProductName_bytes, 0, ProductName_bytes.Length);
-            ProductName = System.Text.Encoding.UTF8.GetString(ProductName_bytes);
+            ProductName = System.Text.Encoding.UTF8.GetString(ProductName_bytes).TrimEnd('\0');
             bytescount += ProductName_bytes.Length;
 
             RegisterTableVersion = System.BitConverter.ToUInt16(data, dataindex + bytescount);
@@ -89,12 +89,12 @@ namespace MC4Data_Target
             ManufactureDate = System.BitConverter.ToUInt32(data, dataindex + bytescount);
             bytescount += 4;
             System.Array.Copy(data, dataindex + bytescount, ManufactureDateString_bytes, 0, ManufactureDateString_bytes.Length);
-            ManufactureDateString = System.Text.Encoding.UTF8.GetString(ManufactureDateString_bytes);
+            ManufactureDateString = System.Text.Encoding.UTF8.GetString(ManufactureDateString_bytes).TrimEnd('\0');
             bytescount += ManufactureDateString_bytes.Length;
             SalesDate = System.BitConverter.ToUInt32(data, dataindex + bytescount);
             bytescount += 4;
             System.Array.Copy(data, dataindex + bytescount, SalesDateString_bytes, 0, SalesDateString_bytes.Length);
-            SalesDateString = System.Text.Encoding.UTF8.GetString(SalesDateString_bytes);
+            SalesDateString = System.Text.Encoding.UTF8.GetString(SalesDateString_bytes).TrimEnd('\0');
             bytescount += SalesDateString_bytes.Length;
 
             SerialNumberHigh = System.BitConverter.ToUInt32(data, dataindex + bytescount);
@@ -106,7 +106,7 @@ namespace MC4Data_Target
             BoardType = System.BitConverter.ToUInt16(data, dataindex + bytescount);
             bytescount += 2;
             System.Array.Copy(data, dataindex + bytescount, BoardTypeString_bytes, 0, BoardTypeString_bytes.Length);
-            BoardTypeString = System.Text.Encoding.UTF8.GetString(BoardTypeString_bytes);
+            BoardTypeString = System.Text.Encoding.UTF8.GetString(BoardTypeString_bytes).TrimEnd('\0');
             bytescount += BoardTypeString_bytes.Length;
             ExBoard_FirmwareVersion = System.BitConverter.ToSingle(data, dataindex + bytescount);
             bytescount += 4;
@@ -117,12 +117,12 @@ namespace MC4Data_Target
             BoardManufactureDate = System.BitConverter.ToUInt32(data, dataindex + bytescount);
             bytescount += 4;
             System.Array.Copy(data, dataindex + bytescount, BoardManufactureDateString_bytes, 0, BoardManufactureDateString_bytes.Length);
-            BoardManufactureDateString = System.Text.Encoding.UTF8.GetString(BoardManufactureDateString_bytes);
+            BoardManufactureDateString = System.Text.Encoding.UTF8.GetString(BoardManufactureDateString_bytes).TrimEnd('\0');
             bytescount += BoardManufactureDateString_bytes.Length;
             BoardSalesDate = System.BitConverter.ToUInt32(data, dataindex + bytescount);
             bytescount += 4;
             System.Array.Copy(data, dataindex + bytescount, BoardSalesDateString_bytes, 0, BoardSalesDateString_bytes.Length);
-            BoardSalesDateString = System.Text.Encoding.UTF8.GetString(BoardSalesDateString_bytes);
+            BoardSalesDateString = System.Text.Encoding.UTF8.GetString(BoardSalesDateString_bytes).TrimEnd('\0');
             bytescount += BoardSalesDateString_bytes.Length;
 
             HARTDataQueries = System.BitConverter.ToUInt16(data, dataindex + bytescount);
@@ -169,18 +169,18 @@ namespace MC4Data_Target
             System.Collections.Generic.List<byte> arr = new System.Collections.Generic.List<byte>();
             arr.AddRange(System.BitConverter.GetBytes(ProductCode));
             System.Array.Clear(ProductName_bytes, 0, ProductName_bytes.Length);
-            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(ProductName), ProductName_bytes, System.Math.Min(ProductName.Length, ProductName_bytes.Length));
+            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(ProductName), ProductName_bytes, System.Math.Min(System.Text.Encoding.UTF8.GetByteCount(ProductName), ProductName_bytes.Length));
             arr.AddRange(ProductName_bytes);
 
             arr.AddRange(System.BitConverter.GetBytes(RegisterTableVersion));
             arr.AddRange(System.BitConverter.GetBytes(FirmwareVersion));
             arr.AddRange(System.BitConverter.GetBytes(ManufactureDate));
             System.Array.Clear(ManufactureDateString_bytes, 0, ManufactureDateString_bytes.Length);
-            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(ManufactureDateString), ManufactureDateString_bytes, System.Math.Min(ManufactureDateString.Length, ManufactureDateString_bytes.Length));
+            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(ManufactureDateString), ManufactureDateString_bytes, System.Math.Min(System.Text.Encoding.UTF8.GetByteCount(ManufactureDateString), ManufactureDateString_bytes.Length));
             arr.AddRange(ManufactureDateString_bytes);
             arr.AddRange(System.BitConverter.GetBytes(SalesDate));
             System.Array.Clear(SalesDateString_bytes, 0, SalesDateString_bytes.Length);
-            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(SalesDateString), SalesDateString_bytes, System.Math.Min(SalesDateString.Length, SalesDateString_bytes.Length));
+            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(SalesDateString), SalesDateString_bytes, System.Math.Min(System.Text.Encoding.UTF8.GetByteCount(SalesDateString), SalesDateString_bytes.Length));
             arr.AddRange(SalesDateString_bytes);
 
             arr.AddRange(System.BitConverter.GetBytes(SerialNumberHigh));
@@ -188,18 +188,18 @@ namespace MC4Data_Target
             arr.AddRange(System.BitConverter.GetBytes(ProductRevision));
             arr.AddRange(System.BitConverter.GetBytes(BoardType));
             System.Array.Clear(BoardTypeString_bytes, 0, BoardTypeString_bytes.Length);
-            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(BoardTypeString), BoardTypeString_bytes, System.Math.Min(BoardTypeString.Length, BoardTypeString_bytes.Length));
+            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(BoardTypeString), BoardTypeString_bytes, System.Math.Min(System.Text.Encoding.UTF8.GetByteCount(BoardTypeString), BoardTypeString_bytes.Length));
             arr.AddRange(BoardTypeString_bytes);
             arr.AddRange(System.BitConverter.GetBytes(ExBoard_FirmwareVersion));
             arr.AddRange(System.BitConverter.GetBytes(ExBoard_FirmwareHash));
             arr.AddRange(System.BitConverter.GetBytes(BoardSerialNumber));
             arr.AddRange(System.BitConverter.GetBytes(BoardManufactureDate));
             System.Array.Clear(BoardManufactureDateString_bytes, 0, BoardManufactureDateString_bytes.Length);
-            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(BoardManufactureDateString), BoardManufactureDateString_bytes, System.Math.Min(BoardManufactureDateString.Length, BoardManufactureDateString_bytes.Length));
+            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(BoardManufactureDateString), BoardManufactureDateString_bytes, System.Math.Min(System.Text.Encoding.UTF8.GetByteCount(BoardManufactureDateString), BoardManufactureDateString_bytes.Length));
             arr.AddRange(BoardManufactureDateString_bytes);
             arr.AddRange(System.BitConverter.GetBytes(BoardSalesDate));
             System.Array.Clear(BoardSalesDateString_bytes, 0, BoardSalesDateString_bytes.Length);
-            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(BoardSalesDateString), BoardSalesDateString_bytes, System.Math.Min(BoardSalesDateString.Length, BoardSalesDateString_bytes.Length));
+            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(BoardSalesDateString), BoardSalesDateString_bytes, System.Math.Min(System.Text.Encoding.UTF8.GetByteCount(BoardSalesDateString), BoardSalesDateString_bytes.Length));
             arr.AddRange(BoardSalesDateString_bytes);
 
             arr.AddRange(System.BitConverter.GetBytes(HARTDataQueries));
