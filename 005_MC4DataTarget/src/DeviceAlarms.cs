@@ -290,7 +290,7 @@ namespace MC4Data_Target
             dataindexOffset += regaddr.SizeOf;
 
             Array.Copy(data, dataindex + dataindexOffset, Alarm1_RegisterSelectionName_bytes, 0, Alarm1_RegisterSelectionName_bytes.Length);
-            Alarm1_RegisterSelectionName = Encoding.UTF8.GetString(Alarm1_RegisterSelectionName_bytes);
+            Alarm1_RegisterSelectionName = Encoding.UTF8.GetString(Alarm1_RegisterSelectionName_bytes).TrimEnd('\0');
             dataindexOffset += Alarm1_RegisterSelectionName_bytes.Length;
 
             Alarm1_ThresholdType = BitConverter.ToUInt16(data, dataindex + dataindexOffset);
@@ -309,7 +309,7 @@ namespace MC4Data_Target
             dataindexOffset += 2;
 
             Array.Copy(data, dataindex + dataindexOffset, Alarm1_ItemLabel_bytes, 0, Alarm1_ItemLabel_bytes.Length);
-            Alarm1_ItemLabel = Encoding.UTF8.GetString(Alarm1_ItemLabel_bytes);
+            Alarm1_ItemLabel = Encoding.UTF8.GetString(Alarm1_ItemLabel_bytes).TrimEnd('\0');
             dataindexOffset += Alarm1_ItemLabel_bytes.Length;
 
             //alarm 2
@@ -320,7 +320,7 @@ namespace MC4Data_Target
             dataindexOffset += regaddr.SizeOf;
 
             Array.Copy(data, dataindex + dataindexOffset, Alarm2_RegisterSelectionName_bytes, 0, Alarm2_RegisterSelectionName_bytes.Length);
-            Alarm2_RegisterSelectionName = Encoding.UTF8.GetString(Alarm2_RegisterSelectionName_bytes);
+            Alarm2_RegisterSelectionName = Encoding.UTF8.GetString(Alarm2_RegisterSelectionName_bytes).TrimEnd('\0');
             dataindexOffset += Alarm2_RegisterSelectionName_bytes.Length;
 
             Alarm2_ThresholdType = BitConverter.ToUInt16(data, dataindex + dataindexOffset);
@@ -339,7 +339,7 @@ namespace MC4Data_Target
             dataindexOffset += 2;
 
             Array.Copy(data, dataindex + dataindexOffset, Alarm2_ItemLabel_bytes, 0, Alarm2_ItemLabel_bytes.Length);
-            Alarm2_ItemLabel = Encoding.UTF8.GetString(Alarm2_ItemLabel_bytes);
+            Alarm2_ItemLabel = Encoding.UTF8.GetString(Alarm2_ItemLabel_bytes).TrimEnd('\0');
             dataindexOffset += Alarm2_ItemLabel_bytes.Length;
 
             //alarm 3
@@ -350,7 +350,7 @@ namespace MC4Data_Target
             dataindexOffset += regaddr.SizeOf;
 
             Array.Copy(data, dataindex + dataindexOffset, Alarm3_RegisterSelectionName_bytes, 0, Alarm3_RegisterSelectionName_bytes.Length);
-            Alarm3_RegisterSelectionName = Encoding.UTF8.GetString(Alarm3_RegisterSelectionName_bytes);
+            Alarm3_RegisterSelectionName = Encoding.UTF8.GetString(Alarm3_RegisterSelectionName_bytes).TrimEnd('\0');
             dataindexOffset += Alarm3_RegisterSelectionName_bytes.Length;
 
             Alarm3_ThresholdType = BitConverter.ToUInt16(data, dataindex + dataindexOffset);
@@ -369,7 +369,7 @@ namespace MC4Data_Target
             dataindexOffset += 2;
 
             Array.Copy(data, dataindex + dataindexOffset, Alarm3_ItemLabel_bytes, 0, Alarm3_ItemLabel_bytes.Length);
-            Alarm3_ItemLabel = Encoding.UTF8.GetString(Alarm3_ItemLabel_bytes);
+            Alarm3_ItemLabel = Encoding.UTF8.GetString(Alarm3_ItemLabel_bytes).TrimEnd('\0');
             dataindexOffset += Alarm3_ItemLabel_bytes.Length;
 
             //alarm 4
@@ -380,7 +380,7 @@ namespace MC4Data_Target
             dataindexOffset += regaddr.SizeOf;
 
             Array.Copy(data, dataindex + dataindexOffset, Alarm4_RegisterSelectionName_bytes, 0, Alarm4_RegisterSelectionName_bytes.Length);
-            Alarm4_RegisterSelectionName = Encoding.UTF8.GetString(Alarm4_RegisterSelectionName_bytes);
+            Alarm4_RegisterSelectionName = Encoding.UTF8.GetString(Alarm4_RegisterSelectionName_bytes).TrimEnd('\0');
             dataindexOffset += Alarm4_RegisterSelectionName_bytes.Length;
 
             Alarm4_ThresholdType = BitConverter.ToUInt16(data, dataindex + dataindexOffset);
@@ -399,7 +399,7 @@ namespace MC4Data_Target
             dataindexOffset += 2;
 
             Array.Copy(data, dataindex + dataindexOffset, Alarm4_ItemLabel_bytes, 0, Alarm4_ItemLabel_bytes.Length);
-            Alarm4_ItemLabel = Encoding.UTF8.GetString(Alarm4_ItemLabel_bytes);
+            Alarm4_ItemLabel = Encoding.UTF8.GetString(Alarm4_ItemLabel_bytes).TrimEnd('\0');
             dataindexOffset += Alarm4_ItemLabel_bytes.Length;
 
             //alarm 5
@@ -410,7 +410,7 @@ namespace MC4Data_Target
             dataindexOffset += regaddr.SizeOf;
 
             Array.Copy(data, dataindex + dataindexOffset, Alarm5_RegisterSelectionName_bytes, 0, Alarm5_RegisterSelectionName_bytes.Length);
-            Alarm5_RegisterSelectionName = Encoding.UTF8.GetString(Alarm5_RegisterSelectionName_bytes);
+            Alarm5_RegisterSelectionName = Encoding.UTF8.GetString(Alarm5_RegisterSelectionName_bytes).TrimEnd('\0');
             dataindexOffset += Alarm5_RegisterSelectionName_bytes.Length;
 
             Alarm5_ThresholdType = BitConverter.ToUInt16(data, dataindex + dataindexOffset);
@@ -429,7 +429,7 @@ namespace MC4Data_Target
             dataindexOffset += 2;
 
             Array.Copy(data, dataindex + dataindexOffset, Alarm5_ItemLabel_bytes, 0, Alarm5_ItemLabel_bytes.Length);
-            Alarm5_ItemLabel = Encoding.UTF8.GetString(Alarm5_ItemLabel_bytes);
+            Alarm5_ItemLabel = Encoding.UTF8.GetString(Alarm5_ItemLabel_bytes).TrimEnd('\0');
             dataindexOffset += Alarm5_ItemLabel_bytes.Length;
 
             //alarm 6
@@ -440,7 +440,7 @@ namespace MC4Data_Target
             dataindexOffset += regaddr.SizeOf;
 
             Array.Copy(data, dataindex + dataindexOffset, Alarm6_RegisterSelectionName_bytes, 0, Alarm6_RegisterSelectionName_bytes.Length);
-            Alarm6_RegisterSelectionName = Encoding.UTF8.GetString(Alarm6_RegisterSelectionName_bytes);
+            Alarm6_RegisterSelectionName = Encoding.UTF8.GetString(Alarm6_RegisterSelectionName_bytes).TrimEnd('\0');
             dataindexOffset += Alarm6_RegisterSelectionName_bytes.Length;
 
             Alarm6_ThresholdType = BitConverter.ToUInt16(data, dataindex + dataindexOffset);
@@ -459,7 +459,7 @@ namespace MC4Data_Target
             dataindexOffset += 2;
 
             Array.Copy(data, dataindex + dataindexOffset, Alarm6_ItemLabel_bytes, 0, Alarm6_ItemLabel_bytes.Length);
-            Alarm6_ItemLabel = Encoding.UTF8.GetString(Alarm6_ItemLabel_bytes);
+            Alarm6_ItemLabel = Encoding.UTF8.GetString(Alarm6_ItemLabel_bytes).TrimEnd('\0');
             dataindexOffset += Alarm6_ItemLabel_bytes.Length;
 
             //alarm 7
@@ -470,7 +470,7 @@ namespace MC4Data_Target
             dataindexOffset += regaddr.SizeOf;
 
             Array.Copy(data, dataindex + dataindexOffset, Alarm7_RegisterSelectionName_bytes, 0, Alarm7_RegisterSelectionName_bytes.Length);
-            Alarm7_RegisterSelectionName = Encoding.UTF8.GetString(Alarm7_RegisterSelectionName_bytes);
+            Alarm7_RegisterSelectionName = Encoding.UTF8.GetString(Alarm7_RegisterSelectionName_bytes).TrimEnd('\0');
             dataindexOffset += Alarm7_RegisterSelectionName_bytes.Length;
 
             Alarm7_ThresholdType = BitConverter.ToUInt16(data, dataindex + dataindexOffset);
@@ -489,7 +489,7 @@ namespace MC4Data_Target
             dataindexOffset += 2;
 
             Array.Copy(data, dataindex + dataindexOffset, Alarm7_ItemLabel_bytes, 0, Alarm7_ItemLabel_bytes.Length);
-            Alarm7_ItemLabel = Encoding.UTF8.GetString(Alarm7_ItemLabel_bytes);
+            Alarm7_ItemLabel = Encoding.UTF8.GetString(Alarm7_ItemLabel_bytes).TrimEnd('\0');
             dataindexOffset += Alarm7_ItemLabel_bytes.Length;
 
             //alarm 8
@@ -500,7 +500,7 @@ namespace MC4Data_Target
             dataindexOffset += regaddr.SizeOf;
 
             Array.Copy(data, dataindex + dataindexOffset, Alarm8_RegisterSelectionName_bytes, 0, Alarm8_RegisterSelectionName_bytes.Length);
-            Alarm8_RegisterSelectionName = Encoding.UTF8.GetString(Alarm8_RegisterSelectionName_bytes);
+            Alarm8_RegisterSelectionName = Encoding.UTF8.GetString(Alarm8_RegisterSelectionName_bytes).TrimEnd('\0');
             dataindexOffset += Alarm8_RegisterSelectionName_bytes.Length;
 
             Alarm8_ThresholdType = BitConverter.ToUInt16(data, dataindex + dataindexOffset);
@@ -519,7 +519,7 @@ namespace MC4Data_Target
             dataindexOffset += 2;
 
             Array.Copy(data, dataindex + dataindexOffset, Alarm8_ItemLabel_bytes, 0, Alarm8_ItemLabel_bytes.Length);
-            Alarm8_ItemLabel = Encoding.UTF8.GetString(Alarm8_ItemLabel_bytes);
+            Alarm8_ItemLabel = Encoding.UTF8.GetString(Alarm8_ItemLabel_bytes).TrimEnd('\0');
             dataindexOffset += Alarm8_ItemLabel_bytes.Length;
 
             return dataindexOffset;
@@ -619,7 +619,7 @@ namespace MC4Data_Target
             AsBytes.AddRange(BitConverter.GetBytes((UInt16)Alarm1_RegisterSelection));
 
             Array.Clear(Alarm1_RegisterSelectionName_bytes, 0, Alarm1_RegisterSelectionName_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Alarm1_RegisterSelectionName), Alarm1_RegisterSelectionName_bytes, Math.Min(Alarm1_RegisterSelectionName.Length, Alarm1_RegisterSelectionName_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Alarm1_RegisterSelectionName), Alarm1_RegisterSelectionName_bytes, Math.Min(Encoding.UTF8.GetByteCount(Alarm1_RegisterSelectionName), Alarm1_RegisterSelectionName_bytes.Length));
 
             AsBytes.AddRange(Alarm1_RegisterSelectionName_bytes);
 
@@ -630,14 +630,14 @@ namespace MC4Data_Target
             AsBytes.AddRange(BitConverter.GetBytes(Alarm1_HoldOffPeriod));
 
             Array.Clear(Alarm1_ItemLabel_bytes, 0, Alarm1_ItemLabel_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Alarm1_ItemLabel), Alarm1_ItemLabel_bytes, Math.Min(Alarm1_ItemLabel.Length, Alarm1_ItemLabel_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Alarm1_ItemLabel), Alarm1_ItemLabel_bytes, Math.Min(Encoding.UTF8.GetByteCount(Alarm1_ItemLabel), Alarm1_ItemLabel_bytes.Length));
             AsBytes.AddRange(Alarm1_ItemLabel_bytes);
 
             AsBytes.AddRange(BitConverter.GetBytes(Alarm2_Enabled));
             AsBytes.AddRange(BitConverter.GetBytes((UInt16)Alarm2_RegisterSelection));
 
             Array.Clear(Alarm2_RegisterSelectionName_bytes, 0, Alarm2_RegisterSelectionName_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Alarm2_RegisterSelectionName), Alarm2_RegisterSelectionName_bytes, Math.Min(Alarm2_RegisterSelectionName.Length, Alarm2_RegisterSelectionName_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Alarm2_RegisterSelectionName), Alarm2_RegisterSelectionName_bytes, Math.Min(Encoding.UTF8.GetByteCount(Alarm2_RegisterSelectionName), Alarm2_RegisterSelectionName_bytes.Length));
 
             AsBytes.AddRange(Alarm2_RegisterSelectionName_bytes);
 
@@ -648,14 +648,14 @@ namespace MC4Data_Target
             AsBytes.AddRange(BitConverter.GetBytes(Alarm2_HoldOffPeriod));
 
             Array.Clear(Alarm2_ItemLabel_bytes, 0, Alarm2_ItemLabel_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Alarm2_ItemLabel), Alarm2_ItemLabel_bytes, Math.Min(Alarm2_ItemLabel.Length, Alarm2_ItemLabel_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Alarm2_ItemLabel), Alarm2_ItemLabel_bytes, Math.Min(Encoding.UTF8.GetByteCount(Alarm2_ItemLabel), Alarm2_ItemLabel_bytes.Length));
             AsBytes.AddRange(Alarm2_ItemLabel_bytes);
 
             AsBytes.AddRange(BitConverter.GetBytes(Alarm3_Enabled));
             AsBytes.AddRange(BitConverter.GetBytes((UInt16)Alarm3_RegisterSelection));
 
             Array.Clear(Alarm3_RegisterSelectionName_bytes, 0, Alarm3_RegisterSelectionName_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Alarm3_RegisterSelectionName), Alarm3_RegisterSelectionName_bytes, Math.Min(Alarm3_RegisterSelectionName.Length, Alarm3_RegisterSelectionName_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Alarm3_RegisterSelectionName), Alarm3_RegisterSelectionName_bytes, Math.Min(Encoding.UTF8.GetByteCount(Alarm3_RegisterSelectionName), Alarm3_RegisterSelectionName_bytes.Length));
 
             AsBytes.AddRange(Alarm3_RegisterSelectionName_bytes);
 
@@ -666,14 +666,14 @@ namespace MC4Data_Target
             AsBytes.AddRange(BitConverter.GetBytes(Alarm3_HoldOffPeriod));
 
             Array.Clear(Alarm3_ItemLabel_bytes, 0, Alarm3_ItemLabel_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Alarm3_ItemLabel), Alarm3_ItemLabel_bytes, Math.Min(Alarm3_ItemLabel.Length, Alarm3_ItemLabel_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Alarm3_ItemLabel), Alarm3_ItemLabel_bytes, Math.Min(Encoding.UTF8.GetByteCount(Alarm3_ItemLabel), Alarm3_ItemLabel_bytes.Length));
             AsBytes.AddRange(Alarm3_ItemLabel_bytes);
 
             AsBytes.AddRange(BitConverter.GetBytes(Alarm4_Enabled));
             AsBytes.AddRange(BitConverter.GetBytes((UInt16)Alarm4_RegisterSelection));
 
             Array.Clear(Alarm4_RegisterSelectionName_bytes, 0, Alarm4_RegisterSelectionName_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Alarm4_RegisterSelectionName), Alarm4_RegisterSelectionName_bytes, Math.Min(Alarm4_RegisterSelectionName.Length, Alarm4_RegisterSelectionName_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Alarm4_RegisterSelectionName), Alarm4_RegisterSelectionName_bytes, Math.Min(Encoding.UTF8.GetByteCount(Alarm4_RegisterSelectionName), Alarm4_RegisterSelectionName_bytes.Length));
 
             AsBytes.AddRange(Alarm4_RegisterSelectionName_bytes);
 
@@ -684,14 +684,14 @@ namespace MC4Data_Target
             AsBytes.AddRange(BitConverter.GetBytes(Alarm4_HoldOffPeriod));
 
             Array.Clear(Alarm4_ItemLabel_bytes, 0, Alarm4_ItemLabel_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Alarm4_ItemLabel), Alarm4_ItemLabel_bytes, Math.Min(Alarm4_ItemLabel.Length, Alarm4_ItemLabel_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Alarm4_ItemLabel), Alarm4_ItemLabel_bytes, Math.Min(Encoding.UTF8.GetByteCount(Alarm4_ItemLabel), Alarm4_ItemLabel_bytes.Length));
             AsBytes.AddRange(Alarm4_ItemLabel_bytes);
 
             AsBytes.AddRange(BitConverter.GetBytes(Alarm5_Enabled));
             AsBytes.AddRange(BitConverter.GetBytes((UInt16)Alarm5_RegisterSelection));
 
             Array.Clear(Alarm5_RegisterSelectionName_bytes, 0, Alarm5_RegisterSelectionName_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Alarm5_RegisterSelectionName), Alarm5_RegisterSelectionName_bytes, Math.Min(Alarm5_RegisterSelectionName.Length, Alarm5_RegisterSelectionName_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Alarm5_RegisterSelectionName), Alarm5_RegisterSelectionName_bytes, Math.Min(Encoding.UTF8.GetByteCount(Alarm5_RegisterSelectionName), Alarm5_RegisterSelectionName_bytes.Length));
 
             AsBytes.AddRange(Alarm5_RegisterSelectionName_bytes);
 
@@ -702,14 +702,14 @@ namespace MC4Data_Target
             AsBytes.AddRange(BitConverter.GetBytes(Alarm5_HoldOffPeriod));
 
             Array.Clear(Alarm5_ItemLabel_bytes, 0, Alarm5_ItemLabel_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Alarm5_ItemLabel), Alarm5_ItemLabel_bytes, Math.Min(Alarm5_ItemLabel.Length, Alarm5_ItemLabel_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Alarm5_ItemLabel), Alarm5_ItemLabel_bytes, Math.Min(Encoding.UTF8.GetByteCount(Alarm5_ItemLabel), Alarm5_ItemLabel_bytes.Length));
             AsBytes.AddRange(Alarm5_ItemLabel_bytes);
 
             AsBytes.AddRange(BitConverter.GetBytes(Alarm6_Enabled));
             AsBytes.AddRange(BitConverter.GetBytes((UInt16)Alarm6_RegisterSelection));
 
             Array.Clear(Alarm6_RegisterSelectionName_bytes, 0, Alarm6_RegisterSelectionName_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Alarm6_RegisterSelectionName), Alarm6_RegisterSelectionName_bytes, Math.Min(Alarm6_RegisterSelectionName.Length, Alarm6_RegisterSelectionName_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Alarm6_RegisterSelectionName), Alarm6_RegisterSelectionName_bytes, Math.Min(Encoding.UTF8.GetByteCount(Alarm6_RegisterSelectionName), Alarm6_RegisterSelectionName_bytes.Length));
 
             AsBytes.AddRange(Alarm6_RegisterSelectionName_bytes);
 
@@ -720,14 +720,14 @@ namespace MC4Data_Target
             AsBytes.AddRange(BitConverter.GetBytes(Alarm6_HoldOffPeriod));
 
             Array.Clear(Alarm6_ItemLabel_bytes, 0, Alarm6_ItemLabel_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Alarm6_ItemLabel), Alarm6_ItemLabel_bytes, Math.Min(Alarm6_ItemLabel.Length, Alarm6_ItemLabel_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Alarm6_ItemLabel), Alarm6_ItemLabel_bytes, Math.Min(Encoding.UTF8.GetByteCount(Alarm6_ItemLabel), Alarm6_ItemLabel_bytes.Length));
             AsBytes.AddRange(Alarm6_ItemLabel_bytes);
 
             AsBytes.AddRange(BitConverter.GetBytes(Alarm7_Enabled));
             AsBytes.AddRange(BitConverter.GetBytes((UInt16)Alarm7_RegisterSelection));
 
             Array.Clear(Alarm7_RegisterSelectionName_bytes, 0, Alarm7_RegisterSelectionName_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Alarm7_RegisterSelectionName), Alarm7_RegisterSelectionName_bytes, Math.Min(Alarm7_RegisterSelectionName.Length, Alarm7_RegisterSelectionName_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Alarm7_RegisterSelectionName), Alarm7_RegisterSelectionName_bytes, Math.Min(Encoding.UTF8.GetByteCount(Alarm7_RegisterSelectionName), Alarm7_RegisterSelectionName_bytes.Length));
 
             AsBytes.AddRange(Alarm7_RegisterSelectionName_bytes);
 
@@ -738,14 +738,14 @@ namespace MC4Data_Target
             AsBytes.AddRange(BitConverter.GetBytes(Alarm7_HoldOffPeriod));
 
             Array.Clear(Alarm7_ItemLabel_bytes, 0, Alarm7_ItemLabel_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Alarm7_ItemLabel), Alarm7_ItemLabel_bytes, Math.Min(Alarm7_ItemLabel.Length, Alarm7_ItemLabel_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Alarm7_ItemLabel), Alarm7_ItemLabel_bytes, Math.Min(Encoding.UTF8.GetByteCount(Alarm7_ItemLabel), Alarm7_ItemLabel_bytes.Length));
             AsBytes.AddRange(Alarm7_ItemLabel_bytes);
 
             AsBytes.AddRange(BitConverter.GetBytes(Alarm8_Enabled));
             AsBytes.AddRange(BitConverter.GetBytes((UInt16)Alarm8_RegisterSelection));
 
             Array.Clear(Alarm8_RegisterSelectionName_bytes, 0, Alarm8_RegisterSelectionName_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Alarm8_RegisterSelectionName), Alarm8_RegisterSelectionName_bytes, Math.Min(Alarm8_RegisterSelectionName.Length, Alarm8_RegisterSelectionName_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Alarm8_RegisterSelectionName), Alarm8_RegisterSelectionName_bytes, Math.Min(Encoding.UTF8.GetByteCount(Alarm8_RegisterSelectionName), Alarm8_RegisterSelectionName_bytes.Length));
 
             AsBytes.AddRange(Alarm8_RegisterSelectionName_bytes);
 
@@ -756,7 +756,7 @@ namespace MC4Data_Target
             AsBytes.AddRange(BitConverter.GetBytes(Alarm8_HoldOffPeriod));
 
             Array.Clear(Alarm8_ItemLabel_bytes, 0, Alarm8_ItemLabel_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Alarm8_ItemLabel), Alarm8_ItemLabel_bytes, Math.Min(Alarm8_ItemLabel.Length, Alarm8_ItemLabel_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Alarm8_ItemLabel), Alarm8_ItemLabel_bytes, Math.Min(Encoding.UTF8.GetByteCount(Alarm8_ItemLabel), Alarm8_ItemLabel_bytes.Length));
             AsBytes.AddRange(Alarm8_ItemLabel_bytes);
 
             return AsBytes.ToArray();
