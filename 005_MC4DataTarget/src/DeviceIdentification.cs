@@ -62,28 +62,28 @@ namespace MC4Data_Target
             int pos = 0;
 
             Array.Copy(data, dataindex + pos, CompanyName_bytes, 0, CompanyName_bytes.Length); pos += CompanyName_bytes.Length;
-            this.CompanyName = Encoding.UTF8.GetString(CompanyName_bytes);
+            this.CompanyName = Encoding.UTF8.GetString(CompanyName_bytes).TrimEnd('\0');
 
             Array.Copy(data, dataindex + pos, SiteWellName_bytes, 0, SiteWellName_bytes.Length); pos += SiteWellName_bytes.Length;
-            this.SiteWellName = Encoding.UTF8.GetString(SiteWellName_bytes);
+            this.SiteWellName = Encoding.UTF8.GetString(SiteWellName_bytes).TrimEnd('\0');
 
             Array.Copy(data, dataindex + pos, FieldLeaseName_bytes, 0, FieldLeaseName_bytes.Length); pos += FieldLeaseName_bytes.Length;
-            this.FieldLeaseName = Encoding.UTF8.GetString(FieldLeaseName_bytes);
+            this.FieldLeaseName = Encoding.UTF8.GetString(FieldLeaseName_bytes).TrimEnd('\0');
 
             Array.Copy(data, dataindex + pos, LocationName_bytes, 0, LocationName_bytes.Length); pos += LocationName_bytes.Length;
-            this.LocationName = Encoding.UTF8.GetString(LocationName_bytes);
+            this.LocationName = Encoding.UTF8.GetString(LocationName_bytes).TrimEnd('\0');
 
             Array.Copy(data, dataindex + pos, DeviceMeterName_bytes, 0, DeviceMeterName_bytes.Length); pos += DeviceMeterName_bytes.Length;
-            this.DeviceMeterName = Encoding.UTF8.GetString(DeviceMeterName_bytes);
+            this.DeviceMeterName = Encoding.UTF8.GetString(DeviceMeterName_bytes).TrimEnd('\0');
 
             Array.Copy(data, dataindex + pos, LegalDescription_bytes, 0, LegalDescription_bytes.Length); pos += LegalDescription_bytes.Length;
-            this.LegalDescription = Encoding.UTF8.GetString(LegalDescription_bytes);
+            this.LegalDescription = Encoding.UTF8.GetString(LegalDescription_bytes).TrimEnd('\0');
             
             Array.Copy(data, dataindex + pos, MeasurementType_bytes, 0, MeasurementType_bytes.Length); pos += MeasurementType_bytes.Length;
-            this.MeasurementType = Encoding.UTF8.GetString(MeasurementType_bytes);
+            this.MeasurementType = Encoding.UTF8.GetString(MeasurementType_bytes).TrimEnd('\0');
 
             Array.Copy(data, dataindex + pos, UserNote_bytes, 0, UserNote_bytes.Length); pos += UserNote_bytes.Length;
-            this.UserNote = Encoding.UTF8.GetString(UserNote_bytes);
+            this.UserNote = Encoding.UTF8.GetString(UserNote_bytes).TrimEnd('\0');
             
             return pos;
         }
@@ -106,35 +106,35 @@ namespace MC4Data_Target
             List<byte> data = new List<byte>();
 
             Array.Clear(this.CompanyName_bytes, 0, this.CompanyName_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(this.CompanyName), this.CompanyName_bytes, Math.Min(this.CompanyName.Length, this.CompanyName_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(this.CompanyName), this.CompanyName_bytes, Math.Min(Encoding.UTF8.GetByteCount(this.CompanyName), this.CompanyName_bytes.Length));
             data.AddRange(this.CompanyName_bytes);
 
             Array.Clear(this.SiteWellName_bytes, 0, this.SiteWellName_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(this.SiteWellName), this.SiteWellName_bytes, Math.Min(this.SiteWellName.Length, this.SiteWellName_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(this.SiteWellName), this.SiteWellName_bytes, Math.Min(Encoding.UTF8.GetByteCount(this.SiteWellName), this.SiteWellName_bytes.Length));
             data.AddRange(this.SiteWellName_bytes);
 
             Array.Clear(this.FieldLeaseName_bytes, 0, this.FieldLeaseName_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(this.FieldLeaseName), this.FieldLeaseName_bytes, Math.Min(this.FieldLeaseName.Length, this.FieldLeaseName_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(this.FieldLeaseName), this.FieldLeaseName_bytes, Math.Min(Encoding.UTF8.GetByteCount(this.FieldLeaseName), this.FieldLeaseName_bytes.Length));
             data.AddRange(this.FieldLeaseName_bytes);
 
             Array.Clear(this.LocationName_bytes, 0, this.LocationName_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(this.LocationName), this.LocationName_bytes, Math.Min(this.LocationName.Length, this.LocationName_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(this.LocationName), this.LocationName_bytes, Math.Min(Encoding.UTF8.GetByteCount(this.LocationName), this.LocationName_bytes.Length));
             data.AddRange(this.LocationName_bytes);
 
             Array.Clear(this.DeviceMeterName_bytes, 0, this.DeviceMeterName_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(this.DeviceMeterName), this.DeviceMeterName_bytes, Math.Min(this.DeviceMeterName.Length, this.DeviceMeterName_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(this.DeviceMeterName), this.DeviceMeterName_bytes, Math.Min(Encoding.UTF8.GetByteCount(this.DeviceMeterName), this.DeviceMeterName_bytes.Length));
             data.AddRange(this.DeviceMeterName_bytes);
 
             Array.Clear(this.LegalDescription_bytes, 0, this.LegalDescription_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(this.LegalDescription), this.LegalDescription_bytes, Math.Min(this.LegalDescription.Length, this.LegalDescription_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(this.LegalDescription), this.LegalDescription_bytes, Math.Min(Encoding.UTF8.GetByteCount(this.LegalDescription), this.LegalDescription_bytes.Length));
             data.AddRange(this.LegalDescription_bytes);
 
             Array.Clear(this.MeasurementType_bytes, 0, this.MeasurementType_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(this.MeasurementType), this.MeasurementType_bytes, Math.Min(this.MeasurementType.Length, this.MeasurementType_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(this.MeasurementType), this.MeasurementType_bytes, Math.Min(Encoding.UTF8.GetByteCount(this.MeasurementType), this.MeasurementType_bytes.Length));
             data.AddRange(this.MeasurementType_bytes);
 
             Array.Clear(this.UserNote_bytes, 0, this.UserNote_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(this.UserNote), this.UserNote_bytes, Math.Min(this.UserNote.Length, this.UserNote_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(this.UserNote), this.UserNote_bytes, Math.Min(Encoding.UTF8.GetByteCount(this.UserNote), this.UserNote_bytes.Length));
             data.AddRange(this.UserNote_bytes);
 
             return data.ToArray();
