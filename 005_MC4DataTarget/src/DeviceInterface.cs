@@ -210,7 +210,7 @@ namespace MC4Data_Target
         
             //----LCDDisplayModeString----
             Array.Copy(data, dataindex + e, LCDDisplayModeString_bytes, 0, LCDDisplayModeString_bytes.Length);
-            LCDDisplayModeString = Encoding.UTF8.GetString(LCDDisplayModeString_bytes);
+            LCDDisplayModeString = Encoding.UTF8.GetString(LCDDisplayModeString_bytes).TrimEnd('\0');
             e += LCDDisplayModeString_bytes.Length;
 
              //----SuppressSystemAlarms----
@@ -243,7 +243,7 @@ namespace MC4Data_Target
         
             //----KeypadSensitivityString----
             Array.Copy(data, dataindex + e, KeypadSensitivityString_bytes, 0, KeypadSensitivityString_bytes.Length);
-            KeypadSensitivityString = Encoding.UTF8.GetString(KeypadSensitivityString_bytes);
+            KeypadSensitivityString = Encoding.UTF8.GetString(KeypadSensitivityString_bytes).TrimEnd('\0');
             e += KeypadSensitivityString_bytes.Length;
 
              //----DisableAutoRateDecimal----
@@ -277,12 +277,12 @@ namespace MC4Data_Target
         
             //----Display1_RegisterSelectionName----
             Array.Copy(data, dataindex + e, Display1_RegisterSelectionName_bytes, 0, Display1_RegisterSelectionName_bytes.Length);
-            Display1_RegisterSelectionName = Encoding.UTF8.GetString(Display1_RegisterSelectionName_bytes);
+            Display1_RegisterSelectionName = Encoding.UTF8.GetString(Display1_RegisterSelectionName_bytes).TrimEnd('\0');
             e += Display1_RegisterSelectionName_bytes.Length;
 
             //----Display1_ItemLabel----
             Array.Copy(data, dataindex + e, Display1_ItemLabel_bytes, 0, Display1_ItemLabel_bytes.Length);
-            Display1_ItemLabel = Encoding.UTF8.GetString(Display1_ItemLabel_bytes);
+            Display1_ItemLabel = Encoding.UTF8.GetString(Display1_ItemLabel_bytes).TrimEnd('\0');
             e += Display1_ItemLabel_bytes.Length;
 
             //----Display1_DecimalPosition----
@@ -300,12 +300,12 @@ namespace MC4Data_Target
         
             //----Display2_RegisterSelectionName----
             Array.Copy(data, dataindex + e, Display2_RegisterSelectionName_bytes, 0, Display2_RegisterSelectionName_bytes.Length);
-            Display2_RegisterSelectionName = Encoding.UTF8.GetString(Display2_RegisterSelectionName_bytes);
+            Display2_RegisterSelectionName = Encoding.UTF8.GetString(Display2_RegisterSelectionName_bytes).TrimEnd('\0');
             e += Display2_RegisterSelectionName_bytes.Length;
 
             //----Display2_ItemLabel----
             Array.Copy(data, dataindex + e, Display2_ItemLabel_bytes, 0, Display2_ItemLabel_bytes.Length);
-            Display2_ItemLabel = Encoding.UTF8.GetString(Display2_ItemLabel_bytes);
+            Display2_ItemLabel = Encoding.UTF8.GetString(Display2_ItemLabel_bytes).TrimEnd('\0');
             e += Display2_ItemLabel_bytes.Length;
 
             //----Display2_DecimalPosition----
@@ -323,12 +323,12 @@ namespace MC4Data_Target
         
             //----Display3_RegisterSelectionName----
             Array.Copy(data, dataindex + e, Display3_RegisterSelectionName_bytes, 0, Display3_RegisterSelectionName_bytes.Length);
-            Display3_RegisterSelectionName = Encoding.UTF8.GetString(Display3_RegisterSelectionName_bytes);
+            Display3_RegisterSelectionName = Encoding.UTF8.GetString(Display3_RegisterSelectionName_bytes).TrimEnd('\0');
             e += Display3_RegisterSelectionName_bytes.Length;
 
             //----Display3_ItemLabel----
             Array.Copy(data, dataindex + e, Display3_ItemLabel_bytes, 0, Display3_ItemLabel_bytes.Length);
-            Display3_ItemLabel = Encoding.UTF8.GetString(Display3_ItemLabel_bytes);
+            Display3_ItemLabel = Encoding.UTF8.GetString(Display3_ItemLabel_bytes).TrimEnd('\0');
             e += Display3_ItemLabel_bytes.Length;
 
             //----Display3_DecimalPosition----
@@ -346,12 +346,12 @@ namespace MC4Data_Target
         
             //----Display4_RegisterSelectionName----
             Array.Copy(data, dataindex + e, Display4_RegisterSelectionName_bytes, 0, Display4_RegisterSelectionName_bytes.Length);
-            Display4_RegisterSelectionName = Encoding.UTF8.GetString(Display4_RegisterSelectionName_bytes);
+            Display4_RegisterSelectionName = Encoding.UTF8.GetString(Display4_RegisterSelectionName_bytes).TrimEnd('\0');
             e += Display4_RegisterSelectionName_bytes.Length;
 
             //----Display4_ItemLabel----
             Array.Copy(data, dataindex + e, Display4_ItemLabel_bytes, 0, Display4_ItemLabel_bytes.Length);
-            Display4_ItemLabel = Encoding.UTF8.GetString(Display4_ItemLabel_bytes);
+            Display4_ItemLabel = Encoding.UTF8.GetString(Display4_ItemLabel_bytes).TrimEnd('\0');
             e += Display4_ItemLabel_bytes.Length;
 
             //----Display4_DecimalPosition----
@@ -369,12 +369,12 @@ namespace MC4Data_Target
         
             //----Display5_RegisterSelectionName----
             Array.Copy(data, dataindex + e, Display5_RegisterSelectionName_bytes, 0, Display5_RegisterSelectionName_bytes.Length);
-            Display5_RegisterSelectionName = Encoding.UTF8.GetString(Display5_RegisterSelectionName_bytes);
+            Display5_RegisterSelectionName = Encoding.UTF8.GetString(Display5_RegisterSelectionName_bytes).TrimEnd('\0');
             e += Display5_RegisterSelectionName_bytes.Length;
 
             //----Display5_ItemLabel----
             Array.Copy(data, dataindex + e, Display5_ItemLabel_bytes, 0, Display5_ItemLabel_bytes.Length);
-            Display5_ItemLabel = Encoding.UTF8.GetString(Display5_ItemLabel_bytes);
+            Display5_ItemLabel = Encoding.UTF8.GetString(Display5_ItemLabel_bytes).TrimEnd('\0');
             e += Display5_ItemLabel_bytes.Length;
 
             //----Display5_DecimalPosition----
@@ -392,12 +392,12 @@ namespace MC4Data_Target
         
             //----Display6_RegisterSelectionName----
             Array.Copy(data, dataindex + e, Display6_RegisterSelectionName_bytes, 0, Display6_RegisterSelectionName_bytes.Length);
-            Display6_RegisterSelectionName = Encoding.UTF8.GetString(Display6_RegisterSelectionName_bytes);
+            Display6_RegisterSelectionName = Encoding.UTF8.GetString(Display6_RegisterSelectionName_bytes).TrimEnd('\0');
             e += Display6_RegisterSelectionName_bytes.Length;
 
             //----Display6_ItemLabel----
             Array.Copy(data, dataindex + e, Display6_ItemLabel_bytes, 0, Display6_ItemLabel_bytes.Length);
-            Display6_ItemLabel = Encoding.UTF8.GetString(Display6_ItemLabel_bytes);
+            Display6_ItemLabel = Encoding.UTF8.GetString(Display6_ItemLabel_bytes).TrimEnd('\0');
             e += Display6_ItemLabel_bytes.Length;
 
             //----Display6_DecimalPosition----
@@ -415,12 +415,12 @@ namespace MC4Data_Target
         
             //----Display7_RegisterSelectionName----
             Array.Copy(data, dataindex + e, Display7_RegisterSelectionName_bytes, 0, Display7_RegisterSelectionName_bytes.Length);
-            Display7_RegisterSelectionName = Encoding.UTF8.GetString(Display7_RegisterSelectionName_bytes);
+            Display7_RegisterSelectionName = Encoding.UTF8.GetString(Display7_RegisterSelectionName_bytes).TrimEnd('\0');
             e += Display7_RegisterSelectionName_bytes.Length;
 
             //----Display7_ItemLabel----
             Array.Copy(data, dataindex + e, Display7_ItemLabel_bytes, 0, Display7_ItemLabel_bytes.Length);
-            Display7_ItemLabel = Encoding.UTF8.GetString(Display7_ItemLabel_bytes);
+            Display7_ItemLabel = Encoding.UTF8.GetString(Display7_ItemLabel_bytes).TrimEnd('\0');
             e += Display7_ItemLabel_bytes.Length;
 
             //----Display7_DecimalPosition----
@@ -438,12 +438,12 @@ namespace MC4Data_Target
         
             //----Display8_RegisterSelectionName----
             Array.Copy(data, dataindex + e, Display8_RegisterSelectionName_bytes, 0, Display8_RegisterSelectionName_bytes.Length);
-            Display8_RegisterSelectionName = Encoding.UTF8.GetString(Display8_RegisterSelectionName_bytes);
+            Display8_RegisterSelectionName = Encoding.UTF8.GetString(Display8_RegisterSelectionName_bytes).TrimEnd('\0');
             e += Display8_RegisterSelectionName_bytes.Length;
 
             //----Display8_ItemLabel----
             Array.Copy(data, dataindex + e, Display8_ItemLabel_bytes, 0, Display8_ItemLabel_bytes.Length);
-            Display8_ItemLabel = Encoding.UTF8.GetString(Display8_ItemLabel_bytes);
+            Display8_ItemLabel = Encoding.UTF8.GetString(Display8_ItemLabel_bytes).TrimEnd('\0');
             e += Display8_ItemLabel_bytes.Length;
 
             //----Display8_DecimalPosition----
@@ -660,7 +660,7 @@ namespace MC4Data_Target
             
             //----LCDDisplayModeString----
             Array.Clear(LCDDisplayModeString_bytes, 0, LCDDisplayModeString_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(LCDDisplayModeString), LCDDisplayModeString_bytes, Math.Min(LCDDisplayModeString.Length, LCDDisplayModeString_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(LCDDisplayModeString), LCDDisplayModeString_bytes, Math.Min(Encoding.UTF8.GetByteCount(LCDDisplayModeString), LCDDisplayModeString_bytes.Length));
             bytebuilder.AddRange(LCDDisplayModeString_bytes);
 
             //----SuppressSystemAlarms----
