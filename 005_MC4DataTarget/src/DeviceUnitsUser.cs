@@ -390,10 +390,10 @@ namespace MC4Data_Target
             List<byte> result = new List<byte>();
             result.AddRange(BitConverter.GetBytes(this.DefaultUnitsSystem));
             Array.Clear(DefaultUnitsSystemString_bytes, 0, DefaultUnitsSystemString_bytes.Length);
-            Array.Copy(System.Text.Encoding.UTF8.GetBytes(DefaultUnitsSystemString), DefaultUnitsSystemString_bytes, Math.Min(DefaultUnitsSystemString.Length, DefaultUnitsSystemString_bytes.Length));
+            Array.Copy(System.Text.Encoding.UTF8.GetBytes(DefaultUnitsSystemString), DefaultUnitsSystemString_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(DefaultUnitsSystemString), DefaultUnitsSystemString_bytes.Length));
             result.AddRange(DefaultUnitsSystemString_bytes);
             Array.Clear(T1_VOLUME_Units_Name_bytes, 0, T1_VOLUME_Units_Name_bytes.Length);
-            Array.Copy(System.Text.Encoding.UTF8.GetBytes(T1_VOLUME_Units_Name), T1_VOLUME_Units_Name_bytes, Math.Min(T1_VOLUME_Units_Name.Length, T1_VOLUME_Units_Name_bytes.Length));
+            Array.Copy(System.Text.Encoding.UTF8.GetBytes(T1_VOLUME_Units_Name), T1_VOLUME_Units_Name_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(T1_VOLUME_Units_Name), T1_VOLUME_Units_Name_bytes.Length));
             result.AddRange(T1_VOLUME_Units_Name_bytes);
             result.AddRange(BitConverter.GetBytes(this.T1_VOLUME_UnitsData));
             result.AddRange(BitConverter.GetBytes(this.T1_VOLUME_Category));
@@ -405,10 +405,10 @@ namespace MC4Data_Target
             result.AddRange(BitConverter.GetBytes(this.T1_VOLUME_IsX1000));
             result.AddRange(BitConverter.GetBytes(this.T1_VOLUME_Decimals));
             Array.Clear(T1_VOLUME_UnitsString_bytes, 0, T1_VOLUME_UnitsString_bytes.Length);
-            Array.Copy(System.Text.Encoding.UTF8.GetBytes(T1_VOLUME_UnitsString), T1_VOLUME_UnitsString_bytes, Math.Min(T1_VOLUME_UnitsString.Length, T1_VOLUME_UnitsString_bytes.Length));
+            Array.Copy(System.Text.Encoding.UTF8.GetBytes(T1_VOLUME_UnitsString), T1_VOLUME_UnitsString_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(T1_VOLUME_UnitsString), T1_VOLUME_UnitsString_bytes.Length));
             result.AddRange(T1_VOLUME_UnitsString_bytes);
             Array.Clear(T1_RATE_Units_Name_bytes, 0, T1_RATE_Units_Name_bytes.Length);
-            Array.Copy(System.Text.Encoding.UTF8.GetBytes(T1_RATE_Units_Name), T1_RATE_Units_Name_bytes, Math.Min(T1_RATE_Units_Name.Length, T1_RATE_Units_Name_bytes.Length));
+            Array.Copy(System.Text.Encoding.UTF8.GetBytes(T1_RATE_Units_Name), T1_RATE_Units_Name_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(T1_RATE_Units_Name), T1_RATE_Units_Name_bytes.Length));
             result.AddRange(T1_RATE_Units_Name_bytes);
             result.AddRange(BitConverter.GetBytes(this.T1_RATE_UnitsData));
             result.AddRange(BitConverter.GetBytes(this.T1_RATE_Category));
@@ -420,10 +420,10 @@ namespace MC4Data_Target
             result.AddRange(BitConverter.GetBytes(this.T1_RATE_IsX1000));
             result.AddRange(BitConverter.GetBytes(this.T1_RATE_Decimals));
             Array.Clear(T1_RATE_UnitsString_bytes, 0, T1_RATE_UnitsString_bytes.Length);
-            Array.Copy(System.Text.Encoding.UTF8.GetBytes(T1_RATE_UnitsString), T1_RATE_UnitsString_bytes, Math.Min(T1_RATE_UnitsString.Length, T1_RATE_UnitsString_bytes.Length));
+            Array.Copy(System.Text.Encoding.UTF8.GetBytes(T1_RATE_UnitsString), T1_RATE_UnitsString_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(T1_RATE_UnitsString), T1_RATE_UnitsString_bytes.Length));
             result.AddRange(T1_RATE_UnitsString_bytes);
             Array.Clear(T1_KFACT_Units_Name_bytes, 0, T1_KFACT_Units_Name_bytes.Length);
-            Array.Copy(System.Text.Encoding.UTF8.GetBytes(T1_KFACT_Units_Name), T1_KFACT_Units_Name_bytes, Math.Min(T1_KFACT_Units_Name.Length, T1_KFACT_Units_Name_bytes.Length));
+            Array.Copy(System.Text.Encoding.UTF8.GetBytes(T1_KFACT_Units_Name), T1_KFACT_Units_Name_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(T1_KFACT_Units_Name), T1_KFACT_Units_Name_bytes.Length));
             result.AddRange(T1_KFACT_Units_Name_bytes);
             result.AddRange(BitConverter.GetBytes(this.T1_KFACT_UnitsData));
             result.AddRange(BitConverter.GetBytes(this.T1_KFACT_Category));
@@ -435,10 +435,10 @@ namespace MC4Data_Target
             result.AddRange(BitConverter.GetBytes(this.T1_KFACT_IsX1000));
             result.AddRange(BitConverter.GetBytes(this.T1_KFACT_Decimals));
             Array.Clear(T1_KFACT_UnitsString_bytes, 0, T1_KFACT_UnitsString_bytes.Length);
-            Array.Copy(System.Text.Encoding.UTF8.GetBytes(T1_KFACT_UnitsString), T1_KFACT_UnitsString_bytes, Math.Min(T1_KFACT_UnitsString.Length, T1_KFACT_UnitsString_bytes.Length));
+            Array.Copy(System.Text.Encoding.UTF8.GetBytes(T1_KFACT_UnitsString), T1_KFACT_UnitsString_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(T1_KFACT_UnitsString), T1_KFACT_UnitsString_bytes.Length));
             result.AddRange(T1_KFACT_UnitsString_bytes);
             Array.Clear(T1_METER_Units_Name_bytes, 0, T1_METER_Units_Name_bytes.Length);
-            Array.Copy(System.Text.Encoding.UTF8.GetBytes(T1_METER_Units_Name), T1_METER_Units_Name_bytes, Math.Min(T1_METER_Units_Name.Length, T1_METER_Units_Name_bytes.Length));
+            Array.Copy(System.Text.Encoding.UTF8.GetBytes(T1_METER_Units_Name), T1_METER_Units_Name_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(T1_METER_Units_Name), T1_METER_Units_Name_bytes.Length));
             result.AddRange(T1_METER_Units_Name_bytes);
             result.AddRange(BitConverter.GetBytes(this.T1_METER_UnitsData));
             result.AddRange(BitConverter.GetBytes(this.T1_METER_Category));
@@ -450,10 +450,10 @@ namespace MC4Data_Target
             result.AddRange(BitConverter.GetBytes(this.T1_METER_IsX1000));
             result.AddRange(BitConverter.GetBytes(this.T1_METER_Decimals));
             Array.Clear(T1_METER_UnitsString_bytes, 0, T1_METER_UnitsString_bytes.Length);
-            Array.Copy(System.Text.Encoding.UTF8.GetBytes(T1_METER_UnitsString), T1_METER_UnitsString_bytes, Math.Min(T1_METER_UnitsString.Length, T1_METER_UnitsString_bytes.Length));
+            Array.Copy(System.Text.Encoding.UTF8.GetBytes(T1_METER_UnitsString), T1_METER_UnitsString_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(T1_METER_UnitsString), T1_METER_UnitsString_bytes.Length));
             result.AddRange(T1_METER_UnitsString_bytes);
             Array.Clear(TCR_KFACT_Units_Name_bytes, 0, TCR_KFACT_Units_Name_bytes.Length);
-            Array.Copy(System.Text.Encoding.UTF8.GetBytes(TCR_KFACT_Units_Name), TCR_KFACT_Units_Name_bytes, Math.Min(TCR_KFACT_Units_Name.Length, TCR_KFACT_Units_Name_bytes.Length));
+            Array.Copy(System.Text.Encoding.UTF8.GetBytes(TCR_KFACT_Units_Name), TCR_KFACT_Units_Name_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(TCR_KFACT_Units_Name), TCR_KFACT_Units_Name_bytes.Length));
             result.AddRange(TCR_KFACT_Units_Name_bytes);
             result.AddRange(BitConverter.GetBytes(this.TCR_KFACT_UnitsData));
             result.AddRange(BitConverter.GetBytes(this.TCR_KFACT_Category));
@@ -465,10 +465,10 @@ namespace MC4Data_Target
             result.AddRange(BitConverter.GetBytes(this.TCR_KFACT_IsX1000));
             result.AddRange(BitConverter.GetBytes(this.TCR_KFACT_Decimals));
             Array.Clear(TCR_KFACT_UnitsString_bytes, 0, TCR_KFACT_UnitsString_bytes.Length);
-            Array.Copy(System.Text.Encoding.UTF8.GetBytes(TCR_KFACT_UnitsString), TCR_KFACT_UnitsString_bytes, Math.Min(TCR_KFACT_UnitsString.Length, TCR_KFACT_UnitsString_bytes.Length));
+            Array.Copy(System.Text.Encoding.UTF8.GetBytes(TCR_KFACT_UnitsString), TCR_KFACT_UnitsString_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(TCR_KFACT_UnitsString), TCR_KFACT_UnitsString_bytes.Length));
             result.AddRange(TCR_KFACT_UnitsString_bytes);
             Array.Clear(TCR_METER_Units_Name_bytes, 0, TCR_METER_Units_Name_bytes.Length);
-            Array.Copy(System.Text.Encoding.UTF8.GetBytes(TCR_METER_Units_Name), TCR_METER_Units_Name_bytes, Math.Min(TCR_METER_Units_Name.Length, TCR_METER_Units_Name_bytes.Length));
+            Array.Copy(System.Text.Encoding.UTF8.GetBytes(TCR_METER_Units_Name), TCR_METER_Units_Name_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(TCR_METER_Units_Name), TCR_METER_Units_Name_bytes.Length));
             result.AddRange(TCR_METER_Units_Name_bytes);
             result.AddRange(BitConverter.GetBytes(this.TCR_METER_UnitsData));
             result.AddRange(BitConverter.GetBytes(this.TCR_METER_Category));
@@ -480,7 +480,7 @@ namespace MC4Data_Target
             result.AddRange(BitConverter.GetBytes(this.TCR_METER_IsX1000));
             result.AddRange(BitConverter.GetBytes(this.TCR_METER_Decimals));
             Array.Clear(TCR_METER_UnitsString_bytes, 0, TCR_METER_UnitsString_bytes.Length);
-            Array.Copy(System.Text.Encoding.UTF8.GetBytes(TCR_METER_UnitsString), TCR_METER_UnitsString_bytes, Math.Min(TCR_METER_UnitsString.Length, TCR_METER_UnitsString_bytes.Length));
+            Array.Copy(System.Text.Encoding.UTF8.GetBytes(TCR_METER_UnitsString), TCR_METER_UnitsString_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(TCR_METER_UnitsString), TCR_METER_UnitsString_bytes.Length));
             result.AddRange(TCR_METER_UnitsString_bytes);
             return result.ToArray();
         }
