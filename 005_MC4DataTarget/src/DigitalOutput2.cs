@@ -248,11 +248,11 @@ namespace MC4Data_Target
 
             bytes.AddRange(BitConverter.GetBytes(this.OutputMode));
             Array.Clear(OutputModeString_bytes, 0, OutputModeString_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(OutputModeString), OutputModeString_bytes, Math.Min(OutputModeString.Length, OutputModeString_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(OutputModeString), OutputModeString_bytes, Math.Min(Encoding.UTF8.GetByteCount(OutputModeString), OutputModeString_bytes.Length));
             bytes.AddRange(OutputModeString_bytes);
             bytes.AddRange(BitConverter.GetBytes((UInt16)this.RegisterSelection));
             Array.Clear(RegisterSelectionName_bytes, 0, RegisterSelectionName_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(RegisterSelectionName), RegisterSelectionName_bytes, Math.Min(RegisterSelectionName.Length, RegisterSelectionName_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(RegisterSelectionName), RegisterSelectionName_bytes, Math.Min(Encoding.UTF8.GetByteCount(RegisterSelectionName), RegisterSelectionName_bytes.Length));
             bytes.AddRange(RegisterSelectionName_bytes);
             bytes.AddRange(BitConverter.GetBytes(this.PulseDuration));
             bytes.AddRange(BitConverter.GetBytes(this.OutputValuePrecision));
