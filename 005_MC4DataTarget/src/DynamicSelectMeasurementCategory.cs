@@ -108,7 +108,7 @@ namespace MC4Data_Target
                 $"DYN: {dynamic}, CAT: {catIndex:X4} {(MeasurementCategoryIndex)catIndex}");
 
             int referencedCategoryIndex = (int)AData.ReadBits(0, 12);
-            if (!Enum.TryParse(referencedCategoryIndex.ToString(), out MeasurementCategoryIndex mcIndex))
+            if (!Enum.TryParse(referencedCategoryIndex.ToString(), out MeasurementCategoryIndex mcIndex) || !Enum.IsDefined(typeof(MeasurementCategoryIndex), mcIndex))
             {
                 DebugLogsService.Default.Log_UnitsInit(3, $"DynamicSelect Category {Name}: referenced category index {referencedCategoryIndex} not found");
 
