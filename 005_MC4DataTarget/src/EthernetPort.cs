@@ -143,7 +143,7 @@ namespace MC4Data_Target
             index += 4;
 
             Array.Copy(data, dataindex + index, IPv4AddressString_bytes, 0, IPv4AddressString_bytes.Length);
-            IPv4AddressString = System.Text.Encoding.UTF8.GetString(IPv4AddressString_bytes);
+            IPv4AddressString = System.Text.Encoding.UTF8.GetString(IPv4AddressString_bytes).TrimEnd('\0');
             index += IPv4AddressString_bytes.Length;
 
             IPv4SubnetMask1 = BitConverter.ToUInt32(data, dataindex + index);
@@ -159,7 +159,7 @@ namespace MC4Data_Target
             index += 4;
 
             Array.Copy(data, dataindex + index, IPv4SubnetMaskString_bytes, 0, IPv4SubnetMaskString_bytes.Length);
-            IPv4SubnetMaskString = System.Text.Encoding.UTF8.GetString(IPv4SubnetMaskString_bytes);
+            IPv4SubnetMaskString = System.Text.Encoding.UTF8.GetString(IPv4SubnetMaskString_bytes).TrimEnd('\0');
             index += IPv4SubnetMaskString_bytes.Length;
 
             IPv4DefaultGatewayPart1 = BitConverter.ToUInt32(data, dataindex + index);
@@ -175,7 +175,7 @@ namespace MC4Data_Target
             index += 4;
 
             Array.Copy(data, dataindex + index, IPv4DefaultGatewayString_bytes, 0, IPv4DefaultGatewayString_bytes.Length);
-            IPv4DefaultGatewayString = System.Text.Encoding.UTF8.GetString(IPv4DefaultGatewayString_bytes);
+            IPv4DefaultGatewayString = System.Text.Encoding.UTF8.GetString(IPv4DefaultGatewayString_bytes).TrimEnd('\0');
             index += IPv4DefaultGatewayString_bytes.Length;
 
             IPv4PrimaryDNSPart1 = BitConverter.ToUInt32(data, dataindex + index);
@@ -191,7 +191,7 @@ namespace MC4Data_Target
             index += 4;
 
             Array.Copy(data, dataindex + index, IPv4PrimaryDNSString_bytes, 0, IPv4PrimaryDNSString_bytes.Length);
-            IPv4PrimaryDNSString = System.Text.Encoding.UTF8.GetString(IPv4PrimaryDNSString_bytes);
+            IPv4PrimaryDNSString = System.Text.Encoding.UTF8.GetString(IPv4PrimaryDNSString_bytes).TrimEnd('\0');
             index += IPv4PrimaryDNSString_bytes.Length;
 
             IPv4SecondaryDNSPart1 = BitConverter.ToUInt32(data, dataindex + index);
@@ -207,7 +207,7 @@ namespace MC4Data_Target
             index += 4;
 
             Array.Copy(data, dataindex + index, IPv4SecondaryDNSString_bytes, 0, IPv4SecondaryDNSString_bytes.Length);
-            IPv4SecondaryDNSString = System.Text.Encoding.UTF8.GetString(IPv4SecondaryDNSString_bytes);
+            IPv4SecondaryDNSString = System.Text.Encoding.UTF8.GetString(IPv4SecondaryDNSString_bytes).TrimEnd('\0');
             index += IPv4SecondaryDNSString_bytes.Length;
 
             return (index);
