@@ -59,6 +59,7 @@ namespace MC4Data_Target
             RegBitLength = source.RegBitLength;
             RegScale = source.RegScale;
             RegOffset = source.RegOffset;
+            MCatIndex = source.MCatIndex;
             FieldRefs.Clear();
             FieldRefs.AddRange(source.FieldRefs);
         }
