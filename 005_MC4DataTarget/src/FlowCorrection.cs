@@ -526,11 +526,11 @@ namespace MC4Data_Target
 			// "Gas" after "Manual" would otherwise leave "Gasual" in the buffer.
 			System.Array.Clear(FlowCorrectionModeString_bytes, 0, FlowCorrectionModeString_bytes.Length);
 			// Copies up to the field width and leaves the rest zero; "Gas" fills bytes 0 to 2 and
-			// leaves 47 zeros, while text longer than 50 characters is cut to its first 50 bytes.
-			// The string must be non-null, since both GetBytes and Length are used on it.
+			// leaves 47 zeros, while text longer than 50 bytes in UTF-8 is cut to its first 50 bytes.
+			// The string must be non-null, since both GetBytes and GetByteCount are used on it.
 			System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(FlowCorrectionModeString),
 				FlowCorrectionModeString_bytes,
-				System.Math.Min(FlowCorrectionModeString.Length, FlowCorrectionModeString_bytes.Length));
+				System.Math.Min(System.Text.Encoding.UTF8.GetByteCount(FlowCorrectionModeString), FlowCorrectionModeString_bytes.Length));
 			// The whole buffer is appended, not just the text, so the field always takes its full
 			// 50 bytes and later offsets stay fixed.
 			bytes.AddRange(FlowCorrectionModeString_bytes);
