@@ -27,6 +27,7 @@ namespace MC4Data_Target
         {
             DataObjects.Clear();
             ConfigDataObjects.Clear();
+            AllPFLinks.Clear();
 
             DataObjects.Add(new Device(this));
             DataObjects.Add(new DeviceSystem(this));            
