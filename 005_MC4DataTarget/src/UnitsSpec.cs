@@ -158,7 +158,6 @@ namespace MC4Data_Target
 
       SubjectHasDen = false;
       SubjectIsRate = false;
-      NoConvert = false;
 
       this.ParseUnitsSpec(AMetaData, out Num, out Den, out RateStr);
 
@@ -397,6 +396,7 @@ namespace MC4Data_Target
 
       NumeratorUnitItem = SubjectNumeratorType.GetMeasurementUnitItemByIntegerIndex(SubjectCategory.UserNumIndex);
       DenominatorUnitItem = SubjectDenominatorType.GetMeasurementUnitItemByIntegerIndex(SubjectCategory.UserDenIndex);
+      RateScalar = (RateScalarUnits_t)SubjectCategory.UserRateIndex;
       }
 
     protected void Initialize_DynamicEditCategory_NoOverrides(DynamicEditMeasurementCategory ACategory)
@@ -450,7 +450,7 @@ namespace MC4Data_Target
         SubjectHasDen = ReferencedCategory.HasDen;
         SubjectIsRate = ReferencedCategory.IsRate;
 
-        UnitsSpec Temp_UnitsSpec = new UnitsSpec(ReferencedCategory, ACategory.SelectedReg_Units, ACategory.SelectedReg_DispUnits, SpecSource);
+        UnitsSpec Temp_UnitsSpec = new UnitsSpec(ReferencedCategory, SpecSource);
         IsX1000 = Temp_UnitsSpec.IsX1000;
         Decimals = Temp_UnitsSpec.Decimals;
 
