@@ -269,10 +269,10 @@ namespace MC4Data_Target
 			// Clearing first stops bytes from a longer earlier string from showing through after a
 			// shorter one.
 			Array.Clear ( JoinShedTimeString_bytes, 0, JoinShedTimeString_bytes.Length );
-			// Copies as many leading bytes of the UTF-8 encoding as the string has characters,
-			// capped at 20. For an eight-character ASCII text that is 8 bytes, and the remaining
-			// 12 stay zero. A text longer than 20 characters is cut to its first 20 bytes.
-			Array.Copy ( ASCIIEncoding.UTF8.GetBytes ( JoinShedTimeString ), JoinShedTimeString_bytes, Math.Min ( JoinShedTimeString.Length, JoinShedTimeString_bytes.Length ));
+			// Copies all bytes of the UTF-8 encoding of the string, capped at 20. For an
+			// eight-character ASCII text that is 8 bytes, and the remaining 12 stay zero. A text
+			// whose encoding is longer than 20 bytes is cut to its first 20 bytes.
+			Array.Copy ( ASCIIEncoding.UTF8.GetBytes ( JoinShedTimeString ), JoinShedTimeString_bytes, Math.Min ( Encoding.UTF8.GetByteCount ( JoinShedTimeString ), JoinShedTimeString_bytes.Length ));
 			b.AddRange ( JoinShedTimeString_bytes );
 			b.AddRange ( BitConverter.GetBytes ( WirelessMode ));
 			b.AddRange ( BitConverter.GetBytes ( JoinStatus ));
