@@ -915,6 +915,14 @@ namespace MC4DebugLogs
             filewritecanceltokensrc.Cancel();
         }
 
+        private List<DebugLogItem> SnapshotLogItems()
+        {
+            lock (logsmanagerlock)
+            {
+                return LogItems.ToList();
+            }
+        }
+
         private async Task WriteToLogFilesTask(CancellationToken canceltoken)
         {
             CodeSite.Send("Entering WriteToLogFilesTask");
@@ -926,7 +934,7 @@ namespace MC4DebugLogs
                     CodeSite.Write("LogFilesTask", DateTime.Now.ToString());
 
                     // flush the string builders while we have the data
-                    foreach (DebugLogItem item in LogItems)
+                    foreach (DebugLogItem item in SnapshotLogItems())
                     {
                         lock(logsmanagerlock)
                         {
@@ -1005,14 +1013,14 @@ namespace MC4DebugLogs
         /// <returns></returns>
         public async Task CommitAllLogs()
         {
-            CodeSite.EnterMethod("DebugLogServices.CommitAllLogs");
-
             if (!Enabled)
                 return;
 
+            CodeSite.EnterMethod("DebugLogServices.CommitAllLogs");
+
             try
             {
-                foreach (DebugLogItem item in LogItems)
+                foreach (DebugLogItem item in SnapshotLogItems())
                 {
                     lock (logsmanagerlock)
                     {
