@@ -83,10 +83,9 @@ namespace MC4Core.ExtensionMethods_Object
               switch (member.MemberType)
               {
                   case MemberTypes.Field:
-                      // GetField without binding flags finds only public fields, so a field is
-                      // copied only when the source has a public field of that name; otherwise it
-                      // is skipped.
-                      var sfield = source.GetType().GetField(memberName);
+                      // GetField uses the same binding flags, so a field is copied only when the
+                      // source has a field of that name matching them; otherwise it is skipped.
+                      var sfield = source.GetType().GetField(memberName, memberAccess);
                       if (sfield == null)
                       {
                           break;
@@ -139,7 +138,7 @@ namespace MC4Core.ExtensionMethods_Object
               switch (member.MemberType)
               {
                   case MemberTypes.Field:
-                      var sfield = source.GetType().GetField(memberName);
+                      var sfield = source.GetType().GetField(memberName, memberAccess);
                       if (sfield == null)
                       {
                           break;
