@@ -92,8 +92,11 @@ namespace MC4Views_Target
         IsActiveConnectionShowing = false;
 
         this.DoLoaded();
-
+        }
+      catch
+        {
         MeasurementUnitsService.SuppressUnitsDebugLogging = false;
+        throw;
         }
       finally
         {
@@ -139,6 +142,7 @@ namespace MC4Views_Target
       finally
         {
         WaitIndicatorService.HideIndicator();
+        MeasurementUnitsService.SuppressUnitsDebugLogging = false;
         CodeSite.ExitMethod("ConnectedModeFrameViewModel.DoLoaded");
         }
       }
@@ -699,10 +703,13 @@ namespace MC4Views_Target
         Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.DoCancelClosing, null));
         MC4DataStoreService.CurrentOnSave.CopyFrom(MC4DataStoreService.Current);
         MC4DataStoreService.CurrentOnSave.LogAllFieldsToDebugFile("MC4DataStore_BeforeSave_A1_OnlySave");
-        await MC4DeviceProxyService.UploadRT6ConfigurationAsync ("ConnectedModeFrameViewModel.PromptUserAndUploadUnsavedChanges");
-        MC4DeviceProxyService.SyncDeviceSerialParamsToDataStoreValues ();
-        FirmwareVersion = MC4DeviceProxyService.FirmwareVersionString;
-        SetChangeStatus (false);
+        bool ok = await MC4DeviceProxyService.UploadRT6ConfigurationAsync ("ConnectedModeFrameViewModel.PromptUserAndUploadUnsavedChanges");
+        if (ok)
+          {
+          MC4DeviceProxyService.SyncDeviceSerialParamsToDataStoreValues ();
+          FirmwareVersion = MC4DeviceProxyService.FirmwareVersionString;
+          SetChangeStatus (false);
+          }
         }
 
       // Send message that will eventually cause the device status to be read. See MCDia #6234
