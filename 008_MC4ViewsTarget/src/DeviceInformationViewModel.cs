@@ -16,7 +16,7 @@ namespace  MC4Views_Target
 
         public virtual string Title
         {
-            get { return "Archives Setup"; }
+            get { return "Device Information"; }
         }
 
         public virtual IMessageBoxService MessageBoxService { get { return null; } }
