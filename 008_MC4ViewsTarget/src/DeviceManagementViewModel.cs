@@ -365,10 +365,20 @@ namespace MC4Views_Target
         return;
       }
 
-      MC4MsgResponse_EraseROM response = await MC4.CommProtocol.EraseROMImageBuffer();
-
-      await MC4.DisconnectDeviceAsync();
-      WaitIndicatorService.HideIndicator();
+      try
+      {
+        MC4MsgResponse_EraseROM response = await MC4.CommProtocol.EraseROMImageBuffer();
+      }
+      catch (Exception ex)
+      {
+        CodeSite.SendException(ex);
+        ErrorDialogService.Show(ex, "Erase ROM Image Buffer");
+      }
+      finally
+      {
+        await MC4.DisconnectDeviceAsync();
+        WaitIndicatorService.HideIndicator();
+      }
     }
 
     public async void UploadFirmware()
@@ -440,6 +450,8 @@ namespace MC4Views_Target
       }
       catch (Exception ex)
       {
+        CodeSite.SendException(ex);
+        ErrorDialogService.Show(ex, "Upload Firmware Image");
         return false;
       }
       finally
@@ -530,6 +542,7 @@ namespace MC4Views_Target
 
         if (ROMBankOnStart == MC4Core.DeviceIDResponse.ActiveROMBankID)
         {
+          await MC4Core.DisconnectDeviceAsync();
           WarningDialogService.Show("Activate Stored Firmware", "The firmware image did NOT appear to activate successfully.\r\n\r\nPlease click the Activate Stored Firmware button on the Device Management page to try again.");
           return;
         }
