@@ -297,6 +297,7 @@ namespace MC4Views_Target
                         catch (Exception ex)
                         {
                             CodeSite.SendException($"Error", ex);
+                            packetindexes.Enqueue(packetindex);
                         }
                     }
                     while (packetindexes.Count > 0);
@@ -390,10 +391,18 @@ namespace MC4Views_Target
                 string msg = "The device is " + direction + " computer time by more than " + amount + ".\r\n\r\nSynchronize device clock to computer time?";
                 if (PromptDialogService.Show(msg))
                 {
-                    WaitIndicatorService.ShowIndicator("Synchronizing");
-                    await Task.Run(() => MC4DeviceProxyService.SynchronizeDeviceTime(DateTime.Now));
-                    WaitIndicatorService.ShowIndicator("Waiting");
-                    await Task.Run(() => ReadSoftwareRealtime());
+                    try
+                    {
+                        WaitIndicatorService.ShowIndicator("Synchronizing");
+                        await Task.Run(() => MC4DeviceProxyService.SynchronizeDeviceTime(DateTime.Now));
+                        WaitIndicatorService.ShowIndicator("Waiting");
+                        await Task.Run(() => ReadSoftwareRealtime());
+                    }
+                    catch (Exception ex)
+                    {
+                        CodeSite.SendException("Exception in CheckTimeSync", ex);
+                        WaitIndicatorService.HideIndicator();
+                    }
                 }
             }
 
