@@ -141,10 +141,10 @@ namespace MC4Views_Target
                 ShowRateScalar = true;
             ShowDecimalPlaces = true;
 
-            // These flags are set here and never cleared. DoBeforeOK reads them to force IsX1000
+            // These flags are set here for each item. DoBeforeOK reads them to force IsX1000
             // off.
-            if (item.Units_Name == "Turbine 1 Meter Rate" || item.Units_Name == "Meter Flow Range") _isT1METER = true;
-            if (item.Units_Name == "K-Factor") _isT1KFACT = true;
+            _isT1METER = item.Units_Name == "Turbine 1 Meter Rate" || item.Units_Name == "Meter Flow Range";
+            _isT1KFACT = item.Units_Name == "K-Factor";
         }
         private bool _isT1METER = false;
         private bool _isT1KFACT = false;
