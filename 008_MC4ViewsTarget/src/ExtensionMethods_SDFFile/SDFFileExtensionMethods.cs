@@ -11,11 +11,11 @@ namespace MC4Views_Target.ExtensionMethods_SDFFile
             if (file == null)
                 return FileTargetCheckResult.ftcNoFile;
 
-            if (SDFFileService.File.Header.MajorVersionNumber != 3)
+            if (file.Header.MajorVersionNumber != 3)
                 return FileTargetCheckResult.ftcNotSupported;
 
-            SDF_HeaderRecord_S3100 headerData = SDFFileService.File.Header as SDF_HeaderRecord_S3100;
-            TargetDevice fileTarget = SDFFileService.File.Target;
+            SDF_HeaderRecord_S3100 headerData = file.Header as SDF_HeaderRecord_S3100;
+            TargetDevice fileTarget = file.Target;
 
             foreach (TargetDevice target in TargetPlatformService.Default.SupportedTargets)
             {
@@ -30,11 +30,11 @@ namespace MC4Views_Target.ExtensionMethods_SDFFile
             if (file == null)
                 return FileTargetCheckResult.ftcNoFile;
 
-            if (SDFFileService.File.Header.MajorVersionNumber != 3)
+            if (file.Header.MajorVersionNumber != 3)
                 return FileTargetCheckResult.ftcNotSupported;
 
-            SDF_HeaderRecord_S3100 headerData = SDFFileService.File.Header as SDF_HeaderRecord_S3100;
-            TargetDevice fileTarget = SDFFileService.File.Target;
+            SDF_HeaderRecord_S3100 headerData = file.Header as SDF_HeaderRecord_S3100;
+            TargetDevice fileTarget = file.Target;
 
             if (fileTarget.TargetIDString == ATargetIDString)
                 return FileTargetCheckResult.ftcFileTargetAndCurrentTargetMatch;
