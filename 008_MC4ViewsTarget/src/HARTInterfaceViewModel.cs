@@ -627,7 +627,7 @@ namespace MC4Views_Target
 
         internal override Boolean ValidateBeforeOK()
         {
-            if (LowFlowRate > HighFlowRate)
+            if (LowFlowRate >= HighFlowRate)
             {
                 WarningDialogService.Show("Validation Warning", "'High Flow Rate' must be greater than 'Low Flow Rate'.");
                 return false;
