@@ -98,7 +98,7 @@ namespace MC4Views_Target
                 AggregateException ae = t.Exception.Flatten();
                 foreach (Exception ex in ae.InnerExceptions)
                 {
-                    CodeSite.SendException("Exception in RefreshFactorGridsContent()", t.Exception);
+                    CodeSite.SendException("Exception in RefreshFactorGridsContent()", ex);
                 }
             }, TaskContinuationOptions.OnlyOnFaulted);
         }
