@@ -47,11 +47,11 @@ namespace MC4Views_Target
         {
             // Only the left-hand Shift and Ctrl keys are checked, so the right-hand keys never
             // open the keyboard.
-            if ((Keyboard.GetKeyStates(Key.LeftShift) == KeyStates.Down) && (Keyboard.GetKeyStates(Key.LeftCtrl) == KeyStates.Down))
+            if (((Keyboard.GetKeyStates(Key.LeftShift) & KeyStates.Down) == KeyStates.Down) && ((Keyboard.GetKeyStates(Key.LeftCtrl) & KeyStates.Down) == KeyStates.Down))
             {
                 // The null argument means the message carries no payload.
                 Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.WindowShowVirtualKeyboard, null));
-            }//if ((Keyboard.GetKeyStates(Key.LeftShift) == KeyStates.Down) && (Keyboard.GetKeyStates(Key.LeftCtrl) == KeyStates.Down))
+            }//if (((Keyboard.GetKeyStates(Key.LeftShift) & KeyStates.Down) == KeyStates.Down) && ((Keyboard.GetKeyStates(Key.LeftCtrl) & KeyStates.Down) == KeyStates.Down))
 
         }//private void TextBlock_MouseDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
 
