@@ -42,7 +42,7 @@ namespace MC4Views_Target
             chkCommunications_Wired.IsChecked = !IsCommunicationsChecked;
             chkCommunications_Wireless.IsChecked = !IsCommunicationsChecked;
 
-            IsCommunicationsChecked = !IsCommunicationsChecked;
+            IsCommunicationsChecked = (chkCommunications_Network.IsChecked == true);
 
             return;
         }
@@ -59,10 +59,12 @@ namespace MC4Views_Target
             if (CheckedCommunicationsItems == 0)
             {
                 chkCommunications.IsChecked = false;
+                IsCommunicationsChecked = false;
             }
             else if (CheckedCommunicationsItems == 3)
             {
                 chkCommunications.IsChecked = true;
+                IsCommunicationsChecked = true;
             }
             else
             {
@@ -89,7 +91,7 @@ namespace MC4Views_Target
             chkFieldCal_MeterCal.IsChecked = !IsFieldCalChecked;
             chkFieldCal_HARTConfig.IsChecked = !IsFieldCalChecked;
 
-            IsFieldCalChecked = !IsFieldCalChecked;
+            IsFieldCalChecked = (chkFieldCal_MeterCal.IsChecked == true);
 
             return;
         }
@@ -105,10 +107,12 @@ namespace MC4Views_Target
             if (CheckedFieldCalItems == 0)
             {
                 chkFieldCal.IsChecked = false;
+                IsFieldCalChecked = false;
             }
             else if (CheckedFieldCalItems == 2)
             {
                 chkFieldCal.IsChecked = true;
+                IsFieldCalChecked = true;
             }
             else
             {
