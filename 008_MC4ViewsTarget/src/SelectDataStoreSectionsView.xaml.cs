@@ -52,7 +52,7 @@ namespace MC4Views_Target
             chkCommunications_Network.IsChecked = !IsCommunicationsChecked;
             chkCommunications_Wired.IsChecked = !IsCommunicationsChecked;
             chkCommunications_Wireless.IsChecked = !IsCommunicationsChecked;
-            IsCommunicationsChecked = !IsCommunicationsChecked;
+            IsCommunicationsChecked = chkCommunications_Network.IsChecked == true;
             }
 
         /// <summary>
@@ -73,6 +73,8 @@ namespace MC4Views_Target
                 chkCommunications.IsChecked = true;
             else
                 chkCommunications.IsChecked = null;
+            if ( numChecked == 0 || numChecked == 3 )
+                IsCommunicationsChecked = numChecked == 3;
             InCommunicationsCheckChange = false;
             }
 
@@ -97,7 +99,7 @@ namespace MC4Views_Target
                 }
             chkFieldCal_MeterCal.IsChecked = !IsFieldCalChecked;
             chkFieldCal_HARTConfig.IsChecked = !IsFieldCalChecked;
-            IsFieldCalChecked = !IsFieldCalChecked;
+            IsFieldCalChecked = chkFieldCal_MeterCal.IsChecked == true;
             }
 
         /// <summary>
@@ -117,6 +119,8 @@ namespace MC4Views_Target
                 chkFieldCal.IsChecked = true;
             else
                 chkFieldCal.IsChecked = null;
+            if ( numChecked == 0 || numChecked == 2 )
+                IsFieldCalChecked = numChecked == 2;
             InFieldCalCheckChange = false;
             }
         #endregion
