@@ -68,16 +68,19 @@ namespace MC4Views_Target
         {
             if (!(state is HealthTestParameters healthTestParms))
                 return;
-            lock (_healthTestParmsLock)
-                if (healthTestParms.HealthTestPeriod != HealthTestPeriod
-                 || healthTestParms.EventCountThreshold != BentBladeCount
-                 || healthTestParms.EventAccumulationInterval != BentBladeTime)
-                {
-                    HealthTestSensitivityChanged();
-                    _healthTestParams.HealthTestPeriod = HealthTestPeriod;
-                    _healthTestParams.EventCountThreshold = BentBladeCount;
-                    _healthTestParams.EventAccumulationInterval = BentBladeTime;
-                }
+            System.Windows.Application.Current?.Dispatcher.Invoke(() =>
+            {
+                lock (_healthTestParmsLock)
+                    if (healthTestParms.HealthTestPeriod != HealthTestPeriod
+                     || healthTestParms.EventCountThreshold != BentBladeCount
+                     || healthTestParms.EventAccumulationInterval != BentBladeTime)
+                    {
+                        HealthTestSensitivityChanged();
+                        _healthTestParams.HealthTestPeriod = HealthTestPeriod;
+                        _healthTestParams.EventCountThreshold = BentBladeCount;
+                        _healthTestParams.EventAccumulationInterval = BentBladeTime;
+                    }
+            });
         }
 
         public void Loaded()
