@@ -329,8 +329,8 @@ namespace MC4Views_Target
 
         public void TitleMouseButtonUp()
         {
-            if ((Keyboard.GetKeyStates(Key.LeftShift) == KeyStates.Down) &&
-                (Keyboard.GetKeyStates(Key.LeftCtrl) == KeyStates.Down))
+            if (Keyboard.IsKeyDown(Key.LeftShift) &&
+                Keyboard.IsKeyDown(Key.LeftCtrl))
             {
                 WindowService.Close();  //--developer mode (close away)
             }
