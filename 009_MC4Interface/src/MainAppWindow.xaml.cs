@@ -34,7 +34,7 @@ namespace MC4Interface
       {
         CodeSite.Send($"MainAppWindow InitializeComponent Exception: msg = {e.Message}, InnerException = {e.InnerException}");
 
-        throw e;
+        throw;
       }
     }
 
