@@ -233,14 +233,14 @@ namespace MC4Data_Target
             read_status += sizeof(System.UInt16);
 
             System.Array.Copy(data, dataindex + read_status, ContractHourString_bytes, 0, ContractHourString_bytes.Length);
-            ContractHourString = System.Text.Encoding.UTF8.GetString(ContractHourString_bytes);
+            ContractHourString = System.Text.Encoding.UTF8.GetString(ContractHourString_bytes).TrimEnd('\0');
             read_status += ContractHourString_bytes.Length;
 
             IntervalPeriod = System.BitConverter.ToUInt16(data, dataindex + read_status);
             read_status += sizeof(System.UInt16);
 
             System.Array.Copy(data, dataindex + read_status, IntervalPeriodString_bytes, 0, IntervalPeriodString_bytes.Length);
-            IntervalPeriodString = System.Text.Encoding.UTF8.GetString(IntervalPeriodString_bytes);
+            IntervalPeriodString = System.Text.Encoding.UTF8.GetString(IntervalPeriodString_bytes).TrimEnd('\0');
             read_status += IntervalPeriodString_bytes.Length;
 
             DailyRecordsTotal = System.BitConverter.ToUInt32(data, dataindex + read_status);
@@ -262,56 +262,56 @@ namespace MC4Data_Target
             read_status += regaddr.SizeOf;
 
             System.Array.Copy(data, dataindex + read_status, Archive1_RegisterSelectionName_bytes, 0, Archive1_RegisterSelectionName_bytes.Length);
-            Archive1_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive1_RegisterSelectionName_bytes);
+            Archive1_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive1_RegisterSelectionName_bytes).TrimEnd('\0');
             read_status += Archive1_RegisterSelectionName_bytes.Length;
 
             Archive2_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + read_status);
             read_status += regaddr.SizeOf;
 
             System.Array.Copy(data, dataindex + read_status, Archive2_RegisterSelectionName_bytes, 0, Archive2_RegisterSelectionName_bytes.Length);
-            Archive2_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive2_RegisterSelectionName_bytes);
+            Archive2_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive2_RegisterSelectionName_bytes).TrimEnd('\0');
             read_status += Archive2_RegisterSelectionName_bytes.Length;
 
             Archive3_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + read_status);
             read_status += regaddr.SizeOf;
 
             System.Array.Copy(data, dataindex + read_status, Archive3_RegisterSelectionName_bytes, 0, Archive3_RegisterSelectionName_bytes.Length);
-            Archive3_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive3_RegisterSelectionName_bytes);
+            Archive3_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive3_RegisterSelectionName_bytes).TrimEnd('\0');
             read_status += Archive3_RegisterSelectionName_bytes.Length;
 
             Archive4_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + read_status);
             read_status += regaddr.SizeOf;
 
             System.Array.Copy(data, dataindex + read_status, Archive4_RegisterSelectionName_bytes, 0, Archive4_RegisterSelectionName_bytes.Length);
-            Archive4_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive4_RegisterSelectionName_bytes);
+            Archive4_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive4_RegisterSelectionName_bytes).TrimEnd('\0');
             read_status += Archive4_RegisterSelectionName_bytes.Length;
 
             Archive5_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + read_status);
             read_status += regaddr.SizeOf;
 
             System.Array.Copy(data, dataindex + read_status, Archive5_RegisterSelectionName_bytes, 0, Archive5_RegisterSelectionName_bytes.Length);
-            Archive5_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive5_RegisterSelectionName_bytes);
+            Archive5_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive5_RegisterSelectionName_bytes).TrimEnd('\0');
             read_status += Archive5_RegisterSelectionName_bytes.Length;
 
             Archive6_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + read_status);
             read_status += regaddr.SizeOf;
 
             System.Array.Copy(data, dataindex + read_status, Archive6_RegisterSelectionName_bytes, 0, Archive6_RegisterSelectionName_bytes.Length);
-            Archive6_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive6_RegisterSelectionName_bytes);
+            Archive6_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive6_RegisterSelectionName_bytes).TrimEnd('\0');
             read_status += Archive6_RegisterSelectionName_bytes.Length;
 
             Archive7_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + read_status);
             read_status += regaddr.SizeOf;
 
             System.Array.Copy(data, dataindex + read_status, Archive7_RegisterSelectionName_bytes, 0, Archive7_RegisterSelectionName_bytes.Length);
-            Archive7_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive7_RegisterSelectionName_bytes);
+            Archive7_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive7_RegisterSelectionName_bytes).TrimEnd('\0');
             read_status += Archive7_RegisterSelectionName_bytes.Length;
 
             Archive8_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + read_status);
             read_status += regaddr.SizeOf;
 
             System.Array.Copy(data, dataindex + read_status, Archive8_RegisterSelectionName_bytes, 0, Archive8_RegisterSelectionName_bytes.Length);
-            Archive8_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive8_RegisterSelectionName_bytes);
+            Archive8_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive8_RegisterSelectionName_bytes).TrimEnd('\0');
             read_status += Archive8_RegisterSelectionName_bytes.Length;
 
             IntervalHead = System.BitConverter.ToUInt32(data, dataindex + read_status);

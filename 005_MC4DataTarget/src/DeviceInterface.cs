@@ -686,7 +686,7 @@ namespace MC4Data_Target
             
             //----KeypadSensitivityString----
             Array.Clear(KeypadSensitivityString_bytes, 0, KeypadSensitivityString_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(KeypadSensitivityString), KeypadSensitivityString_bytes, Math.Min(KeypadSensitivityString.Length, KeypadSensitivityString_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(KeypadSensitivityString), KeypadSensitivityString_bytes, Math.Min(Encoding.UTF8.GetByteCount(KeypadSensitivityString), KeypadSensitivityString_bytes.Length));
             bytebuilder.AddRange(KeypadSensitivityString_bytes);
 
             //----DisableAutoRateDecimal----
@@ -713,12 +713,12 @@ namespace MC4Data_Target
             
             //----Display1_RegisterSelectionName----
             Array.Clear(Display1_RegisterSelectionName_bytes, 0, Display1_RegisterSelectionName_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Display1_RegisterSelectionName), Display1_RegisterSelectionName_bytes, Math.Min(Display1_RegisterSelectionName.Length, Display1_RegisterSelectionName_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Display1_RegisterSelectionName), Display1_RegisterSelectionName_bytes, Math.Min(Encoding.UTF8.GetByteCount(Display1_RegisterSelectionName), Display1_RegisterSelectionName_bytes.Length));
             bytebuilder.AddRange(Display1_RegisterSelectionName_bytes);
             
             //----Display1_ItemLabel----
             Array.Clear(Display1_ItemLabel_bytes, 0, Display1_ItemLabel_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Display1_ItemLabel), Display1_ItemLabel_bytes, Math.Min(Display1_ItemLabel.Length, Display1_ItemLabel_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Display1_ItemLabel), Display1_ItemLabel_bytes, Math.Min(Encoding.UTF8.GetByteCount(Display1_ItemLabel), Display1_ItemLabel_bytes.Length));
             bytebuilder.AddRange(Display1_ItemLabel_bytes);
             
             //----Display1_DecimalPosition----
@@ -733,12 +733,12 @@ namespace MC4Data_Target
             
             //----Display2_RegisterSelectionName----
             Array.Clear(Display2_RegisterSelectionName_bytes, 0, Display2_RegisterSelectionName_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Display2_RegisterSelectionName), Display2_RegisterSelectionName_bytes, Math.Min(Display2_RegisterSelectionName.Length, Display2_RegisterSelectionName_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Display2_RegisterSelectionName), Display2_RegisterSelectionName_bytes, Math.Min(Encoding.UTF8.GetByteCount(Display2_RegisterSelectionName), Display2_RegisterSelectionName_bytes.Length));
             bytebuilder.AddRange(Display2_RegisterSelectionName_bytes);
             
             //----Display2_ItemLabel----
             Array.Clear(Display2_ItemLabel_bytes, 0, Display2_ItemLabel_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Display2_ItemLabel), Display2_ItemLabel_bytes, Math.Min(Display2_ItemLabel.Length, Display2_ItemLabel_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Display2_ItemLabel), Display2_ItemLabel_bytes, Math.Min(Encoding.UTF8.GetByteCount(Display2_ItemLabel), Display2_ItemLabel_bytes.Length));
             bytebuilder.AddRange(Display2_ItemLabel_bytes);
             
             //----Display2_DecimalPosition----
@@ -753,12 +753,12 @@ namespace MC4Data_Target
             
             //----Display3_RegisterSelectionName----
             Array.Clear(Display3_RegisterSelectionName_bytes, 0, Display3_RegisterSelectionName_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Display3_RegisterSelectionName), Display3_RegisterSelectionName_bytes, Math.Min(Display3_RegisterSelectionName.Length, Display3_RegisterSelectionName_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Display3_RegisterSelectionName), Display3_RegisterSelectionName_bytes, Math.Min(Encoding.UTF8.GetByteCount(Display3_RegisterSelectionName), Display3_RegisterSelectionName_bytes.Length));
             bytebuilder.AddRange(Display3_RegisterSelectionName_bytes);
             
             //----Display3_ItemLabel----
             Array.Clear(Display3_ItemLabel_bytes, 0, Display3_ItemLabel_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Display3_ItemLabel), Display3_ItemLabel_bytes, Math.Min(Display3_ItemLabel.Length, Display3_ItemLabel_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Display3_ItemLabel), Display3_ItemLabel_bytes, Math.Min(Encoding.UTF8.GetByteCount(Display3_ItemLabel), Display3_ItemLabel_bytes.Length));
             bytebuilder.AddRange(Display3_ItemLabel_bytes);
             
             //----Display3_DecimalPosition----
@@ -773,12 +773,12 @@ namespace MC4Data_Target
             
             //----Display4_RegisterSelectionName----
             Array.Clear(Display4_RegisterSelectionName_bytes, 0, Display4_RegisterSelectionName_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Display4_RegisterSelectionName), Display4_RegisterSelectionName_bytes, Math.Min(Display4_RegisterSelectionName.Length, Display4_RegisterSelectionName_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Display4_RegisterSelectionName), Display4_RegisterSelectionName_bytes, Math.Min(Encoding.UTF8.GetByteCount(Display4_RegisterSelectionName), Display4_RegisterSelectionName_bytes.Length));
             bytebuilder.AddRange(Display4_RegisterSelectionName_bytes);
             
             //----Display4_ItemLabel----
             Array.Clear(Display4_ItemLabel_bytes, 0, Display4_ItemLabel_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Display4_ItemLabel), Display4_ItemLabel_bytes, Math.Min(Display4_ItemLabel.Length, Display4_ItemLabel_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Display4_ItemLabel), Display4_ItemLabel_bytes, Math.Min(Encoding.UTF8.GetByteCount(Display4_ItemLabel), Display4_ItemLabel_bytes.Length));
             bytebuilder.AddRange(Display4_ItemLabel_bytes);
             
             //----Display4_DecimalPosition----
@@ -793,12 +793,12 @@ namespace MC4Data_Target
             
             //----Display5_RegisterSelectionName----
             Array.Clear(Display5_RegisterSelectionName_bytes, 0, Display5_RegisterSelectionName_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Display5_RegisterSelectionName), Display5_RegisterSelectionName_bytes, Math.Min(Display5_RegisterSelectionName.Length, Display5_RegisterSelectionName_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Display5_RegisterSelectionName), Display5_RegisterSelectionName_bytes, Math.Min(Encoding.UTF8.GetByteCount(Display5_RegisterSelectionName), Display5_RegisterSelectionName_bytes.Length));
             bytebuilder.AddRange(Display5_RegisterSelectionName_bytes);
             
             //----Display5_ItemLabel----
             Array.Clear(Display5_ItemLabel_bytes, 0, Display5_ItemLabel_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Display5_ItemLabel), Display5_ItemLabel_bytes, Math.Min(Display5_ItemLabel.Length, Display5_ItemLabel_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Display5_ItemLabel), Display5_ItemLabel_bytes, Math.Min(Encoding.UTF8.GetByteCount(Display5_ItemLabel), Display5_ItemLabel_bytes.Length));
             bytebuilder.AddRange(Display5_ItemLabel_bytes);
             
             //----Display5_DecimalPosition----
@@ -813,12 +813,12 @@ namespace MC4Data_Target
             
             //----Display6_RegisterSelectionName----
             Array.Clear(Display6_RegisterSelectionName_bytes, 0, Display6_RegisterSelectionName_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Display6_RegisterSelectionName), Display6_RegisterSelectionName_bytes, Math.Min(Display6_RegisterSelectionName.Length, Display6_RegisterSelectionName_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Display6_RegisterSelectionName), Display6_RegisterSelectionName_bytes, Math.Min(Encoding.UTF8.GetByteCount(Display6_RegisterSelectionName), Display6_RegisterSelectionName_bytes.Length));
             bytebuilder.AddRange(Display6_RegisterSelectionName_bytes);
             
             //----Display6_ItemLabel----
             Array.Clear(Display6_ItemLabel_bytes, 0, Display6_ItemLabel_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Display6_ItemLabel), Display6_ItemLabel_bytes, Math.Min(Display6_ItemLabel.Length, Display6_ItemLabel_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Display6_ItemLabel), Display6_ItemLabel_bytes, Math.Min(Encoding.UTF8.GetByteCount(Display6_ItemLabel), Display6_ItemLabel_bytes.Length));
             bytebuilder.AddRange(Display6_ItemLabel_bytes);
             
             //----Display6_DecimalPosition----
@@ -833,12 +833,12 @@ namespace MC4Data_Target
             
             //----Display7_RegisterSelectionName----
             Array.Clear(Display7_RegisterSelectionName_bytes, 0, Display7_RegisterSelectionName_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Display7_RegisterSelectionName), Display7_RegisterSelectionName_bytes, Math.Min(Display7_RegisterSelectionName.Length, Display7_RegisterSelectionName_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Display7_RegisterSelectionName), Display7_RegisterSelectionName_bytes, Math.Min(Encoding.UTF8.GetByteCount(Display7_RegisterSelectionName), Display7_RegisterSelectionName_bytes.Length));
             bytebuilder.AddRange(Display7_RegisterSelectionName_bytes);
             
             //----Display7_ItemLabel----
             Array.Clear(Display7_ItemLabel_bytes, 0, Display7_ItemLabel_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Display7_ItemLabel), Display7_ItemLabel_bytes, Math.Min(Display7_ItemLabel.Length, Display7_ItemLabel_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Display7_ItemLabel), Display7_ItemLabel_bytes, Math.Min(Encoding.UTF8.GetByteCount(Display7_ItemLabel), Display7_ItemLabel_bytes.Length));
             bytebuilder.AddRange(Display7_ItemLabel_bytes);
             
             //----Display7_DecimalPosition----
@@ -853,12 +853,12 @@ namespace MC4Data_Target
             
             //----Display8_RegisterSelectionName----
             Array.Clear(Display8_RegisterSelectionName_bytes, 0, Display8_RegisterSelectionName_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Display8_RegisterSelectionName), Display8_RegisterSelectionName_bytes, Math.Min(Display8_RegisterSelectionName.Length, Display8_RegisterSelectionName_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Display8_RegisterSelectionName), Display8_RegisterSelectionName_bytes, Math.Min(Encoding.UTF8.GetByteCount(Display8_RegisterSelectionName), Display8_RegisterSelectionName_bytes.Length));
             bytebuilder.AddRange(Display8_RegisterSelectionName_bytes);
             
             //----Display8_ItemLabel----
             Array.Clear(Display8_ItemLabel_bytes, 0, Display8_ItemLabel_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(Display8_ItemLabel), Display8_ItemLabel_bytes, Math.Min(Display8_ItemLabel.Length, Display8_ItemLabel_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(Display8_ItemLabel), Display8_ItemLabel_bytes, Math.Min(Encoding.UTF8.GetByteCount(Display8_ItemLabel), Display8_ItemLabel_bytes.Length));
             bytebuilder.AddRange(Display8_ItemLabel_bytes);
             
             //----Display8_DecimalPosition----

@@ -263,10 +263,9 @@ namespace MC4Data_Target
             // From here on, absolute offsets depend on buffer sizes: a buffer sized differently
             // from the device's field shifts every later value.
             Array.Copy(data, dataindex + e, RealDateTimeString_bytes, 0, RealDateTimeString_bytes.Length);
-            // Encoding.UTF8.GetString decodes every byte in the buffer and searches for no
-            // terminator. The resulting string therefore reflects the whole fixed-width field, not
-            // just the text the device wrote into it.
-            RealDateTimeString = Encoding.UTF8.GetString(RealDateTimeString_bytes);
+            // Encoding.UTF8.GetString decodes every byte in the buffer, and the zero padding after
+            // the text the device wrote into it is trimmed.
+            RealDateTimeString = Encoding.UTF8.GetString(RealDateTimeString_bytes).TrimEnd('\0');
             // The offset advances by the buffer's byte length, not the decoded string's length,
             // because UTF-8 can use several bytes per character. Counting bytes keeps the offset
             // in step with the stream.
@@ -362,7 +361,7 @@ namespace MC4Data_Target
             // The active-source text is another fixed-length buffer. Its length, not its content,
             // sets where the digital output fields begin.
             Array.Copy(data, dataindex + e, Power_ActivePowerSourceString_bytes, 0, Power_ActivePowerSourceString_bytes.Length);
-            Power_ActivePowerSourceString = Encoding.UTF8.GetString(Power_ActivePowerSourceString_bytes);
+            Power_ActivePowerSourceString = Encoding.UTF8.GetString(Power_ActivePowerSourceString_bytes).TrimEnd('\0');
             e += Power_ActivePowerSourceString_bytes.Length;
             // There are two digital outputs, each a pulse count followed by an output state. All
             // four values are decoded as floats, 16 bytes in total.
@@ -411,7 +410,7 @@ namespace MC4Data_Target
             // block's size is the label length plus the status-text length plus 28. For example,
             // 16-byte buffers for both texts make each block 60 bytes.
             Array.Copy(data, dataindex + e, SystemAlarm1_Label_bytes, 0, SystemAlarm1_Label_bytes.Length);
-            SystemAlarm1_Label = Encoding.UTF8.GetString(SystemAlarm1_Label_bytes);
+            SystemAlarm1_Label = Encoding.UTF8.GetString(SystemAlarm1_Label_bytes).TrimEnd('\0');
             e += SystemAlarm1_Label_bytes.Length;
             // SystemAlarm1_Status is the numeric status, and SystemAlarm1_StatusString is the text
             // read right after it. Both come from the stream; this method does not derive one from
@@ -419,7 +418,7 @@ namespace MC4Data_Target
             SystemAlarm1_Status = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
             Array.Copy(data, dataindex + e, SystemAlarm1_StatusString_bytes, 0, SystemAlarm1_StatusString_bytes.Length);
-            SystemAlarm1_StatusString = Encoding.UTF8.GetString(SystemAlarm1_StatusString_bytes);
+            SystemAlarm1_StatusString = Encoding.UTF8.GetString(SystemAlarm1_StatusString_bytes).TrimEnd('\0');
             e += SystemAlarm1_StatusString_bytes.Length;
             // Six current-period values come first (Inst, Ack, Day, Interval, Month, Polling).
             // They are followed by five _Prev values, which have no Inst counterpart. Together the
@@ -457,12 +456,12 @@ namespace MC4Data_Target
             // block's size depends only on its own two buffer lengths, so blocks may differ in
             // size, and resizing one shifts every block after it.
             Array.Copy(data, dataindex + e, SystemAlarm2_Label_bytes, 0, SystemAlarm2_Label_bytes.Length);
-            SystemAlarm2_Label = Encoding.UTF8.GetString(SystemAlarm2_Label_bytes);
+            SystemAlarm2_Label = Encoding.UTF8.GetString(SystemAlarm2_Label_bytes).TrimEnd('\0');
             e += SystemAlarm2_Label_bytes.Length;
             SystemAlarm2_Status = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
             Array.Copy(data, dataindex + e, SystemAlarm2_StatusString_bytes, 0, SystemAlarm2_StatusString_bytes.Length);
-            SystemAlarm2_StatusString = Encoding.UTF8.GetString(SystemAlarm2_StatusString_bytes);
+            SystemAlarm2_StatusString = Encoding.UTF8.GetString(SystemAlarm2_StatusString_bytes).TrimEnd('\0');
             e += SystemAlarm2_StatusString_bytes.Length;
             // The values follow the same order as in SystemAlarm1: six current-period values, then
             // five _Prev values.
@@ -495,12 +494,12 @@ namespace MC4Data_Target
             // SystemAlarm3 begins where SystemAlarm2's current value ended. Its absolute offset is
             // the sum of all earlier fixed widths and text buffer lengths.
             Array.Copy(data, dataindex + e, SystemAlarm3_Label_bytes, 0, SystemAlarm3_Label_bytes.Length);
-            SystemAlarm3_Label = Encoding.UTF8.GetString(SystemAlarm3_Label_bytes);
+            SystemAlarm3_Label = Encoding.UTF8.GetString(SystemAlarm3_Label_bytes).TrimEnd('\0');
             e += SystemAlarm3_Label_bytes.Length;
             SystemAlarm3_Status = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
             Array.Copy(data, dataindex + e, SystemAlarm3_StatusString_bytes, 0, SystemAlarm3_StatusString_bytes.Length);
-            SystemAlarm3_StatusString = Encoding.UTF8.GetString(SystemAlarm3_StatusString_bytes);
+            SystemAlarm3_StatusString = Encoding.UTF8.GetString(SystemAlarm3_StatusString_bytes).TrimEnd('\0');
             e += SystemAlarm3_StatusString_bytes.Length;
             SystemAlarm3_HasAlarmed_Inst = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
@@ -529,12 +528,12 @@ namespace MC4Data_Target
             // The SystemAlarm4 block has the same layout: label first, then the numeric status and
             // its text, the eleven values and the current value.
             Array.Copy(data, dataindex + e, SystemAlarm4_Label_bytes, 0, SystemAlarm4_Label_bytes.Length);
-            SystemAlarm4_Label = Encoding.UTF8.GetString(SystemAlarm4_Label_bytes);
+            SystemAlarm4_Label = Encoding.UTF8.GetString(SystemAlarm4_Label_bytes).TrimEnd('\0');
             e += SystemAlarm4_Label_bytes.Length;
             SystemAlarm4_Status = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
             Array.Copy(data, dataindex + e, SystemAlarm4_StatusString_bytes, 0, SystemAlarm4_StatusString_bytes.Length);
-            SystemAlarm4_StatusString = Encoding.UTF8.GetString(SystemAlarm4_StatusString_bytes);
+            SystemAlarm4_StatusString = Encoding.UTF8.GetString(SystemAlarm4_StatusString_bytes).TrimEnd('\0');
             e += SystemAlarm4_StatusString_bytes.Length;
             SystemAlarm4_HasAlarmed_Inst = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
@@ -563,12 +562,12 @@ namespace MC4Data_Target
             // SystemAlarm5 repeats the pattern. Only the label and status-text buffer lengths can
             // make its size differ from the blocks before it.
             Array.Copy(data, dataindex + e, SystemAlarm5_Label_bytes, 0, SystemAlarm5_Label_bytes.Length);
-            SystemAlarm5_Label = Encoding.UTF8.GetString(SystemAlarm5_Label_bytes);
+            SystemAlarm5_Label = Encoding.UTF8.GetString(SystemAlarm5_Label_bytes).TrimEnd('\0');
             e += SystemAlarm5_Label_bytes.Length;
             SystemAlarm5_Status = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
             Array.Copy(data, dataindex + e, SystemAlarm5_StatusString_bytes, 0, SystemAlarm5_StatusString_bytes.Length);
-            SystemAlarm5_StatusString = Encoding.UTF8.GetString(SystemAlarm5_StatusString_bytes);
+            SystemAlarm5_StatusString = Encoding.UTF8.GetString(SystemAlarm5_StatusString_bytes).TrimEnd('\0');
             e += SystemAlarm5_StatusString_bytes.Length;
             SystemAlarm5_HasAlarmed_Inst = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
@@ -597,12 +596,12 @@ namespace MC4Data_Target
             // SystemAlarm6 uses the same layout and the same per-block size rule of label length
             // plus status-text length plus 28.
             Array.Copy(data, dataindex + e, SystemAlarm6_Label_bytes, 0, SystemAlarm6_Label_bytes.Length);
-            SystemAlarm6_Label = Encoding.UTF8.GetString(SystemAlarm6_Label_bytes);
+            SystemAlarm6_Label = Encoding.UTF8.GetString(SystemAlarm6_Label_bytes).TrimEnd('\0');
             e += SystemAlarm6_Label_bytes.Length;
             SystemAlarm6_Status = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
             Array.Copy(data, dataindex + e, SystemAlarm6_StatusString_bytes, 0, SystemAlarm6_StatusString_bytes.Length);
-            SystemAlarm6_StatusString = Encoding.UTF8.GetString(SystemAlarm6_StatusString_bytes);
+            SystemAlarm6_StatusString = Encoding.UTF8.GetString(SystemAlarm6_StatusString_bytes).TrimEnd('\0');
             e += SystemAlarm6_StatusString_bytes.Length;
             SystemAlarm6_HasAlarmed_Inst = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
@@ -631,12 +630,12 @@ namespace MC4Data_Target
             // SystemAlarm7 is the last system alarm. The turbine alarm blocks begin directly after
             // its current value.
             Array.Copy(data, dataindex + e, SystemAlarm7_Label_bytes, 0, SystemAlarm7_Label_bytes.Length);
-            SystemAlarm7_Label = Encoding.UTF8.GetString(SystemAlarm7_Label_bytes);
+            SystemAlarm7_Label = Encoding.UTF8.GetString(SystemAlarm7_Label_bytes).TrimEnd('\0');
             e += SystemAlarm7_Label_bytes.Length;
             SystemAlarm7_Status = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
             Array.Copy(data, dataindex + e, SystemAlarm7_StatusString_bytes, 0, SystemAlarm7_StatusString_bytes.Length);
-            SystemAlarm7_StatusString = Encoding.UTF8.GetString(SystemAlarm7_StatusString_bytes);
+            SystemAlarm7_StatusString = Encoding.UTF8.GetString(SystemAlarm7_StatusString_bytes).TrimEnd('\0');
             e += SystemAlarm7_StatusString_bytes.Length;
             SystemAlarm7_HasAlarmed_Inst = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
@@ -666,12 +665,12 @@ namespace MC4Data_Target
             // exactly like a SystemAlarm block: label, status, status text, eleven values, current
             // value.
             Array.Copy(data, dataindex + e, TurbineAlarm1_Label_bytes, 0, TurbineAlarm1_Label_bytes.Length);
-            TurbineAlarm1_Label = Encoding.UTF8.GetString(TurbineAlarm1_Label_bytes);
+            TurbineAlarm1_Label = Encoding.UTF8.GetString(TurbineAlarm1_Label_bytes).TrimEnd('\0');
             e += TurbineAlarm1_Label_bytes.Length;
             TurbineAlarm1_Status = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
             Array.Copy(data, dataindex + e, TurbineAlarm1_StatusString_bytes, 0, TurbineAlarm1_StatusString_bytes.Length);
-            TurbineAlarm1_StatusString = Encoding.UTF8.GetString(TurbineAlarm1_StatusString_bytes);
+            TurbineAlarm1_StatusString = Encoding.UTF8.GetString(TurbineAlarm1_StatusString_bytes).TrimEnd('\0');
             e += TurbineAlarm1_StatusString_bytes.Length;
             TurbineAlarm1_HasAlarmed_Inst = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
@@ -700,12 +699,12 @@ namespace MC4Data_Target
             // TurbineAlarm2 starts right after TurbineAlarm1's current value and has the same
             // layout.
             Array.Copy(data, dataindex + e, TurbineAlarm2_Label_bytes, 0, TurbineAlarm2_Label_bytes.Length);
-            TurbineAlarm2_Label = Encoding.UTF8.GetString(TurbineAlarm2_Label_bytes);
+            TurbineAlarm2_Label = Encoding.UTF8.GetString(TurbineAlarm2_Label_bytes).TrimEnd('\0');
             e += TurbineAlarm2_Label_bytes.Length;
             TurbineAlarm2_Status = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
             Array.Copy(data, dataindex + e, TurbineAlarm2_StatusString_bytes, 0, TurbineAlarm2_StatusString_bytes.Length);
-            TurbineAlarm2_StatusString = Encoding.UTF8.GetString(TurbineAlarm2_StatusString_bytes);
+            TurbineAlarm2_StatusString = Encoding.UTF8.GetString(TurbineAlarm2_StatusString_bytes).TrimEnd('\0');
             e += TurbineAlarm2_StatusString_bytes.Length;
             TurbineAlarm2_HasAlarmed_Inst = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
@@ -734,12 +733,12 @@ namespace MC4Data_Target
             // TurbineAlarm3 repeats the layout. Its size still depends on its own label and
             // status-text buffer lengths.
             Array.Copy(data, dataindex + e, TurbineAlarm3_Label_bytes, 0, TurbineAlarm3_Label_bytes.Length);
-            TurbineAlarm3_Label = Encoding.UTF8.GetString(TurbineAlarm3_Label_bytes);
+            TurbineAlarm3_Label = Encoding.UTF8.GetString(TurbineAlarm3_Label_bytes).TrimEnd('\0');
             e += TurbineAlarm3_Label_bytes.Length;
             TurbineAlarm3_Status = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
             Array.Copy(data, dataindex + e, TurbineAlarm3_StatusString_bytes, 0, TurbineAlarm3_StatusString_bytes.Length);
-            TurbineAlarm3_StatusString = Encoding.UTF8.GetString(TurbineAlarm3_StatusString_bytes);
+            TurbineAlarm3_StatusString = Encoding.UTF8.GetString(TurbineAlarm3_StatusString_bytes).TrimEnd('\0');
             e += TurbineAlarm3_StatusString_bytes.Length;
             TurbineAlarm3_HasAlarmed_Inst = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
@@ -768,12 +767,12 @@ namespace MC4Data_Target
             // TurbineAlarm4 has the same label, status, text, eleven values and current value
             // sequence.
             Array.Copy(data, dataindex + e, TurbineAlarm4_Label_bytes, 0, TurbineAlarm4_Label_bytes.Length);
-            TurbineAlarm4_Label = Encoding.UTF8.GetString(TurbineAlarm4_Label_bytes);
+            TurbineAlarm4_Label = Encoding.UTF8.GetString(TurbineAlarm4_Label_bytes).TrimEnd('\0');
             e += TurbineAlarm4_Label_bytes.Length;
             TurbineAlarm4_Status = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
             Array.Copy(data, dataindex + e, TurbineAlarm4_StatusString_bytes, 0, TurbineAlarm4_StatusString_bytes.Length);
-            TurbineAlarm4_StatusString = Encoding.UTF8.GetString(TurbineAlarm4_StatusString_bytes);
+            TurbineAlarm4_StatusString = Encoding.UTF8.GetString(TurbineAlarm4_StatusString_bytes).TrimEnd('\0');
             e += TurbineAlarm4_StatusString_bytes.Length;
             TurbineAlarm4_HasAlarmed_Inst = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
@@ -801,12 +800,12 @@ namespace MC4Data_Target
             e += 4;
             // TurbineAlarm5 follows the same pattern as the turbine blocks before it.
             Array.Copy(data, dataindex + e, TurbineAlarm5_Label_bytes, 0, TurbineAlarm5_Label_bytes.Length);
-            TurbineAlarm5_Label = Encoding.UTF8.GetString(TurbineAlarm5_Label_bytes);
+            TurbineAlarm5_Label = Encoding.UTF8.GetString(TurbineAlarm5_Label_bytes).TrimEnd('\0');
             e += TurbineAlarm5_Label_bytes.Length;
             TurbineAlarm5_Status = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
             Array.Copy(data, dataindex + e, TurbineAlarm5_StatusString_bytes, 0, TurbineAlarm5_StatusString_bytes.Length);
-            TurbineAlarm5_StatusString = Encoding.UTF8.GetString(TurbineAlarm5_StatusString_bytes);
+            TurbineAlarm5_StatusString = Encoding.UTF8.GetString(TurbineAlarm5_StatusString_bytes).TrimEnd('\0');
             e += TurbineAlarm5_StatusString_bytes.Length;
             TurbineAlarm5_HasAlarmed_Inst = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
@@ -834,12 +833,12 @@ namespace MC4Data_Target
             e += 4;
             // The TurbineAlarm6 block has the same layout and size rule.
             Array.Copy(data, dataindex + e, TurbineAlarm6_Label_bytes, 0, TurbineAlarm6_Label_bytes.Length);
-            TurbineAlarm6_Label = Encoding.UTF8.GetString(TurbineAlarm6_Label_bytes);
+            TurbineAlarm6_Label = Encoding.UTF8.GetString(TurbineAlarm6_Label_bytes).TrimEnd('\0');
             e += TurbineAlarm6_Label_bytes.Length;
             TurbineAlarm6_Status = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
             Array.Copy(data, dataindex + e, TurbineAlarm6_StatusString_bytes, 0, TurbineAlarm6_StatusString_bytes.Length);
-            TurbineAlarm6_StatusString = Encoding.UTF8.GetString(TurbineAlarm6_StatusString_bytes);
+            TurbineAlarm6_StatusString = Encoding.UTF8.GetString(TurbineAlarm6_StatusString_bytes).TrimEnd('\0');
             e += TurbineAlarm6_StatusString_bytes.Length;
             TurbineAlarm6_HasAlarmed_Inst = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
@@ -867,12 +866,12 @@ namespace MC4Data_Target
             e += 4;
             // The TurbineAlarm7 block repeats the pattern.
             Array.Copy(data, dataindex + e, TurbineAlarm7_Label_bytes, 0, TurbineAlarm7_Label_bytes.Length);
-            TurbineAlarm7_Label = Encoding.UTF8.GetString(TurbineAlarm7_Label_bytes);
+            TurbineAlarm7_Label = Encoding.UTF8.GetString(TurbineAlarm7_Label_bytes).TrimEnd('\0');
             e += TurbineAlarm7_Label_bytes.Length;
             TurbineAlarm7_Status = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
             Array.Copy(data, dataindex + e, TurbineAlarm7_StatusString_bytes, 0, TurbineAlarm7_StatusString_bytes.Length);
-            TurbineAlarm7_StatusString = Encoding.UTF8.GetString(TurbineAlarm7_StatusString_bytes);
+            TurbineAlarm7_StatusString = Encoding.UTF8.GetString(TurbineAlarm7_StatusString_bytes).TrimEnd('\0');
             e += TurbineAlarm7_StatusString_bytes.Length;
             TurbineAlarm7_HasAlarmed_Inst = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
@@ -900,12 +899,12 @@ namespace MC4Data_Target
             e += 4;
             // The TurbineAlarm8 block repeats the pattern.
             Array.Copy(data, dataindex + e, TurbineAlarm8_Label_bytes, 0, TurbineAlarm8_Label_bytes.Length);
-            TurbineAlarm8_Label = Encoding.UTF8.GetString(TurbineAlarm8_Label_bytes);
+            TurbineAlarm8_Label = Encoding.UTF8.GetString(TurbineAlarm8_Label_bytes).TrimEnd('\0');
             e += TurbineAlarm8_Label_bytes.Length;
             TurbineAlarm8_Status = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
             Array.Copy(data, dataindex + e, TurbineAlarm8_StatusString_bytes, 0, TurbineAlarm8_StatusString_bytes.Length);
-            TurbineAlarm8_StatusString = Encoding.UTF8.GetString(TurbineAlarm8_StatusString_bytes);
+            TurbineAlarm8_StatusString = Encoding.UTF8.GetString(TurbineAlarm8_StatusString_bytes).TrimEnd('\0');
             e += TurbineAlarm8_StatusString_bytes.Length;
             TurbineAlarm8_HasAlarmed_Inst = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
@@ -933,12 +932,12 @@ namespace MC4Data_Target
             e += 4;
             // The TurbineAlarm9 block repeats the pattern.
             Array.Copy(data, dataindex + e, TurbineAlarm9_Label_bytes, 0, TurbineAlarm9_Label_bytes.Length);
-            TurbineAlarm9_Label = Encoding.UTF8.GetString(TurbineAlarm9_Label_bytes);
+            TurbineAlarm9_Label = Encoding.UTF8.GetString(TurbineAlarm9_Label_bytes).TrimEnd('\0');
             e += TurbineAlarm9_Label_bytes.Length;
             TurbineAlarm9_Status = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
             Array.Copy(data, dataindex + e, TurbineAlarm9_StatusString_bytes, 0, TurbineAlarm9_StatusString_bytes.Length);
-            TurbineAlarm9_StatusString = Encoding.UTF8.GetString(TurbineAlarm9_StatusString_bytes);
+            TurbineAlarm9_StatusString = Encoding.UTF8.GetString(TurbineAlarm9_StatusString_bytes).TrimEnd('\0');
             e += TurbineAlarm9_StatusString_bytes.Length;
             TurbineAlarm9_HasAlarmed_Inst = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
@@ -966,12 +965,12 @@ namespace MC4Data_Target
             e += 4;
             // The TurbineAlarm10 block repeats the pattern.
             Array.Copy(data, dataindex + e, TurbineAlarm10_Label_bytes, 0, TurbineAlarm10_Label_bytes.Length);
-            TurbineAlarm10_Label = Encoding.UTF8.GetString(TurbineAlarm10_Label_bytes);
+            TurbineAlarm10_Label = Encoding.UTF8.GetString(TurbineAlarm10_Label_bytes).TrimEnd('\0');
             e += TurbineAlarm10_Label_bytes.Length;
             TurbineAlarm10_Status = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
             Array.Copy(data, dataindex + e, TurbineAlarm10_StatusString_bytes, 0, TurbineAlarm10_StatusString_bytes.Length);
-            TurbineAlarm10_StatusString = Encoding.UTF8.GetString(TurbineAlarm10_StatusString_bytes);
+            TurbineAlarm10_StatusString = Encoding.UTF8.GetString(TurbineAlarm10_StatusString_bytes).TrimEnd('\0');
             e += TurbineAlarm10_StatusString_bytes.Length;
             TurbineAlarm10_HasAlarmed_Inst = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
@@ -1000,12 +999,12 @@ namespace MC4Data_Target
             // TurbineAlarm11 is the last turbine alarm block. The label-free Alarm blocks follow
             // its current value.
             Array.Copy(data, dataindex + e, TurbineAlarm11_Label_bytes, 0, TurbineAlarm11_Label_bytes.Length);
-            TurbineAlarm11_Label = Encoding.UTF8.GetString(TurbineAlarm11_Label_bytes);
+            TurbineAlarm11_Label = Encoding.UTF8.GetString(TurbineAlarm11_Label_bytes).TrimEnd('\0');
             e += TurbineAlarm11_Label_bytes.Length;
             TurbineAlarm11_Status = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
             Array.Copy(data, dataindex + e, TurbineAlarm11_StatusString_bytes, 0, TurbineAlarm11_StatusString_bytes.Length);
-            TurbineAlarm11_StatusString = Encoding.UTF8.GetString(TurbineAlarm11_StatusString_bytes);
+            TurbineAlarm11_StatusString = Encoding.UTF8.GetString(TurbineAlarm11_StatusString_bytes).TrimEnd('\0');
             e += TurbineAlarm11_StatusString_bytes.Length;
             TurbineAlarm11_HasAlarmed_Inst = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
@@ -1037,7 +1036,7 @@ namespace MC4Data_Target
             Alarm1_Status = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
             Array.Copy(data, dataindex + e, Alarm1_StatusString_bytes, 0, Alarm1_StatusString_bytes.Length);
-            Alarm1_StatusString = Encoding.UTF8.GetString(Alarm1_StatusString_bytes);
+            Alarm1_StatusString = Encoding.UTF8.GetString(Alarm1_StatusString_bytes).TrimEnd('\0');
             e += Alarm1_StatusString_bytes.Length;
             Alarm1_HasAlarmed_Inst = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
@@ -1069,7 +1068,7 @@ namespace MC4Data_Target
             Alarm2_Status = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
             Array.Copy(data, dataindex + e, Alarm2_StatusString_bytes, 0, Alarm2_StatusString_bytes.Length);
-            Alarm2_StatusString = Encoding.UTF8.GetString(Alarm2_StatusString_bytes);
+            Alarm2_StatusString = Encoding.UTF8.GetString(Alarm2_StatusString_bytes).TrimEnd('\0');
             e += Alarm2_StatusString_bytes.Length;
             Alarm2_HasAlarmed_Inst = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
@@ -1099,7 +1098,7 @@ namespace MC4Data_Target
             Alarm3_Status = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
             Array.Copy(data, dataindex + e, Alarm3_StatusString_bytes, 0, Alarm3_StatusString_bytes.Length);
-            Alarm3_StatusString = Encoding.UTF8.GetString(Alarm3_StatusString_bytes);
+            Alarm3_StatusString = Encoding.UTF8.GetString(Alarm3_StatusString_bytes).TrimEnd('\0');
             e += Alarm3_StatusString_bytes.Length;
             Alarm3_HasAlarmed_Inst = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
@@ -1129,7 +1128,7 @@ namespace MC4Data_Target
             Alarm4_Status = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
             Array.Copy(data, dataindex + e, Alarm4_StatusString_bytes, 0, Alarm4_StatusString_bytes.Length);
-            Alarm4_StatusString = Encoding.UTF8.GetString(Alarm4_StatusString_bytes);
+            Alarm4_StatusString = Encoding.UTF8.GetString(Alarm4_StatusString_bytes).TrimEnd('\0');
             e += Alarm4_StatusString_bytes.Length;
             Alarm4_HasAlarmed_Inst = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
@@ -1159,7 +1158,7 @@ namespace MC4Data_Target
             Alarm5_Status = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
             Array.Copy(data, dataindex + e, Alarm5_StatusString_bytes, 0, Alarm5_StatusString_bytes.Length);
-            Alarm5_StatusString = Encoding.UTF8.GetString(Alarm5_StatusString_bytes);
+            Alarm5_StatusString = Encoding.UTF8.GetString(Alarm5_StatusString_bytes).TrimEnd('\0');
             e += Alarm5_StatusString_bytes.Length;
             Alarm5_HasAlarmed_Inst = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
@@ -1189,7 +1188,7 @@ namespace MC4Data_Target
             Alarm6_Status = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
             Array.Copy(data, dataindex + e, Alarm6_StatusString_bytes, 0, Alarm6_StatusString_bytes.Length);
-            Alarm6_StatusString = Encoding.UTF8.GetString(Alarm6_StatusString_bytes);
+            Alarm6_StatusString = Encoding.UTF8.GetString(Alarm6_StatusString_bytes).TrimEnd('\0');
             e += Alarm6_StatusString_bytes.Length;
             Alarm6_HasAlarmed_Inst = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
@@ -1219,7 +1218,7 @@ namespace MC4Data_Target
             Alarm7_Status = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
             Array.Copy(data, dataindex + e, Alarm7_StatusString_bytes, 0, Alarm7_StatusString_bytes.Length);
-            Alarm7_StatusString = Encoding.UTF8.GetString(Alarm7_StatusString_bytes);
+            Alarm7_StatusString = Encoding.UTF8.GetString(Alarm7_StatusString_bytes).TrimEnd('\0');
             e += Alarm7_StatusString_bytes.Length;
             Alarm7_HasAlarmed_Inst = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
@@ -1249,7 +1248,7 @@ namespace MC4Data_Target
             Alarm8_Status = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
             Array.Copy(data, dataindex + e, Alarm8_StatusString_bytes, 0, Alarm8_StatusString_bytes.Length);
-            Alarm8_StatusString = Encoding.UTF8.GetString(Alarm8_StatusString_bytes);
+            Alarm8_StatusString = Encoding.UTF8.GetString(Alarm8_StatusString_bytes).TrimEnd('\0');
             e += Alarm8_StatusString_bytes.Length;
             Alarm8_HasAlarmed_Inst = BitConverter.ToUInt16(data, dataindex + e);
             e += 2;
@@ -1395,7 +1394,7 @@ namespace MC4Data_Target
             // The MAC address text follows as a fixed-length buffer. It is decoded on its own
             // rather than built from the two uints.
             Array.Copy(data, dataindex + e, EthernetMACAddressString_bytes, 0, EthernetMACAddressString_bytes.Length);
-            EthernetMACAddressString = Encoding.UTF8.GetString(EthernetMACAddressString_bytes);
+            EthernetMACAddressString = Encoding.UTF8.GetString(EthernetMACAddressString_bytes).TrimEnd('\0');
             e += EthernetMACAddressString_bytes.Length;
             // The VLAN identifier and the MTU are 2-byte values read back to back.
             Ethernet_VLAN_Identifier = BitConverter.ToUInt16(data, dataindex + e);
@@ -1410,31 +1409,31 @@ namespace MC4Data_Target
             // The uint above is read in host byte order, so its numeric value depends on that
             // order. The text copy is kept as sent and is not rebuilt from the number.
             Array.Copy(data, dataindex + e, IPv4AddressString_bytes, 0, IPv4AddressString_bytes.Length);
-            IPv4AddressString = Encoding.UTF8.GetString(IPv4AddressString_bytes);
+            IPv4AddressString = Encoding.UTF8.GetString(IPv4AddressString_bytes).TrimEnd('\0');
             e += IPv4AddressString_bytes.Length;
             // The subnet mask uses the same uint-then-text pair as the address.
             IPv4_Subnet_mask = BitConverter.ToUInt32(data, dataindex + e);
             e += 4;
             Array.Copy(data, dataindex + e, IPv4SubnetMaskString_bytes, 0, IPv4SubnetMaskString_bytes.Length);
-            IPv4SubnetMaskString = Encoding.UTF8.GetString(IPv4SubnetMaskString_bytes);
+            IPv4SubnetMaskString = Encoding.UTF8.GetString(IPv4SubnetMaskString_bytes).TrimEnd('\0');
             e += IPv4SubnetMaskString_bytes.Length;
             // The default gateway uses the same uint-then-text pair.
             IPv4_Default_Gateway = BitConverter.ToUInt32(data, dataindex + e);
             e += 4;
             Array.Copy(data, dataindex + e, IPv4DefaultGatewayString_bytes, 0, IPv4DefaultGatewayString_bytes.Length);
-            IPv4DefaultGatewayString = Encoding.UTF8.GetString(IPv4DefaultGatewayString_bytes);
+            IPv4DefaultGatewayString = Encoding.UTF8.GetString(IPv4DefaultGatewayString_bytes).TrimEnd('\0');
             e += IPv4DefaultGatewayString_bytes.Length;
             // The primary DNS server uses the same uint-then-text pair.
             IPv4_Primary_DNS = BitConverter.ToUInt32(data, dataindex + e);
             e += 4;
             Array.Copy(data, dataindex + e, IPv4PrimaryDNSString_bytes, 0, IPv4PrimaryDNSString_bytes.Length);
-            IPv4PrimaryDNSString = Encoding.UTF8.GetString(IPv4PrimaryDNSString_bytes);
+            IPv4PrimaryDNSString = Encoding.UTF8.GetString(IPv4PrimaryDNSString_bytes).TrimEnd('\0');
             e += IPv4PrimaryDNSString_bytes.Length;
             // The secondary DNS server is the last uint-then-text pair in the block.
             IPv4_Secondary_DNS = BitConverter.ToUInt32(data, dataindex + e);
             e += 4;
             Array.Copy(data, dataindex + e, IPv4SecondaryDNSString_bytes, 0, IPv4SecondaryDNSString_bytes.Length);
-            IPv4SecondaryDNSString = Encoding.UTF8.GetString(IPv4SecondaryDNSString_bytes);
+            IPv4SecondaryDNSString = Encoding.UTF8.GetString(IPv4SecondaryDNSString_bytes).TrimEnd('\0');
             e += IPv4SecondaryDNSString_bytes.Length;
             // Ethernet_Link_Status is a single ushort, between the network settings and the
             // security registers.

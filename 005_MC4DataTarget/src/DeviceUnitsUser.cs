@@ -166,10 +166,10 @@ namespace MC4Data_Target
             DefaultUnitsSystem = BitConverter.ToUInt16(data, dataindex + result);
             result += 2;
             Array.Copy(data, dataindex + result, DefaultUnitsSystemString_bytes, 0, DefaultUnitsSystemString_bytes.Length);
-			DefaultUnitsSystemString = System.Text.Encoding.UTF8.GetString(DefaultUnitsSystemString_bytes);
+			DefaultUnitsSystemString = System.Text.Encoding.UTF8.GetString(DefaultUnitsSystemString_bytes).TrimEnd('\0');
             result += DefaultUnitsSystemString_bytes.Length;
             Array.Copy(data, dataindex + result, T1_VOLUME_Units_Name_bytes, 0, T1_VOLUME_Units_Name_bytes.Length);
-			T1_VOLUME_Units_Name = System.Text.Encoding.UTF8.GetString(T1_VOLUME_Units_Name_bytes);
+			T1_VOLUME_Units_Name = System.Text.Encoding.UTF8.GetString(T1_VOLUME_Units_Name_bytes).TrimEnd('\0');
             result += T1_VOLUME_Units_Name_bytes.Length;
             T1_VOLUME_UnitsData = BitConverter.ToUInt32(data, dataindex + result);
             result += 4;
@@ -190,10 +190,10 @@ namespace MC4Data_Target
             T1_VOLUME_Decimals = BitConverter.ToUInt32(data, dataindex + result);
             result += 4;
             Array.Copy(data, dataindex + result, T1_VOLUME_UnitsString_bytes, 0, T1_VOLUME_UnitsString_bytes.Length);
-			T1_VOLUME_UnitsString = System.Text.Encoding.UTF8.GetString(T1_VOLUME_UnitsString_bytes);
+			T1_VOLUME_UnitsString = System.Text.Encoding.UTF8.GetString(T1_VOLUME_UnitsString_bytes).TrimEnd('\0');
             result += T1_VOLUME_UnitsString_bytes.Length;
             Array.Copy(data, dataindex + result, T1_RATE_Units_Name_bytes, 0, T1_RATE_Units_Name_bytes.Length);
-			T1_RATE_Units_Name = System.Text.Encoding.UTF8.GetString(T1_RATE_Units_Name_bytes);
+			T1_RATE_Units_Name = System.Text.Encoding.UTF8.GetString(T1_RATE_Units_Name_bytes).TrimEnd('\0');
             result += T1_RATE_Units_Name_bytes.Length;
             T1_RATE_UnitsData = BitConverter.ToUInt32(data, dataindex + result);
             result += 4;
@@ -214,10 +214,10 @@ namespace MC4Data_Target
             T1_RATE_Decimals = BitConverter.ToUInt32(data, dataindex + result);
             result += 4;
             Array.Copy(data, dataindex + result, T1_RATE_UnitsString_bytes, 0, T1_RATE_UnitsString_bytes.Length);
-			T1_RATE_UnitsString = System.Text.Encoding.UTF8.GetString(T1_RATE_UnitsString_bytes);
+			T1_RATE_UnitsString = System.Text.Encoding.UTF8.GetString(T1_RATE_UnitsString_bytes).TrimEnd('\0');
             result += T1_RATE_UnitsString_bytes.Length;
             Array.Copy(data, dataindex + result, T1_KFACT_Units_Name_bytes, 0, T1_KFACT_Units_Name_bytes.Length);
-			T1_KFACT_Units_Name = System.Text.Encoding.UTF8.GetString(T1_KFACT_Units_Name_bytes);
+			T1_KFACT_Units_Name = System.Text.Encoding.UTF8.GetString(T1_KFACT_Units_Name_bytes).TrimEnd('\0');
             result += T1_KFACT_Units_Name_bytes.Length;
             T1_KFACT_UnitsData = BitConverter.ToUInt32(data, dataindex + result);
             result += 4;
@@ -238,10 +238,10 @@ namespace MC4Data_Target
             T1_KFACT_Decimals = BitConverter.ToUInt32(data, dataindex + result);
             result += 4;
             Array.Copy(data, dataindex + result, T1_KFACT_UnitsString_bytes, 0, T1_KFACT_UnitsString_bytes.Length);
-			T1_KFACT_UnitsString = System.Text.Encoding.UTF8.GetString(T1_KFACT_UnitsString_bytes);
+			T1_KFACT_UnitsString = System.Text.Encoding.UTF8.GetString(T1_KFACT_UnitsString_bytes).TrimEnd('\0');
             result += T1_KFACT_UnitsString_bytes.Length;
             Array.Copy(data, dataindex + result, T1_METER_Units_Name_bytes, 0, T1_METER_Units_Name_bytes.Length);
-			T1_METER_Units_Name = System.Text.Encoding.UTF8.GetString(T1_METER_Units_Name_bytes);
+			T1_METER_Units_Name = System.Text.Encoding.UTF8.GetString(T1_METER_Units_Name_bytes).TrimEnd('\0');
             result += T1_METER_Units_Name_bytes.Length;
             T1_METER_UnitsData = BitConverter.ToUInt32(data, dataindex + result);
             result += 4;
@@ -262,10 +262,10 @@ namespace MC4Data_Target
             T1_METER_Decimals = BitConverter.ToUInt32(data, dataindex + result);
             result += 4;
             Array.Copy(data, dataindex + result, T1_METER_UnitsString_bytes, 0, T1_METER_UnitsString_bytes.Length);
-			T1_METER_UnitsString = System.Text.Encoding.UTF8.GetString(T1_METER_UnitsString_bytes);
+			T1_METER_UnitsString = System.Text.Encoding.UTF8.GetString(T1_METER_UnitsString_bytes).TrimEnd('\0');
             result += T1_METER_UnitsString_bytes.Length;
             Array.Copy(data, dataindex + result, TCR_KFACT_Units_Name_bytes, 0, TCR_KFACT_Units_Name_bytes.Length);
-			TCR_KFACT_Units_Name = System.Text.Encoding.UTF8.GetString(TCR_KFACT_Units_Name_bytes);
+			TCR_KFACT_Units_Name = System.Text.Encoding.UTF8.GetString(TCR_KFACT_Units_Name_bytes).TrimEnd('\0');
             result += TCR_KFACT_Units_Name_bytes.Length;
             TCR_KFACT_UnitsData = BitConverter.ToUInt32(data, dataindex + result);
             result += 4;
@@ -286,10 +286,10 @@ namespace MC4Data_Target
             TCR_KFACT_Decimals = BitConverter.ToUInt32(data, dataindex + result);
             result += 4;
             Array.Copy(data, dataindex + result, TCR_KFACT_UnitsString_bytes, 0, TCR_KFACT_UnitsString_bytes.Length);
-			TCR_KFACT_UnitsString = System.Text.Encoding.UTF8.GetString(TCR_KFACT_UnitsString_bytes);
+			TCR_KFACT_UnitsString = System.Text.Encoding.UTF8.GetString(TCR_KFACT_UnitsString_bytes).TrimEnd('\0');
             result += TCR_KFACT_UnitsString_bytes.Length;
             Array.Copy(data, dataindex + result, TCR_METER_Units_Name_bytes, 0, TCR_METER_Units_Name_bytes.Length);
-			TCR_METER_Units_Name = System.Text.Encoding.UTF8.GetString(TCR_METER_Units_Name_bytes);
+			TCR_METER_Units_Name = System.Text.Encoding.UTF8.GetString(TCR_METER_Units_Name_bytes).TrimEnd('\0');
             result += TCR_METER_Units_Name_bytes.Length;
             TCR_METER_UnitsData = BitConverter.ToUInt32(data, dataindex + result);
             result += 4;
@@ -310,7 +310,7 @@ namespace MC4Data_Target
             TCR_METER_Decimals = BitConverter.ToUInt32(data, dataindex + result);
             result += 4;
             Array.Copy(data, dataindex + result, TCR_METER_UnitsString_bytes, 0, TCR_METER_UnitsString_bytes.Length);
-			TCR_METER_UnitsString = System.Text.Encoding.UTF8.GetString(TCR_METER_UnitsString_bytes);
+			TCR_METER_UnitsString = System.Text.Encoding.UTF8.GetString(TCR_METER_UnitsString_bytes).TrimEnd('\0');
             result += TCR_METER_UnitsString_bytes.Length;
 			return result;
         }

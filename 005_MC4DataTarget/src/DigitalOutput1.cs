@@ -167,14 +167,14 @@ namespace MC4Data_Target
             bytesUsed += 2;
 
             Array.Copy(data, dataindex + bytesUsed, OutputModeString_bytes, 0, OutputModeString_bytes.Length);
-            OutputModeString = Encoding.UTF8.GetString(OutputModeString_bytes);
+            OutputModeString = Encoding.UTF8.GetString(OutputModeString_bytes).TrimEnd('\0');
             bytesUsed += OutputModeString_bytes.Length;
 
             RegisterSelection = (regaddr)BitConverter.ToUInt16(data, dataindex + bytesUsed);
             bytesUsed += regaddr.SizeOf;
 
             Array.Copy(data, dataindex + bytesUsed, RegisterSelectionName_bytes, 0, RegisterSelectionName_bytes.Length);
-            RegisterSelectionName = Encoding.UTF8.GetString(RegisterSelectionName_bytes);
+            RegisterSelectionName = Encoding.UTF8.GetString(RegisterSelectionName_bytes).TrimEnd('\0');
             bytesUsed += RegisterSelectionName_bytes.Length;
 
             PulseDuration = BitConverter.ToUInt16(data, dataindex + bytesUsed);

@@ -118,12 +118,12 @@ namespace MC4Data_Target
             this.OutputMode = BitConverter.ToUInt16(data, dataindex + idx);
             idx += sizeof(UInt16);
             Array.Copy(data, dataindex + idx, OutputModeString_bytes, 0, OutputModeString_bytes.Length);
-            this.OutputModeString = Encoding.UTF8.GetString(OutputModeString_bytes);
+            this.OutputModeString = Encoding.UTF8.GetString(OutputModeString_bytes).TrimEnd('\0');
             idx += OutputModeString_bytes.Length;
             this.RegisterSelection = (regaddr)BitConverter.ToUInt16(data, dataindex + idx);
             idx += regaddr.SizeOf;
             Array.Copy(data, dataindex + idx, RegisterSelectionName_bytes, 0, RegisterSelectionName_bytes.Length);
-            this.RegisterSelectionName = Encoding.UTF8.GetString(RegisterSelectionName_bytes);
+            this.RegisterSelectionName = Encoding.UTF8.GetString(RegisterSelectionName_bytes).TrimEnd('\0');
             idx += RegisterSelectionName_bytes.Length;
             this.PulseDuration = BitConverter.ToUInt16(data, dataindex + idx);
             idx += sizeof(UInt16);

@@ -24,8 +24,8 @@ namespace MC4Data_Target
 		public ushort FlowCorrectionMode { get; set; }
 
 		/// <summary>
-		/// Offset 2, a 50-byte UTF-8 field; PopulateFrom decodes all 50 bytes without trimming, so
-		/// zero padding in the record stays in the string as trailing '\0' characters.
+		/// Offset 2, a 50-byte UTF-8 field; PopulateFrom decodes all 50 bytes and drops the zero
+		/// padding at their end.
 		/// </summary>
 		[UID("ea3a5bf3-72ab-4720-8a8b-631809a5f935")]
 		public string FlowCorrectionModeString { get; set; }
@@ -293,7 +293,7 @@ namespace MC4Data_Target
 			// exactly the field's fixed width and never runs into the next field.
 			System.Array.Copy(data, dataindex + i, FlowCorrectionModeString_bytes, 0,
 				FlowCorrectionModeString_bytes.Length);
-			FlowCorrectionModeString = System.Text.Encoding.UTF8.GetString(FlowCorrectionModeString_bytes);
+			FlowCorrectionModeString = System.Text.Encoding.UTF8.GetString(FlowCorrectionModeString_bytes).TrimEnd('\0');
 			// Advances by the buffer length (50), taking i from 2 to 52, whatever the decoded text
 			// looks like.
 			i += FlowCorrectionModeString_bytes.Length;
@@ -310,7 +310,7 @@ namespace MC4Data_Target
 			// Same fixed-width text handling; i moves from 68 to 88.
 			System.Array.Copy(data, dataindex + i, BaseDensitySpecificationTypeName_bytes, 0,
 				BaseDensitySpecificationTypeName_bytes.Length);
-			BaseDensitySpecificationTypeName = System.Text.Encoding.UTF8.GetString(BaseDensitySpecificationTypeName_bytes);
+			BaseDensitySpecificationTypeName = System.Text.Encoding.UTF8.GetString(BaseDensitySpecificationTypeName_bytes).TrimEnd('\0');
 			i += BaseDensitySpecificationTypeName_bytes.Length;
 			BaseAbsoluteDensity = System.BitConverter.ToSingle(data, dataindex + i);
 			i += 4;
@@ -332,7 +332,7 @@ namespace MC4Data_Target
 			System.Array.Copy(data, dataindex + i, FlowingDensitySpecificationTypeName_bytes, 0,
 				FlowingDensitySpecificationTypeName_bytes.Length);
 			FlowingDensitySpecificationTypeName =
-				System.Text.Encoding.UTF8.GetString(FlowingDensitySpecificationTypeName_bytes);
+				System.Text.Encoding.UTF8.GetString(FlowingDensitySpecificationTypeName_bytes).TrimEnd('\0');
 			i += FlowingDensitySpecificationTypeName_bytes.Length;
 			FlowingAbsoluteDensity = System.BitConverter.ToSingle(data, dataindex + i);
 			i += 4;
@@ -348,7 +348,7 @@ namespace MC4Data_Target
 			i += 2;
 			System.Array.Copy(data, dataindex + i, HydrocarbonLiquidTypeName_bytes, 0,
 				HydrocarbonLiquidTypeName_bytes.Length);
-			HydrocarbonLiquidTypeName = System.Text.Encoding.UTF8.GetString(HydrocarbonLiquidTypeName_bytes);
+			HydrocarbonLiquidTypeName = System.Text.Encoding.UTF8.GetString(HydrocarbonLiquidTypeName_bytes).TrimEnd('\0');
 			i += HydrocarbonLiquidTypeName_bytes.Length;
 			CoefficientOfThermalExpansion = System.BitConverter.ToSingle(data, dataindex + i);
 			i += 4;
@@ -360,7 +360,7 @@ namespace MC4Data_Target
 			System.Array.Copy(data, dataindex + i, ReferenceDensitySpecificationTypeName_bytes, 0,
 				ReferenceDensitySpecificationTypeName_bytes.Length);
 			ReferenceDensitySpecificationTypeName =
-				System.Text.Encoding.UTF8.GetString(ReferenceDensitySpecificationTypeName_bytes);
+				System.Text.Encoding.UTF8.GetString(ReferenceDensitySpecificationTypeName_bytes).TrimEnd('\0');
 			i += ReferenceDensitySpecificationTypeName_bytes.Length;
 			ReferenceAbsoluteDensity = System.BitConverter.ToSingle(data, dataindex + i);
 			i += 4;
@@ -545,7 +545,7 @@ namespace MC4Data_Target
 			System.Array.Clear(BaseDensitySpecificationTypeName_bytes, 0, BaseDensitySpecificationTypeName_bytes.Length);
 			System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(BaseDensitySpecificationTypeName),
 				BaseDensitySpecificationTypeName_bytes,
-				System.Math.Min(BaseDensitySpecificationTypeName.Length, BaseDensitySpecificationTypeName_bytes.Length));
+				System.Math.Min(System.Text.Encoding.UTF8.GetByteCount(BaseDensitySpecificationTypeName), BaseDensitySpecificationTypeName_bytes.Length));
 			bytes.AddRange(BaseDensitySpecificationTypeName_bytes);
 			// GetBytes on a float yields 4 bytes, so the packed offsets match what PopulateFrom
 			// reads.
@@ -563,7 +563,7 @@ namespace MC4Data_Target
 				FlowingDensitySpecificationTypeName_bytes.Length);
 			System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(FlowingDensitySpecificationTypeName),
 				FlowingDensitySpecificationTypeName_bytes,
-				System.Math.Min(FlowingDensitySpecificationTypeName.Length,
+				System.Math.Min(System.Text.Encoding.UTF8.GetByteCount(FlowingDensitySpecificationTypeName),
 					FlowingDensitySpecificationTypeName_bytes.Length));
 			bytes.AddRange(FlowingDensitySpecificationTypeName_bytes);
 			bytes.AddRange(System.BitConverter.GetBytes(FlowingAbsoluteDensity));
@@ -574,7 +574,7 @@ namespace MC4Data_Target
 			bytes.AddRange(System.BitConverter.GetBytes(HydrocarbonLiquidType));
 			System.Array.Clear(HydrocarbonLiquidTypeName_bytes, 0, HydrocarbonLiquidTypeName_bytes.Length);
 			System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(HydrocarbonLiquidTypeName), HydrocarbonLiquidTypeName_bytes,
-				System.Math.Min(HydrocarbonLiquidTypeName.Length, HydrocarbonLiquidTypeName_bytes.Length));
+				System.Math.Min(System.Text.Encoding.UTF8.GetByteCount(HydrocarbonLiquidTypeName), HydrocarbonLiquidTypeName_bytes.Length));
 			bytes.AddRange(HydrocarbonLiquidTypeName_bytes);
 			bytes.AddRange(System.BitConverter.GetBytes(CoefficientOfThermalExpansion));
 			// Two adjacent ushorts, as in the read path, so the reference name lands at 182.
@@ -584,7 +584,7 @@ namespace MC4Data_Target
 				ReferenceDensitySpecificationTypeName_bytes.Length);
 			System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(ReferenceDensitySpecificationTypeName),
 				ReferenceDensitySpecificationTypeName_bytes,
-				System.Math.Min(ReferenceDensitySpecificationTypeName.Length,
+				System.Math.Min(System.Text.Encoding.UTF8.GetByteCount(ReferenceDensitySpecificationTypeName),
 					ReferenceDensitySpecificationTypeName_bytes.Length));
 			bytes.AddRange(ReferenceDensitySpecificationTypeName_bytes);
 			bytes.AddRange(System.BitConverter.GetBytes(ReferenceAbsoluteDensity));

@@ -170,7 +170,7 @@ namespace MC4Data_Target
             Mode = BitConverter.ToUInt16(data, dataindex + bi);  // 2
             bi += 2;
             System.Array.Copy(data, dataindex + bi, ModeString_bytes, 0, ModeString_bytes.Length);
-            ModeString = Encoding.UTF8.GetString(ModeString_bytes);
+            ModeString = Encoding.UTF8.GetString(ModeString_bytes).TrimEnd('\0');
             bi += ModeString_bytes.Length;
             DeviceArmed = BitConverter.ToUInt16(data, dataindex + bi);  // 28
             bi += 2;
@@ -200,66 +200,66 @@ namespace MC4Data_Target
             RateUnitSelection = BitConverter.ToUInt16(data, dataindex + bi);  // 12
             bi += 2;
             System.Array.Copy(data, dataindex + bi, RateUnitsString_bytes, 0, RateUnitsString_bytes.Length);
-            RateUnitsString = Encoding.UTF8.GetString(RateUnitsString_bytes);
+            RateUnitsString = Encoding.UTF8.GetString(RateUnitsString_bytes).TrimEnd('\0');
             bi += RateUnitsString_bytes.Length;
             VolumeUnitSelection = BitConverter.ToUInt16(data, dataindex + bi);  // 22
             bi += 2;
             System.Array.Copy(data, dataindex + bi, VolumeUnitsString_bytes, 0, VolumeUnitsString_bytes.Length);
-            VolumeUnitsString = Encoding.UTF8.GetString(VolumeUnitsString_bytes);
+            VolumeUnitsString = Encoding.UTF8.GetString(VolumeUnitsString_bytes).TrimEnd('\0');
             bi += VolumeUnitsString_bytes.Length;
             TemperatureUnitSelection = BitConverter.ToUInt16(data, dataindex + bi);  // 32
             bi += 2;
             System.Array.Copy(data, dataindex + bi, TemperatureUnitsString_bytes, 0, TemperatureUnitsString_bytes.Length);
-            TemperatureUnitsString = Encoding.UTF8.GetString(TemperatureUnitsString_bytes);
+            TemperatureUnitsString = Encoding.UTF8.GetString(TemperatureUnitsString_bytes).TrimEnd('\0');
             bi += TemperatureUnitsString_bytes.Length;
             HARTData1_DeviceVariableSelection = BitConverter.ToUInt16(data, dataindex + bi);  // 42
             bi += 2;
             System.Array.Copy(data, dataindex + bi, HARTData1_DeviceVariableSelectionString_bytes, 0, HARTData1_DeviceVariableSelectionString_bytes.Length);
-            HARTData1_DeviceVariableSelectionString = Encoding.UTF8.GetString(HARTData1_DeviceVariableSelectionString_bytes);
+            HARTData1_DeviceVariableSelectionString = Encoding.UTF8.GetString(HARTData1_DeviceVariableSelectionString_bytes).TrimEnd('\0');
             bi += HARTData1_DeviceVariableSelectionString_bytes.Length;
             System.Array.Copy(data, dataindex + bi, HARTData1_DeviceVariableUnitsString_bytes, 0, HARTData1_DeviceVariableUnitsString_bytes.Length);
-            HARTData1_DeviceVariableUnitsString = Encoding.UTF8.GetString(HARTData1_DeviceVariableUnitsString_bytes);
+            HARTData1_DeviceVariableUnitsString = Encoding.UTF8.GetString(HARTData1_DeviceVariableUnitsString_bytes).TrimEnd('\0');
             bi += HARTData1_DeviceVariableUnitsString_bytes.Length;
             HARTData2_DeviceVariableSelection = BitConverter.ToUInt16(data, dataindex + bi);  // 52
             bi += 2;
             System.Array.Copy(data, dataindex + bi, HARTData2_DeviceVariableSelectionString_bytes, 0, HARTData2_DeviceVariableSelectionString_bytes.Length);
-            HARTData2_DeviceVariableSelectionString = Encoding.UTF8.GetString(HARTData2_DeviceVariableSelectionString_bytes);
+            HARTData2_DeviceVariableSelectionString = Encoding.UTF8.GetString(HARTData2_DeviceVariableSelectionString_bytes).TrimEnd('\0');
             bi += HARTData2_DeviceVariableSelectionString_bytes.Length;
             System.Array.Copy(data, dataindex + bi, HARTData2_DeviceVariableUnitsString_bytes, 0, HARTData2_DeviceVariableUnitsString_bytes.Length);
-            HARTData2_DeviceVariableUnitsString = Encoding.UTF8.GetString(HARTData2_DeviceVariableUnitsString_bytes);
+            HARTData2_DeviceVariableUnitsString = Encoding.UTF8.GetString(HARTData2_DeviceVariableUnitsString_bytes).TrimEnd('\0');
             bi += HARTData2_DeviceVariableUnitsString_bytes.Length;
             HARTData3_DeviceVariableSelection = BitConverter.ToUInt16(data, dataindex + bi);  // 62
             bi += 2;
             System.Array.Copy(data, dataindex + bi, HARTData3_DeviceVariableSelectionString_bytes, 0, HARTData3_DeviceVariableSelectionString_bytes.Length);
-            HARTData3_DeviceVariableSelectionString = Encoding.UTF8.GetString(HARTData3_DeviceVariableSelectionString_bytes);
+            HARTData3_DeviceVariableSelectionString = Encoding.UTF8.GetString(HARTData3_DeviceVariableSelectionString_bytes).TrimEnd('\0');
             bi += HARTData3_DeviceVariableSelectionString_bytes.Length;
             System.Array.Copy(data, dataindex + bi, HARTData3_DeviceVariableUnitsString_bytes, 0, HARTData3_DeviceVariableUnitsString_bytes.Length);
-            HARTData3_DeviceVariableUnitsString = Encoding.UTF8.GetString(HARTData3_DeviceVariableUnitsString_bytes);
+            HARTData3_DeviceVariableUnitsString = Encoding.UTF8.GetString(HARTData3_DeviceVariableUnitsString_bytes).TrimEnd('\0');
             bi += HARTData3_DeviceVariableUnitsString_bytes.Length;
             HARTData4_DeviceVariableSelection = BitConverter.ToUInt16(data, dataindex + bi);  // 72
             bi += 2;
             System.Array.Copy(data, dataindex + bi, HARTData4_DeviceVariableSelectionString_bytes, 0, HARTData4_DeviceVariableSelectionString_bytes.Length);
-            HARTData4_DeviceVariableSelectionString = Encoding.UTF8.GetString(HARTData4_DeviceVariableSelectionString_bytes);
+            HARTData4_DeviceVariableSelectionString = Encoding.UTF8.GetString(HARTData4_DeviceVariableSelectionString_bytes).TrimEnd('\0');
             bi += HARTData4_DeviceVariableSelectionString_bytes.Length;
             System.Array.Copy(data, dataindex + bi, HARTData4_DeviceVariableUnitsString_bytes, 0, HARTData4_DeviceVariableUnitsString_bytes.Length);
-            HARTData4_DeviceVariableUnitsString = Encoding.UTF8.GetString(HARTData4_DeviceVariableUnitsString_bytes);
+            HARTData4_DeviceVariableUnitsString = Encoding.UTF8.GetString(HARTData4_DeviceVariableUnitsString_bytes).TrimEnd('\0');
             bi += HARTData4_DeviceVariableUnitsString_bytes.Length;
             System.Array.Copy(data, dataindex + bi, HART_Message_bytes, 0, HART_Message_bytes.Length);
-            HART_Message = Encoding.UTF8.GetString(HART_Message_bytes);
+            HART_Message = Encoding.UTF8.GetString(HART_Message_bytes).TrimEnd('\0');
             bi += HART_Message_bytes.Length;
             System.Array.Copy(data, dataindex + bi, HART_Descriptor_bytes, 0, HART_Descriptor_bytes.Length);
-            HART_Descriptor = Encoding.UTF8.GetString(HART_Descriptor_bytes);
+            HART_Descriptor = Encoding.UTF8.GetString(HART_Descriptor_bytes).TrimEnd('\0');
             bi += HART_Descriptor_bytes.Length;
             System.Array.Copy(data, dataindex + bi, HART_Tag_bytes, 0, HART_Tag_bytes.Length);
-            HART_Tag = Encoding.UTF8.GetString(HART_Tag_bytes);
+            HART_Tag = Encoding.UTF8.GetString(HART_Tag_bytes).TrimEnd('\0');
             bi += HART_Tag_bytes.Length;
             System.Array.Copy(data, dataindex + bi, HART_LongTag_bytes, 0, HART_LongTag_bytes.Length);
-            HART_LongTag = Encoding.UTF8.GetString(HART_LongTag_bytes);
+            HART_LongTag = Encoding.UTF8.GetString(HART_LongTag_bytes).TrimEnd('\0');
             bi += HART_LongTag_bytes.Length;
             HART_MeterSerialNumber = BitConverter.ToUInt32(data, dataindex + bi);  // 128
             bi += 4;
             System.Array.Copy(data, dataindex + bi, HART_TagDate_bytes, 0, HART_TagDate_bytes.Length);
-            HART_TagDate = Encoding.UTF8.GetString(HART_TagDate_bytes);
+            HART_TagDate = Encoding.UTF8.GetString(HART_TagDate_bytes).TrimEnd('\0');
             bi += HART_TagDate_bytes.Length;
             return bi;
         }

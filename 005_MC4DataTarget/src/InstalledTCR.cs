@@ -164,27 +164,27 @@ namespace MC4Data_Target
             Date = BitConverter.ToUInt32(data, dataindex + x); x += 4;
 
             Array.Copy(data, dataindex + x, DateString_bytes, 0, DateString_bytes.Length);
-            DateString = System.Text.Encoding.UTF8.GetString(DateString_bytes);
+            DateString = System.Text.Encoding.UTF8.GetString(DateString_bytes).TrimEnd('\0');
             x += DateString_bytes.Length;
 
             Array.Copy(data, dataindex + x, PartNumber_bytes, 0, PartNumber_bytes.Length);
-            PartNumber = System.Text.Encoding.UTF8.GetString(PartNumber_bytes);
+            PartNumber = System.Text.Encoding.UTF8.GetString(PartNumber_bytes).TrimEnd('\0');
             x += PartNumber_bytes.Length;
 
             Array.Copy(data, dataindex + x, ProductionSerialNumber_bytes, 0, ProductionSerialNumber_bytes.Length);
-            ProductionSerialNumber = System.Text.Encoding.UTF8.GetString(ProductionSerialNumber_bytes);
+            ProductionSerialNumber = System.Text.Encoding.UTF8.GetString(ProductionSerialNumber_bytes).TrimEnd('\0');
             x += ProductionSerialNumber_bytes.Length;
 
             Array.Copy(data, dataindex + x, ProductionOrderNumber_bytes, 0, ProductionOrderNumber_bytes.Length);
-            ProductionOrderNumber = System.Text.Encoding.UTF8.GetString(ProductionOrderNumber_bytes);
+            ProductionOrderNumber = System.Text.Encoding.UTF8.GetString(ProductionOrderNumber_bytes).TrimEnd('\0');
             x += ProductionOrderNumber_bytes.Length;
 
             Array.Copy(data, dataindex + x, ProductionModel_bytes, 0, ProductionModel_bytes.Length);
-            ProductionModel = System.Text.Encoding.UTF8.GetString(ProductionModel_bytes);
+            ProductionModel = System.Text.Encoding.UTF8.GetString(ProductionModel_bytes).TrimEnd('\0');
             x += ProductionModel_bytes.Length;
 
             Array.Copy(data, dataindex + x, ReplacementKitPartNumber_bytes, 0, ReplacementKitPartNumber_bytes.Length);
-            ReplacementKitPartNumber = System.Text.Encoding.UTF8.GetString(ReplacementKitPartNumber_bytes);
+            ReplacementKitPartNumber = System.Text.Encoding.UTF8.GetString(ReplacementKitPartNumber_bytes).TrimEnd('\0');
             x += ReplacementKitPartNumber_bytes.Length;
 
 
@@ -285,27 +285,27 @@ namespace MC4Data_Target
             values.AddRange(BitConverter.GetBytes(Date));
 
             Array.Clear(DateString_bytes, 0, DateString_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(DateString), DateString_bytes, Math.Min(DateString.Length, DateString_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(DateString), DateString_bytes, Math.Min(Encoding.UTF8.GetByteCount(DateString), DateString_bytes.Length));
             values.AddRange(DateString_bytes);
 
             Array.Clear(PartNumber_bytes, 0, PartNumber_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(PartNumber), PartNumber_bytes, Math.Min(PartNumber.Length, PartNumber_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(PartNumber), PartNumber_bytes, Math.Min(Encoding.UTF8.GetByteCount(PartNumber), PartNumber_bytes.Length));
             values.AddRange(PartNumber_bytes);
 
             Array.Clear(ProductionSerialNumber_bytes, 0, ProductionSerialNumber_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(ProductionSerialNumber), ProductionSerialNumber_bytes, Math.Min(ProductionSerialNumber.Length, ProductionSerialNumber_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(ProductionSerialNumber), ProductionSerialNumber_bytes, Math.Min(Encoding.UTF8.GetByteCount(ProductionSerialNumber), ProductionSerialNumber_bytes.Length));
             values.AddRange(ProductionSerialNumber_bytes);
 
             Array.Clear(ProductionOrderNumber_bytes, 0, ProductionOrderNumber_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(ProductionOrderNumber), ProductionOrderNumber_bytes, Math.Min(ProductionOrderNumber.Length, ProductionOrderNumber_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(ProductionOrderNumber), ProductionOrderNumber_bytes, Math.Min(Encoding.UTF8.GetByteCount(ProductionOrderNumber), ProductionOrderNumber_bytes.Length));
             values.AddRange(ProductionOrderNumber_bytes);
 
             Array.Clear(ProductionModel_bytes, 0, ProductionModel_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(ProductionModel), ProductionModel_bytes, Math.Min(ProductionModel.Length, ProductionModel_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(ProductionModel), ProductionModel_bytes, Math.Min(Encoding.UTF8.GetByteCount(ProductionModel), ProductionModel_bytes.Length));
             values.AddRange(ProductionModel_bytes);
 
             Array.Clear(ReplacementKitPartNumber_bytes, 0, ReplacementKitPartNumber_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(ReplacementKitPartNumber), ReplacementKitPartNumber_bytes, Math.Min(ReplacementKitPartNumber.Length, ReplacementKitPartNumber_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(ReplacementKitPartNumber), ReplacementKitPartNumber_bytes, Math.Min(Encoding.UTF8.GetByteCount(ReplacementKitPartNumber), ReplacementKitPartNumber_bytes.Length));
             values.AddRange(ReplacementKitPartNumber_bytes);
 
             values.AddRange(BitConverter.GetBytes(MeterRangeUnits));

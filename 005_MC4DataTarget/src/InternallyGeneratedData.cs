@@ -126,10 +126,9 @@ namespace MC4Data_Target
             inx += 4;
             Dummy_float = BitConverter.ToSingle(data, dataindex + inx);
             inx += 4;
-            // The whole fixed block is decoded, including any zero bytes after the text, which
-            // come through as '\0' characters in the string.
+            // The whole fixed block is decoded and the zero bytes after the text are trimmed.
             Array.Copy(data, dataindex + inx, Dummy_string_bytes, 0, Dummy_string_bytes.Length);
-            Dummy_string = Encoding.UTF8.GetString(Dummy_string_bytes);
+            Dummy_string = Encoding.UTF8.GetString(Dummy_string_bytes).TrimEnd('\0');
             inx += Dummy_string_bytes.Length;
             // One byte is read here, and ToBoolean gives true for any non-zero value.
             Dummy_bool = BitConverter.ToBoolean(data, dataindex + inx);
@@ -137,15 +136,15 @@ namespace MC4Data_Target
 
             // The file name block starts at offset 61, straight after the dummy values.
             Array.Copy(data, dataindex + inx, CurrentFileName_bytes, 0, CurrentFileName_bytes.Length);
-            CurrentFileName = Encoding.UTF8.GetString(CurrentFileName_bytes);
+            CurrentFileName = Encoding.UTF8.GetString(CurrentFileName_bytes).TrimEnd('\0');
             inx += CurrentFileName_bytes.Length;
 
             // The device blocks start at offset 316 (61 + 255).
             Array.Copy(data, dataindex + inx, ConnectedDeviceID_bytes, 0, ConnectedDeviceID_bytes.Length);
-            ConnectedDeviceID = Encoding.UTF8.GetString(ConnectedDeviceID_bytes);
+            ConnectedDeviceID = Encoding.UTF8.GetString(ConnectedDeviceID_bytes).TrimEnd('\0');
             inx += ConnectedDeviceID_bytes.Length;
             Array.Copy(data, dataindex + inx, ConnectedDeviceComms_bytes, 0, ConnectedDeviceComms_bytes.Length);
-            ConnectedDeviceComms = Encoding.UTF8.GetString(ConnectedDeviceComms_bytes);
+            ConnectedDeviceComms = Encoding.UTF8.GetString(ConnectedDeviceComms_bytes).TrimEnd('\0');
             inx += ConnectedDeviceComms_bytes.Length;
             
             // The option values start at offset 416 (316 + 100) and run to the end at 434.

@@ -216,22 +216,22 @@ namespace MC4Data_Target
             {
             int idx = 0;
 
-            Array.Copy(data, dataindex + idx, MeterModelName_bytes, 0, MeterModelName_bytes.Length); MeterModelName = System.Text.Encoding.UTF8.GetString(MeterModelName_bytes); idx += MeterModelName_bytes.Length;
-            Array.Copy(data, dataindex + idx, MeterPartNumber_bytes, 0, MeterPartNumber_bytes.Length); MeterPartNumber = System.Text.Encoding.UTF8.GetString(MeterPartNumber_bytes); idx += MeterPartNumber_bytes.Length;
-            Array.Copy(data, dataindex + idx, MeterSize_bytes, 0, MeterSize_bytes.Length); MeterSize = System.Text.Encoding.UTF8.GetString(MeterSize_bytes); idx += MeterSize_bytes.Length;
-            Array.Copy(data, dataindex + idx, MeterSerialNumber_bytes, 0, MeterSerialNumber_bytes.Length); MeterSerialNumber = System.Text.Encoding.UTF8.GetString(MeterSerialNumber_bytes); idx += MeterSerialNumber_bytes.Length;
+            Array.Copy(data, dataindex + idx, MeterModelName_bytes, 0, MeterModelName_bytes.Length); MeterModelName = System.Text.Encoding.UTF8.GetString(MeterModelName_bytes).TrimEnd('\0'); idx += MeterModelName_bytes.Length;
+            Array.Copy(data, dataindex + idx, MeterPartNumber_bytes, 0, MeterPartNumber_bytes.Length); MeterPartNumber = System.Text.Encoding.UTF8.GetString(MeterPartNumber_bytes).TrimEnd('\0'); idx += MeterPartNumber_bytes.Length;
+            Array.Copy(data, dataindex + idx, MeterSize_bytes, 0, MeterSize_bytes.Length); MeterSize = System.Text.Encoding.UTF8.GetString(MeterSize_bytes).TrimEnd('\0'); idx += MeterSize_bytes.Length;
+            Array.Copy(data, dataindex + idx, MeterSerialNumber_bytes, 0, MeterSerialNumber_bytes.Length); MeterSerialNumber = System.Text.Encoding.UTF8.GetString(MeterSerialNumber_bytes).TrimEnd('\0'); idx += MeterSerialNumber_bytes.Length;
             MeterRangeLow = BitConverter.ToSingle(data, dataindex + idx); idx += 4;
             MeterRangeHigh = BitConverter.ToSingle(data, dataindex + idx); idx += 4;
             NumberOfBlades = BitConverter.ToUInt16(data, dataindex + idx); idx += 2;
-            Array.Copy(data, dataindex + idx, NumberOfBladesString_bytes, 0, NumberOfBladesString_bytes.Length); NumberOfBladesString = System.Text.Encoding.UTF8.GetString(NumberOfBladesString_bytes); idx += NumberOfBladesString_bytes.Length;
+            Array.Copy(data, dataindex + idx, NumberOfBladesString_bytes, 0, NumberOfBladesString_bytes.Length); NumberOfBladesString = System.Text.Encoding.UTF8.GetString(NumberOfBladesString_bytes).TrimEnd('\0'); idx += NumberOfBladesString_bytes.Length;
             MeterBodyDiameter = BitConverter.ToSingle(data, dataindex + idx); idx += 4;
             Meter_Kit_Life = BitConverter.ToUInt16(data, dataindex + idx); idx += 2;
             KFactorType = BitConverter.ToUInt16(data, dataindex + idx); idx += 2;
-            Array.Copy(data, dataindex + idx, KFactorTypeString_bytes, 0, KFactorTypeString_bytes.Length); KFactorTypeString = System.Text.Encoding.UTF8.GetString(KFactorTypeString_bytes); idx += KFactorTypeString_bytes.Length;
+            Array.Copy(data, dataindex + idx, KFactorTypeString_bytes, 0, KFactorTypeString_bytes.Length); KFactorTypeString = System.Text.Encoding.UTF8.GetString(KFactorTypeString_bytes).TrimEnd('\0'); idx += KFactorTypeString_bytes.Length;
             NumberOfKFPoints = BitConverter.ToUInt16(data, dataindex + idx); idx += 2;
             LinearKFactor = BitConverter.ToSingle(data, dataindex + idx); idx += 4;
             MeterFactorType = BitConverter.ToUInt16(data, dataindex + idx); idx += 2;
-            Array.Copy(data, dataindex + idx, MeterFactorTypeString_bytes, 0, MeterFactorTypeString_bytes.Length); MeterFactorTypeString = System.Text.Encoding.UTF8.GetString(MeterFactorTypeString_bytes); idx += MeterFactorTypeString_bytes.Length;
+            Array.Copy(data, dataindex + idx, MeterFactorTypeString_bytes, 0, MeterFactorTypeString_bytes.Length); MeterFactorTypeString = System.Text.Encoding.UTF8.GetString(MeterFactorTypeString_bytes).TrimEnd('\0'); idx += MeterFactorTypeString_bytes.Length;
             NumberOfMFPoints = BitConverter.ToUInt16(data, dataindex + idx); idx += 2;
             LinearMeterFactor = BitConverter.ToSingle(data, dataindex + idx); idx += 4;
 
@@ -365,19 +365,19 @@ namespace MC4Data_Target
             var bytes = new List<byte>();
 
             Array.Clear(MeterModelName_bytes, 0, MeterModelName_bytes.Length);
-            Array.Copy(System.Text.Encoding.UTF8.GetBytes(MeterModelName), MeterModelName_bytes, Math.Min(MeterModelName.Length, MeterModelName_bytes.Length));
+            Array.Copy(System.Text.Encoding.UTF8.GetBytes(MeterModelName), MeterModelName_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(MeterModelName), MeterModelName_bytes.Length));
             bytes.AddRange(MeterModelName_bytes);
 
             Array.Clear(MeterPartNumber_bytes, 0, MeterPartNumber_bytes.Length);
-            Array.Copy(System.Text.Encoding.UTF8.GetBytes(MeterPartNumber), MeterPartNumber_bytes, Math.Min(MeterPartNumber.Length, MeterPartNumber_bytes.Length));
+            Array.Copy(System.Text.Encoding.UTF8.GetBytes(MeterPartNumber), MeterPartNumber_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(MeterPartNumber), MeterPartNumber_bytes.Length));
             bytes.AddRange(MeterPartNumber_bytes);
 
             Array.Clear(MeterSize_bytes, 0, MeterSize_bytes.Length);
-            Array.Copy(System.Text.Encoding.UTF8.GetBytes(MeterSize), MeterSize_bytes, Math.Min(MeterSize.Length, MeterSize_bytes.Length));
+            Array.Copy(System.Text.Encoding.UTF8.GetBytes(MeterSize), MeterSize_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(MeterSize), MeterSize_bytes.Length));
             bytes.AddRange(MeterSize_bytes);
 
             Array.Clear(MeterSerialNumber_bytes, 0, MeterSerialNumber_bytes.Length);
-            Array.Copy(System.Text.Encoding.UTF8.GetBytes(MeterSerialNumber), MeterSerialNumber_bytes, Math.Min(MeterSerialNumber.Length, MeterSerialNumber_bytes.Length));
+            Array.Copy(System.Text.Encoding.UTF8.GetBytes(MeterSerialNumber), MeterSerialNumber_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(MeterSerialNumber), MeterSerialNumber_bytes.Length));
             bytes.AddRange(MeterSerialNumber_bytes);
 
             bytes.AddRange(BitConverter.GetBytes(MeterRangeLow));
@@ -385,7 +385,7 @@ namespace MC4Data_Target
             bytes.AddRange(BitConverter.GetBytes(NumberOfBlades));
 
             Array.Clear(NumberOfBladesString_bytes, 0, NumberOfBladesString_bytes.Length);
-            Array.Copy(System.Text.Encoding.UTF8.GetBytes(NumberOfBladesString), NumberOfBladesString_bytes, Math.Min(NumberOfBladesString.Length, NumberOfBladesString_bytes.Length));
+            Array.Copy(System.Text.Encoding.UTF8.GetBytes(NumberOfBladesString), NumberOfBladesString_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(NumberOfBladesString), NumberOfBladesString_bytes.Length));
             bytes.AddRange(NumberOfBladesString_bytes);
 
             bytes.AddRange(BitConverter.GetBytes(MeterBodyDiameter));
@@ -393,7 +393,7 @@ namespace MC4Data_Target
             bytes.AddRange(BitConverter.GetBytes(KFactorType));
 
             Array.Clear(KFactorTypeString_bytes, 0, KFactorTypeString_bytes.Length);
-            Array.Copy(System.Text.Encoding.UTF8.GetBytes(KFactorTypeString), KFactorTypeString_bytes, Math.Min(KFactorTypeString.Length, KFactorTypeString_bytes.Length));
+            Array.Copy(System.Text.Encoding.UTF8.GetBytes(KFactorTypeString), KFactorTypeString_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(KFactorTypeString), KFactorTypeString_bytes.Length));
             bytes.AddRange(KFactorTypeString_bytes);
 
             bytes.AddRange(BitConverter.GetBytes(NumberOfKFPoints));
@@ -401,7 +401,7 @@ namespace MC4Data_Target
             bytes.AddRange(BitConverter.GetBytes(MeterFactorType));
 
             Array.Clear(MeterFactorTypeString_bytes, 0, MeterFactorTypeString_bytes.Length);
-            Array.Copy(System.Text.Encoding.UTF8.GetBytes(MeterFactorTypeString), MeterFactorTypeString_bytes, Math.Min(MeterFactorTypeString.Length, MeterFactorTypeString_bytes.Length));
+            Array.Copy(System.Text.Encoding.UTF8.GetBytes(MeterFactorTypeString), MeterFactorTypeString_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(MeterFactorTypeString), MeterFactorTypeString_bytes.Length));
             bytes.AddRange(MeterFactorTypeString_bytes);
 
             bytes.AddRange(BitConverter.GetBytes(NumberOfMFPoints));

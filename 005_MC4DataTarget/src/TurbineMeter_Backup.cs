@@ -98,7 +98,7 @@ namespace MC4Data_Target
         {
             int IndexPlus = 0;
             Array.Copy(data, dataindex+IndexPlus, BackupOperator_bytes, 0, BackupOperator_bytes.Length);
-            BackupOperator = Encoding.UTF8.GetString(BackupOperator_bytes);
+            BackupOperator = Encoding.UTF8.GetString(BackupOperator_bytes).TrimEnd('\0');
             IndexPlus += BackupOperator_bytes.Length;
             
             BackupDateTime_bytes = BitConverter.ToInt64(data, dataindex + IndexPlus);
@@ -106,15 +106,15 @@ namespace MC4Data_Target
             IndexPlus += 8;
             
             Array.Copy(data, dataindex+IndexPlus, MeterModelName_bytes, 0, MeterModelName_bytes.Length);
-            MeterModelName = Encoding.UTF8.GetString(MeterModelName_bytes);
+            MeterModelName = Encoding.UTF8.GetString(MeterModelName_bytes).TrimEnd('\0');
             IndexPlus += MeterModelName_bytes.Length;
             
             Array.Copy(data, dataindex+IndexPlus, MeterSize_bytes, 0, MeterSize_bytes.Length);
-            MeterSize = Encoding.UTF8.GetString(MeterSize_bytes);
+            MeterSize = Encoding.UTF8.GetString(MeterSize_bytes).TrimEnd('\0');
             IndexPlus += MeterSize_bytes.Length;
             
             Array.Copy(data, dataindex+IndexPlus, MeterSerialNumber_bytes, 0, MeterSerialNumber_bytes.Length);
-            MeterSerialNumber = Encoding.UTF8.GetString(MeterSerialNumber_bytes);
+            MeterSerialNumber = Encoding.UTF8.GetString(MeterSerialNumber_bytes).TrimEnd('\0');
             IndexPlus += MeterSerialNumber_bytes.Length;
             
             MeterRangeLow = BitConverter.ToSingle(data, dataindex + IndexPlus);
@@ -127,7 +127,7 @@ namespace MC4Data_Target
             IndexPlus += 2;
             
             Array.Copy(data, dataindex+IndexPlus, KFactorTypeString_bytes, 0, KFactorTypeString_bytes.Length);
-            KFactorTypeString = Encoding.UTF8.GetString(KFactorTypeString_bytes);
+            KFactorTypeString = Encoding.UTF8.GetString(KFactorTypeString_bytes).TrimEnd('\0');
             IndexPlus += KFactorTypeString_bytes.Length;
             
             NumberOfKFPoints = BitConverter.ToUInt16(data, dataindex + IndexPlus);
@@ -140,7 +140,7 @@ namespace MC4Data_Target
             IndexPlus += 2;
             
             Array.Copy(data, dataindex+IndexPlus, MeterFactorTypeString_bytes, 0, MeterFactorTypeString_bytes.Length);
-            MeterFactorTypeString = Encoding.UTF8.GetString(MeterFactorTypeString_bytes);
+            MeterFactorTypeString = Encoding.UTF8.GetString(MeterFactorTypeString_bytes).TrimEnd('\0');
             IndexPlus += MeterFactorTypeString_bytes.Length;
             
             NumberOfMFPoints = BitConverter.ToUInt16(data, dataindex + IndexPlus);
@@ -368,22 +368,22 @@ namespace MC4Data_Target
             List<byte> result = new List<byte>();
             
             Array.Clear(BackupOperator_bytes, 0, BackupOperator_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(BackupOperator), BackupOperator_bytes, Math.Min(BackupOperator.Length, BackupOperator_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(BackupOperator), BackupOperator_bytes, Math.Min(Encoding.UTF8.GetByteCount(BackupOperator), BackupOperator_bytes.Length));
             result.AddRange(BackupOperator_bytes);
             
             BackupDateTime_bytes = BackupDateTime.ToBinary();
             result.AddRange(BitConverter.GetBytes(BackupDateTime_bytes));
             
             Array.Clear(MeterModelName_bytes, 0, MeterModelName_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(MeterModelName), MeterModelName_bytes, Math.Min(MeterModelName.Length, MeterModelName_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(MeterModelName), MeterModelName_bytes, Math.Min(Encoding.UTF8.GetByteCount(MeterModelName), MeterModelName_bytes.Length));
             result.AddRange(MeterModelName_bytes);
             
             Array.Clear(MeterSize_bytes, 0, MeterSize_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(MeterSize), MeterSize_bytes, Math.Min(MeterSize.Length, MeterSize_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(MeterSize), MeterSize_bytes, Math.Min(Encoding.UTF8.GetByteCount(MeterSize), MeterSize_bytes.Length));
             result.AddRange(MeterSize_bytes);
             
             Array.Clear(MeterSerialNumber_bytes, 0, MeterSerialNumber_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(MeterSerialNumber), MeterSerialNumber_bytes, Math.Min(MeterSerialNumber.Length, MeterSerialNumber_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(MeterSerialNumber), MeterSerialNumber_bytes, Math.Min(Encoding.UTF8.GetByteCount(MeterSerialNumber), MeterSerialNumber_bytes.Length));
             result.AddRange(MeterSerialNumber_bytes);
             
             result.AddRange(BitConverter.GetBytes(MeterRangeLow));
@@ -393,7 +393,7 @@ namespace MC4Data_Target
             result.AddRange(BitConverter.GetBytes(KFactorType));
             
             Array.Clear(KFactorTypeString_bytes, 0, KFactorTypeString_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(KFactorTypeString), KFactorTypeString_bytes, Math.Min(KFactorTypeString.Length, KFactorTypeString_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(KFactorTypeString), KFactorTypeString_bytes, Math.Min(Encoding.UTF8.GetByteCount(KFactorTypeString), KFactorTypeString_bytes.Length));
             result.AddRange(KFactorTypeString_bytes);
             
             result.AddRange(BitConverter.GetBytes(NumberOfKFPoints));
@@ -403,7 +403,7 @@ namespace MC4Data_Target
             result.AddRange(BitConverter.GetBytes(MeterFactorType));
             
             Array.Clear(MeterFactorTypeString_bytes, 0, MeterFactorTypeString_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(MeterFactorTypeString), MeterFactorTypeString_bytes, Math.Min(MeterFactorTypeString.Length, MeterFactorTypeString_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(MeterFactorTypeString), MeterFactorTypeString_bytes, Math.Min(Encoding.UTF8.GetByteCount(MeterFactorTypeString), MeterFactorTypeString_bytes.Length));
             result.AddRange(MeterFactorTypeString_bytes);
             
             result.AddRange(BitConverter.GetBytes(NumberOfMFPoints));

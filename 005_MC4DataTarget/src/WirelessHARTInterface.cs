@@ -57,8 +57,8 @@ namespace MC4Data_Target
         [ UID( "d21c7fb4-ee22-4ec3-ba8f-8011103fa526" )]
         public ushort JoinShedTime_Seconds { get; set; }
         /// <summary>
-        /// This is read as the full 20 bytes decoded as UTF-8, so unused trailing zero bytes arrive
-        /// as NUL characters in the string rather than being trimmed.
+        /// This is read as the full 20 bytes decoded as UTF-8, with the unused trailing zero bytes
+        /// trimmed.
         /// </summary>
         [ UID( "af2e2a00-c4c4-4800-a2b7-29d41629822a" )]
         public string JoinShedTimeString { get; set; }
@@ -164,7 +164,7 @@ namespace MC4Data_Target
 			// The text field starts at offset 30 and is always 20 bytes wide, whatever its
 			// content.
 			Array.Copy ( data, dataindex + e, JoinShedTimeString_bytes, 0, JoinShedTimeString_bytes.Length );
-            JoinShedTimeString = Encoding.UTF8.GetString( JoinShedTimeString_bytes );
+            JoinShedTimeString = Encoding.UTF8.GetString( JoinShedTimeString_bytes ).TrimEnd( '\0' );
 			// Advancing by the buffer length puts WirelessMode at offset 50.
 			e += JoinShedTimeString_bytes.Length;
 			WirelessMode = BitConverter.ToUInt16 ( data, dataindex + e ); e += 2;
