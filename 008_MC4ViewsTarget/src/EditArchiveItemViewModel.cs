@@ -43,9 +43,7 @@ namespace MC4Views_Target {
         }
 
         protected override bool ValidateBeforeOK() {
-            // Only the empty string is rejected; a null name is not equal to "" and passes this
-            // check.
-            if (RegisterSelectionName == "") {
+            if (string.IsNullOrEmpty(RegisterSelectionName)) {
                 WarningDialogService.Show("Validation Warning", "No Register Selection has been made.");
                 return false;
             }

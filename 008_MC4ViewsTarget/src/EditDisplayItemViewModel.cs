@@ -41,7 +41,7 @@ namespace MC4Views_Target
         /// </summary>
         protected override bool ValidateBeforeOK()
         {
-            if (RegisterSelectionName == "")
+            if (string.IsNullOrEmpty(RegisterSelectionName))
             {
                 WarningDialogService.Show("Validation Warning", "No Register Selection has been made.");
                 return false;
