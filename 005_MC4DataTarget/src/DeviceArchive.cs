@@ -233,14 +233,14 @@ namespace MC4Data_Target
             read_status += sizeof(System.UInt16);
 
             System.Array.Copy(data, dataindex + read_status, ContractHourString_bytes, 0, ContractHourString_bytes.Length);
-            ContractHourString = System.Text.Encoding.UTF8.GetString(ContractHourString_bytes);
+            ContractHourString = System.Text.Encoding.UTF8.GetString(ContractHourString_bytes).TrimEnd('\0');
             read_status += ContractHourString_bytes.Length;
 
             IntervalPeriod = System.BitConverter.ToUInt16(data, dataindex + read_status);
             read_status += sizeof(System.UInt16);
 
             System.Array.Copy(data, dataindex + read_status, IntervalPeriodString_bytes, 0, IntervalPeriodString_bytes.Length);
-            IntervalPeriodString = System.Text.Encoding.UTF8.GetString(IntervalPeriodString_bytes);
+            IntervalPeriodString = System.Text.Encoding.UTF8.GetString(IntervalPeriodString_bytes).TrimEnd('\0');
             read_status += IntervalPeriodString_bytes.Length;
 
             DailyRecordsTotal = System.BitConverter.ToUInt32(data, dataindex + read_status);
@@ -262,56 +262,56 @@ namespace MC4Data_Target
             read_status += regaddr.SizeOf;
 
             System.Array.Copy(data, dataindex + read_status, Archive1_RegisterSelectionName_bytes, 0, Archive1_RegisterSelectionName_bytes.Length);
-            Archive1_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive1_RegisterSelectionName_bytes);
+            Archive1_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive1_RegisterSelectionName_bytes).TrimEnd('\0');
             read_status += Archive1_RegisterSelectionName_bytes.Length;
 
             Archive2_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + read_status);
             read_status += regaddr.SizeOf;
 
             System.Array.Copy(data, dataindex + read_status, Archive2_RegisterSelectionName_bytes, 0, Archive2_RegisterSelectionName_bytes.Length);
-            Archive2_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive2_RegisterSelectionName_bytes);
+            Archive2_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive2_RegisterSelectionName_bytes).TrimEnd('\0');
             read_status += Archive2_RegisterSelectionName_bytes.Length;
 
             Archive3_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + read_status);
             read_status += regaddr.SizeOf;
 
             System.Array.Copy(data, dataindex + read_status, Archive3_RegisterSelectionName_bytes, 0, Archive3_RegisterSelectionName_bytes.Length);
-            Archive3_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive3_RegisterSelectionName_bytes);
+            Archive3_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive3_RegisterSelectionName_bytes).TrimEnd('\0');
             read_status += Archive3_RegisterSelectionName_bytes.Length;
 
             Archive4_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + read_status);
             read_status += regaddr.SizeOf;
 
             System.Array.Copy(data, dataindex + read_status, Archive4_RegisterSelectionName_bytes, 0, Archive4_RegisterSelectionName_bytes.Length);
-            Archive4_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive4_RegisterSelectionName_bytes);
+            Archive4_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive4_RegisterSelectionName_bytes).TrimEnd('\0');
             read_status += Archive4_RegisterSelectionName_bytes.Length;
 
             Archive5_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + read_status);
             read_status += regaddr.SizeOf;
 
             System.Array.Copy(data, dataindex + read_status, Archive5_RegisterSelectionName_bytes, 0, Archive5_RegisterSelectionName_bytes.Length);
-            Archive5_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive5_RegisterSelectionName_bytes);
+            Archive5_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive5_RegisterSelectionName_bytes).TrimEnd('\0');
             read_status += Archive5_RegisterSelectionName_bytes.Length;
 
             Archive6_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + read_status);
             read_status += regaddr.SizeOf;
 
             System.Array.Copy(data, dataindex + read_status, Archive6_RegisterSelectionName_bytes, 0, Archive6_RegisterSelectionName_bytes.Length);
-            Archive6_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive6_RegisterSelectionName_bytes);
+            Archive6_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive6_RegisterSelectionName_bytes).TrimEnd('\0');
             read_status += Archive6_RegisterSelectionName_bytes.Length;
 
             Archive7_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + read_status);
             read_status += regaddr.SizeOf;
 
             System.Array.Copy(data, dataindex + read_status, Archive7_RegisterSelectionName_bytes, 0, Archive7_RegisterSelectionName_bytes.Length);
-            Archive7_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive7_RegisterSelectionName_bytes);
+            Archive7_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive7_RegisterSelectionName_bytes).TrimEnd('\0');
             read_status += Archive7_RegisterSelectionName_bytes.Length;
 
             Archive8_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + read_status);
             read_status += regaddr.SizeOf;
 
             System.Array.Copy(data, dataindex + read_status, Archive8_RegisterSelectionName_bytes, 0, Archive8_RegisterSelectionName_bytes.Length);
-            Archive8_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive8_RegisterSelectionName_bytes);
+            Archive8_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive8_RegisterSelectionName_bytes).TrimEnd('\0');
             read_status += Archive8_RegisterSelectionName_bytes.Length;
 
             IntervalHead = System.BitConverter.ToUInt32(data, dataindex + read_status);
@@ -516,11 +516,11 @@ namespace MC4Data_Target
 
             bytelist.AddRange(System.BitConverter.GetBytes(ContractHour));
             Array.Clear(ContractHourString_bytes, 0, ContractHourString_bytes.Length);
-            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(ContractHourString), ContractHourString_bytes, Math.Min(ContractHourString.Length, ContractHourString_bytes.Length));
+            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(ContractHourString), ContractHourString_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(ContractHourString), ContractHourString_bytes.Length));
             bytelist.AddRange(ContractHourString_bytes);
             bytelist.AddRange(System.BitConverter.GetBytes(IntervalPeriod));
             Array.Clear(IntervalPeriodString_bytes, 0, IntervalPeriodString_bytes.Length);
-            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(IntervalPeriodString), IntervalPeriodString_bytes, Math.Min(IntervalPeriodString.Length, IntervalPeriodString_bytes.Length));
+            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(IntervalPeriodString), IntervalPeriodString_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(IntervalPeriodString), IntervalPeriodString_bytes.Length));
             bytelist.AddRange(IntervalPeriodString_bytes);
             bytelist.AddRange(System.BitConverter.GetBytes(DailyRecordsTotal));
             bytelist.AddRange(System.BitConverter.GetBytes(IntervalRecordsTotal));
@@ -529,35 +529,35 @@ namespace MC4Data_Target
             bytelist.AddRange(System.BitConverter.GetBytes(AlarmRecordsTotal));
             bytelist.AddRange(System.BitConverter.GetBytes((ushort)Archive1_RegisterSelection));
             Array.Clear(Archive1_RegisterSelectionName_bytes, 0, Archive1_RegisterSelectionName_bytes.Length);
-            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(Archive1_RegisterSelectionName), Archive1_RegisterSelectionName_bytes, Math.Min(Archive1_RegisterSelectionName.Length, Archive1_RegisterSelectionName_bytes.Length));
+            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(Archive1_RegisterSelectionName), Archive1_RegisterSelectionName_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(Archive1_RegisterSelectionName), Archive1_RegisterSelectionName_bytes.Length));
             bytelist.AddRange(Archive1_RegisterSelectionName_bytes);
             bytelist.AddRange(System.BitConverter.GetBytes((ushort)Archive2_RegisterSelection));
             Array.Clear(Archive2_RegisterSelectionName_bytes, 0, Archive2_RegisterSelectionName_bytes.Length);
-            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(Archive2_RegisterSelectionName), Archive2_RegisterSelectionName_bytes, Math.Min(Archive2_RegisterSelectionName.Length, Archive2_RegisterSelectionName_bytes.Length));
+            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(Archive2_RegisterSelectionName), Archive2_RegisterSelectionName_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(Archive2_RegisterSelectionName), Archive2_RegisterSelectionName_bytes.Length));
             bytelist.AddRange(Archive2_RegisterSelectionName_bytes);
             bytelist.AddRange(System.BitConverter.GetBytes((ushort)Archive3_RegisterSelection));
             Array.Clear(Archive3_RegisterSelectionName_bytes, 0, Archive3_RegisterSelectionName_bytes.Length);
-            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(Archive3_RegisterSelectionName), Archive3_RegisterSelectionName_bytes, Math.Min(Archive3_RegisterSelectionName.Length, Archive3_RegisterSelectionName_bytes.Length));
+            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(Archive3_RegisterSelectionName), Archive3_RegisterSelectionName_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(Archive3_RegisterSelectionName), Archive3_RegisterSelectionName_bytes.Length));
             bytelist.AddRange(Archive3_RegisterSelectionName_bytes);
             bytelist.AddRange(System.BitConverter.GetBytes((ushort)Archive4_RegisterSelection));
             Array.Clear(Archive4_RegisterSelectionName_bytes, 0, Archive4_RegisterSelectionName_bytes.Length);
-            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(Archive4_RegisterSelectionName), Archive4_RegisterSelectionName_bytes, Math.Min(Archive4_RegisterSelectionName.Length, Archive4_RegisterSelectionName_bytes.Length));
+            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(Archive4_RegisterSelectionName), Archive4_RegisterSelectionName_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(Archive4_RegisterSelectionName), Archive4_RegisterSelectionName_bytes.Length));
             bytelist.AddRange(Archive4_RegisterSelectionName_bytes);
             bytelist.AddRange(System.BitConverter.GetBytes((ushort)Archive5_RegisterSelection));
             Array.Clear(Archive5_RegisterSelectionName_bytes, 0, Archive5_RegisterSelectionName_bytes.Length);
-            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(Archive5_RegisterSelectionName), Archive5_RegisterSelectionName_bytes, Math.Min(Archive5_RegisterSelectionName.Length, Archive5_RegisterSelectionName_bytes.Length));
+            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(Archive5_RegisterSelectionName), Archive5_RegisterSelectionName_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(Archive5_RegisterSelectionName), Archive5_RegisterSelectionName_bytes.Length));
             bytelist.AddRange(Archive5_RegisterSelectionName_bytes);
             bytelist.AddRange(System.BitConverter.GetBytes((ushort)Archive6_RegisterSelection));
             Array.Clear(Archive6_RegisterSelectionName_bytes, 0, Archive6_RegisterSelectionName_bytes.Length);
-            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(Archive6_RegisterSelectionName), Archive6_RegisterSelectionName_bytes, Math.Min(Archive6_RegisterSelectionName.Length, Archive6_RegisterSelectionName_bytes.Length));
+            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(Archive6_RegisterSelectionName), Archive6_RegisterSelectionName_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(Archive6_RegisterSelectionName), Archive6_RegisterSelectionName_bytes.Length));
             bytelist.AddRange(Archive6_RegisterSelectionName_bytes);
             bytelist.AddRange(System.BitConverter.GetBytes((ushort)Archive7_RegisterSelection));
             Array.Clear(Archive7_RegisterSelectionName_bytes, 0, Archive7_RegisterSelectionName_bytes.Length);
-            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(Archive7_RegisterSelectionName), Archive7_RegisterSelectionName_bytes, Math.Min(Archive7_RegisterSelectionName.Length, Archive7_RegisterSelectionName_bytes.Length));
+            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(Archive7_RegisterSelectionName), Archive7_RegisterSelectionName_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(Archive7_RegisterSelectionName), Archive7_RegisterSelectionName_bytes.Length));
             bytelist.AddRange(Archive7_RegisterSelectionName_bytes);
             bytelist.AddRange(System.BitConverter.GetBytes((ushort)Archive8_RegisterSelection));
             Array.Clear(Archive8_RegisterSelectionName_bytes, 0, Archive8_RegisterSelectionName_bytes.Length);
-            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(Archive8_RegisterSelectionName), Archive8_RegisterSelectionName_bytes, Math.Min(Archive8_RegisterSelectionName.Length, Archive8_RegisterSelectionName_bytes.Length));
+            System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(Archive8_RegisterSelectionName), Archive8_RegisterSelectionName_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(Archive8_RegisterSelectionName), Archive8_RegisterSelectionName_bytes.Length));
             bytelist.AddRange(Archive8_RegisterSelectionName_bytes);
             bytelist.AddRange(System.BitConverter.GetBytes(IntervalHead));
             bytelist.AddRange(System.BitConverter.GetBytes(IntervalTail));

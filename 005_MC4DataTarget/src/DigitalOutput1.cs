@@ -167,14 +167,14 @@ namespace MC4Data_Target
             bytesUsed += 2;
 
             Array.Copy(data, dataindex + bytesUsed, OutputModeString_bytes, 0, OutputModeString_bytes.Length);
-            OutputModeString = Encoding.UTF8.GetString(OutputModeString_bytes);
+            OutputModeString = Encoding.UTF8.GetString(OutputModeString_bytes).TrimEnd('\0');
             bytesUsed += OutputModeString_bytes.Length;
 
             RegisterSelection = (regaddr)BitConverter.ToUInt16(data, dataindex + bytesUsed);
             bytesUsed += regaddr.SizeOf;
 
             Array.Copy(data, dataindex + bytesUsed, RegisterSelectionName_bytes, 0, RegisterSelectionName_bytes.Length);
-            RegisterSelectionName = Encoding.UTF8.GetString(RegisterSelectionName_bytes);
+            RegisterSelectionName = Encoding.UTF8.GetString(RegisterSelectionName_bytes).TrimEnd('\0');
             bytesUsed += RegisterSelectionName_bytes.Length;
 
             PulseDuration = BitConverter.ToUInt16(data, dataindex + bytesUsed);
@@ -339,13 +339,13 @@ namespace MC4Data_Target
             bytes.AddRange(BitConverter.GetBytes(OutputMode));
 
             Array.Clear(OutputModeString_bytes, 0, OutputModeString_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(OutputModeString), OutputModeString_bytes, Math.Min(OutputModeString.Length, OutputModeString_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(OutputModeString), OutputModeString_bytes, Math.Min(Encoding.UTF8.GetByteCount(OutputModeString), OutputModeString_bytes.Length));
             bytes.AddRange(OutputModeString_bytes);
 
             bytes.AddRange(BitConverter.GetBytes((UInt16)RegisterSelection));
 
             Array.Clear(RegisterSelectionName_bytes, 0, RegisterSelectionName_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(RegisterSelectionName), RegisterSelectionName_bytes, Math.Min(RegisterSelectionName.Length, RegisterSelectionName_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(RegisterSelectionName), RegisterSelectionName_bytes, Math.Min(Encoding.UTF8.GetByteCount(RegisterSelectionName), RegisterSelectionName_bytes.Length));
             bytes.AddRange(RegisterSelectionName_bytes);
 
             bytes.AddRange(BitConverter.GetBytes(PulseDuration));

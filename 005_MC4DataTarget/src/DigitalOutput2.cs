@@ -118,12 +118,12 @@ namespace MC4Data_Target
             this.OutputMode = BitConverter.ToUInt16(data, dataindex + idx);
             idx += sizeof(UInt16);
             Array.Copy(data, dataindex + idx, OutputModeString_bytes, 0, OutputModeString_bytes.Length);
-            this.OutputModeString = Encoding.UTF8.GetString(OutputModeString_bytes);
+            this.OutputModeString = Encoding.UTF8.GetString(OutputModeString_bytes).TrimEnd('\0');
             idx += OutputModeString_bytes.Length;
             this.RegisterSelection = (regaddr)BitConverter.ToUInt16(data, dataindex + idx);
             idx += regaddr.SizeOf;
             Array.Copy(data, dataindex + idx, RegisterSelectionName_bytes, 0, RegisterSelectionName_bytes.Length);
-            this.RegisterSelectionName = Encoding.UTF8.GetString(RegisterSelectionName_bytes);
+            this.RegisterSelectionName = Encoding.UTF8.GetString(RegisterSelectionName_bytes).TrimEnd('\0');
             idx += RegisterSelectionName_bytes.Length;
             this.PulseDuration = BitConverter.ToUInt16(data, dataindex + idx);
             idx += sizeof(UInt16);
@@ -248,11 +248,11 @@ namespace MC4Data_Target
 
             bytes.AddRange(BitConverter.GetBytes(this.OutputMode));
             Array.Clear(OutputModeString_bytes, 0, OutputModeString_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(OutputModeString), OutputModeString_bytes, Math.Min(OutputModeString.Length, OutputModeString_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(OutputModeString), OutputModeString_bytes, Math.Min(Encoding.UTF8.GetByteCount(OutputModeString), OutputModeString_bytes.Length));
             bytes.AddRange(OutputModeString_bytes);
             bytes.AddRange(BitConverter.GetBytes((UInt16)this.RegisterSelection));
             Array.Clear(RegisterSelectionName_bytes, 0, RegisterSelectionName_bytes.Length);
-            Array.Copy(Encoding.UTF8.GetBytes(RegisterSelectionName), RegisterSelectionName_bytes, Math.Min(RegisterSelectionName.Length, RegisterSelectionName_bytes.Length));
+            Array.Copy(Encoding.UTF8.GetBytes(RegisterSelectionName), RegisterSelectionName_bytes, Math.Min(Encoding.UTF8.GetByteCount(RegisterSelectionName), RegisterSelectionName_bytes.Length));
             bytes.AddRange(RegisterSelectionName_bytes);
             bytes.AddRange(BitConverter.GetBytes(this.PulseDuration));
             bytes.AddRange(BitConverter.GetBytes(this.OutputValuePrecision));

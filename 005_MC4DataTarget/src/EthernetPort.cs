@@ -143,7 +143,7 @@ namespace MC4Data_Target
             index += 4;
 
             Array.Copy(data, dataindex + index, IPv4AddressString_bytes, 0, IPv4AddressString_bytes.Length);
-            IPv4AddressString = System.Text.Encoding.UTF8.GetString(IPv4AddressString_bytes);
+            IPv4AddressString = System.Text.Encoding.UTF8.GetString(IPv4AddressString_bytes).TrimEnd('\0');
             index += IPv4AddressString_bytes.Length;
 
             IPv4SubnetMask1 = BitConverter.ToUInt32(data, dataindex + index);
@@ -159,7 +159,7 @@ namespace MC4Data_Target
             index += 4;
 
             Array.Copy(data, dataindex + index, IPv4SubnetMaskString_bytes, 0, IPv4SubnetMaskString_bytes.Length);
-            IPv4SubnetMaskString = System.Text.Encoding.UTF8.GetString(IPv4SubnetMaskString_bytes);
+            IPv4SubnetMaskString = System.Text.Encoding.UTF8.GetString(IPv4SubnetMaskString_bytes).TrimEnd('\0');
             index += IPv4SubnetMaskString_bytes.Length;
 
             IPv4DefaultGatewayPart1 = BitConverter.ToUInt32(data, dataindex + index);
@@ -175,7 +175,7 @@ namespace MC4Data_Target
             index += 4;
 
             Array.Copy(data, dataindex + index, IPv4DefaultGatewayString_bytes, 0, IPv4DefaultGatewayString_bytes.Length);
-            IPv4DefaultGatewayString = System.Text.Encoding.UTF8.GetString(IPv4DefaultGatewayString_bytes);
+            IPv4DefaultGatewayString = System.Text.Encoding.UTF8.GetString(IPv4DefaultGatewayString_bytes).TrimEnd('\0');
             index += IPv4DefaultGatewayString_bytes.Length;
 
             IPv4PrimaryDNSPart1 = BitConverter.ToUInt32(data, dataindex + index);
@@ -191,7 +191,7 @@ namespace MC4Data_Target
             index += 4;
 
             Array.Copy(data, dataindex + index, IPv4PrimaryDNSString_bytes, 0, IPv4PrimaryDNSString_bytes.Length);
-            IPv4PrimaryDNSString = System.Text.Encoding.UTF8.GetString(IPv4PrimaryDNSString_bytes);
+            IPv4PrimaryDNSString = System.Text.Encoding.UTF8.GetString(IPv4PrimaryDNSString_bytes).TrimEnd('\0');
             index += IPv4PrimaryDNSString_bytes.Length;
 
             IPv4SecondaryDNSPart1 = BitConverter.ToUInt32(data, dataindex + index);
@@ -207,7 +207,7 @@ namespace MC4Data_Target
             index += 4;
 
             Array.Copy(data, dataindex + index, IPv4SecondaryDNSString_bytes, 0, IPv4SecondaryDNSString_bytes.Length);
-            IPv4SecondaryDNSString = System.Text.Encoding.UTF8.GetString(IPv4SecondaryDNSString_bytes);
+            IPv4SecondaryDNSString = System.Text.Encoding.UTF8.GetString(IPv4SecondaryDNSString_bytes).TrimEnd('\0');
             index += IPv4SecondaryDNSString_bytes.Length;
 
             return (index);
@@ -263,35 +263,35 @@ namespace MC4Data_Target
             combinedArray.AddRange(BitConverter.GetBytes(IPv4AddressPart3));
             combinedArray.AddRange(BitConverter.GetBytes(IPv4AddressPart4));
             Array.Clear(IPv4AddressString_bytes, 0, IPv4AddressString_bytes.Length);
-            Array.Copy(System.Text.Encoding.UTF8.GetBytes(IPv4AddressString), IPv4AddressString_bytes, Math.Min(IPv4AddressString.Length, IPv4AddressString_bytes.Length));
+            Array.Copy(System.Text.Encoding.UTF8.GetBytes(IPv4AddressString), IPv4AddressString_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(IPv4AddressString), IPv4AddressString_bytes.Length));
             combinedArray.AddRange(IPv4AddressString_bytes);
             combinedArray.AddRange(BitConverter.GetBytes(IPv4SubnetMask1));
             combinedArray.AddRange(BitConverter.GetBytes(IPv4SubnetMask2));
             combinedArray.AddRange(BitConverter.GetBytes(IPv4SubnetMask3));
             combinedArray.AddRange(BitConverter.GetBytes(IPv4SubnetMask4));
             Array.Clear(IPv4SubnetMaskString_bytes, 0, IPv4SubnetMaskString_bytes.Length);
-            Array.Copy(System.Text.Encoding.UTF8.GetBytes(IPv4SubnetMaskString), IPv4SubnetMaskString_bytes, Math.Min(IPv4SubnetMaskString.Length, IPv4SubnetMaskString_bytes.Length));
+            Array.Copy(System.Text.Encoding.UTF8.GetBytes(IPv4SubnetMaskString), IPv4SubnetMaskString_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(IPv4SubnetMaskString), IPv4SubnetMaskString_bytes.Length));
             combinedArray.AddRange(IPv4SubnetMaskString_bytes);
             combinedArray.AddRange(BitConverter.GetBytes(IPv4DefaultGatewayPart1));
             combinedArray.AddRange(BitConverter.GetBytes(IPv4DefaultGatewayPart2));
             combinedArray.AddRange(BitConverter.GetBytes(IPv4DefaultGatewayPart3));
             combinedArray.AddRange(BitConverter.GetBytes(IPv4DefaultGatewayPart4));
             Array.Clear(IPv4DefaultGatewayString_bytes, 0, IPv4DefaultGatewayString_bytes.Length);
-            Array.Copy(System.Text.Encoding.UTF8.GetBytes(IPv4DefaultGatewayString), IPv4DefaultGatewayString_bytes, Math.Min(IPv4DefaultGatewayString.Length, IPv4DefaultGatewayString_bytes.Length));
+            Array.Copy(System.Text.Encoding.UTF8.GetBytes(IPv4DefaultGatewayString), IPv4DefaultGatewayString_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(IPv4DefaultGatewayString), IPv4DefaultGatewayString_bytes.Length));
             combinedArray.AddRange(IPv4DefaultGatewayString_bytes);
             combinedArray.AddRange(BitConverter.GetBytes(IPv4PrimaryDNSPart1));
             combinedArray.AddRange(BitConverter.GetBytes(IPv4PrimaryDNSPart2));
             combinedArray.AddRange(BitConverter.GetBytes(IPv4PrimaryDNSPart3));
             combinedArray.AddRange(BitConverter.GetBytes(IPv4PrimaryDNSPart4));
             Array.Clear(IPv4PrimaryDNSString_bytes, 0, IPv4PrimaryDNSString_bytes.Length);
-            Array.Copy(System.Text.Encoding.UTF8.GetBytes(IPv4PrimaryDNSString), IPv4PrimaryDNSString_bytes, Math.Min(IPv4PrimaryDNSString.Length, IPv4PrimaryDNSString_bytes.Length));
+            Array.Copy(System.Text.Encoding.UTF8.GetBytes(IPv4PrimaryDNSString), IPv4PrimaryDNSString_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(IPv4PrimaryDNSString), IPv4PrimaryDNSString_bytes.Length));
             combinedArray.AddRange(IPv4PrimaryDNSString_bytes);
             combinedArray.AddRange(BitConverter.GetBytes(IPv4SecondaryDNSPart1));
             combinedArray.AddRange(BitConverter.GetBytes(IPv4SecondaryDNSPart2));
             combinedArray.AddRange(BitConverter.GetBytes(IPv4SecondaryDNSPart3));
             combinedArray.AddRange(BitConverter.GetBytes(IPv4SecondaryDNSPart4));
             Array.Clear(IPv4SecondaryDNSString_bytes, 0, IPv4SecondaryDNSString_bytes.Length);
-            Array.Copy(System.Text.Encoding.UTF8.GetBytes(IPv4SecondaryDNSString), IPv4SecondaryDNSString_bytes, Math.Min(IPv4SecondaryDNSString.Length, IPv4SecondaryDNSString_bytes.Length));
+            Array.Copy(System.Text.Encoding.UTF8.GetBytes(IPv4SecondaryDNSString), IPv4SecondaryDNSString_bytes, Math.Min(System.Text.Encoding.UTF8.GetByteCount(IPv4SecondaryDNSString), IPv4SecondaryDNSString_bytes.Length));
             combinedArray.AddRange(IPv4SecondaryDNSString_bytes);
 
             return (combinedArray.ToArray());
