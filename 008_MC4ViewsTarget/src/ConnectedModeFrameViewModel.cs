@@ -416,7 +416,7 @@ namespace MC4Views_Target
             FrameContent = null;
             }
 
-          MC4DeviceProxy.DisposeSingleton();        // Fix 3328 Jan-2021
+          MC4DeviceProxy.DisposeSingleton();
           break;
         }
       }
@@ -712,7 +712,7 @@ namespace MC4Views_Target
           }
         }
 
-      // Send message that will eventually cause the device status to be read. See MCDia #6234
+      // Send message that will eventually cause the device status to be read.
       Messenger.Default.Send<ConfigMenuCommandMessage>(new ConfigMenuCommandMessage(ConfigMenuCommandMessageType.DoUpdateChangeStatus, this));
       return result;
       }
@@ -796,7 +796,7 @@ namespace MC4Views_Target
           SetChangeStatus (false);
           }
 
-        // Send message that will eventually cause the device status to be read. See MCDia #6234
+        // Send message that will eventually cause the device status to be read.
         Messenger.Default.Send<ConfigMenuCommandMessage>(new ConfigMenuCommandMessage(ConfigMenuCommandMessageType.DoUpdateChangeStatus, this));
         }
       finally
