@@ -51,8 +51,8 @@ namespace MC4Device_Target
             SlaveAddress = ADeviceIDResponse.SlaveAddress.ToString();
             ActivePortID = ADeviceIDResponse.ActivePortID;
             ActiveROMBankID = ADeviceIDResponse.ActiveROMBankID;
-            var d = (PortIdentifier_t)ActivePortID;
-            ActivePortName = d.GetEnumDescription("UpdateDeviceIDParams");
+            var activeport = (PortIdentifier_t)ActivePortID;
+            ActivePortName = activeport.GetEnumDescription("UpdateDeviceIDParams");
         }
 
         public static async Task<Boolean> ReadDeviceDataStore(Object ASource, String ACallerName)
@@ -680,8 +680,8 @@ namespace MC4Device_Target
                 case (ushort)PortIdentifier_t.COM1:
                     {
                         var serialport1 = MC4DataStoreService.Current.ConfigDataObjects.Where(d => d is SerialPort1).First() as SerialPort1;
-                        var baudratestr = serialport1.BaudRate;
-                        var baudrate = (BaudRate_t)baudratestr;
+                        var baudratecode = serialport1.BaudRate;
+                        var baudrate = (BaudRate_t)baudratecode;
                         var txt = baudrate.GetEnumDescription("SyncDeviceSerialParamsToDataStoreValues").Split(' ').First();
                         MC4.SerialParameters.BaudRate = Int32.Parse(txt);
                         MC4.SerialParameters.SlaveAddress = serialport1.SlaveAddress;
@@ -690,8 +690,8 @@ namespace MC4Device_Target
                 case (ushort)PortIdentifier_t.COM2:
                     {
                         var serialport2 = MC4DataStoreService.Current.ConfigDataObjects.Where(d => d is SerialPort2).First() as SerialPort2;
-                        var baudratestr = serialport2.BaudRate;
-                        var baudrate = (BaudRate_t)baudratestr;
+                        var baudratecode = serialport2.BaudRate;
+                        var baudrate = (BaudRate_t)baudratecode;
                         var txt = baudrate.GetEnumDescription("SyncDeviceSerialParamsToDataStoreValues").Split(' ').First();
                         MC4.SerialParameters.BaudRate = Int32.Parse(txt);
                         MC4.SerialParameters.SlaveAddress = serialport2.SlaveAddress;
@@ -746,13 +746,13 @@ namespace MC4Device_Target
                     int currentmismatchindex = 0;
                     for (int i = 0; i < blockcount; i++)
                     {
-                        var ARCHblockindex = (MC4AccessStructureID)(ushort)((ushort)MC4AccessStructureID.ARCHImageStructure1 + i);
+                        var ARCHblockstructure = (MC4AccessStructureID)(ushort)((ushort)MC4AccessStructureID.ARCHImageStructure1 + i);
                         if (crcmismatchindexes.Contains(i))
                         {
                             MC4.DoCommProgress("Read 2K Archive image block", ++currentmismatchindex, crcmismatchindexes.Count);
                             try
                             {
-                                List<MC4MsgResponse> responselist = await MC4.ReadStructurePackets_WithRetries(ARCHblockindex, 5);
+                                List<MC4MsgResponse> responselist = await MC4.ReadStructurePackets_WithRetries(ARCHblockstructure, 5);
                                 if (responselist == null)
                                     return false;
 

@@ -75,20 +75,20 @@ namespace MC4CommCore
 
         public override string ToString()
         {
-            string s2 = (StopBits == StopBits.Two) ? "2" : "1";
-            return $"{PortName}:{BaudRate},{DataBits}{Parity.ToString()[0]}{s2}";
+            string stopbits = (StopBits == StopBits.Two) ? "2" : "1";
+            return $"{PortName}:{BaudRate},{DataBits}{Parity.ToString()[0]}{stopbits}";
         }
 
         public string ToCOMString()
         {
-            string s2 = (StopBits == StopBits.Two) ? "2" : "1";
-            return $"{PortName}:{BaudRate},{DataBits}{Parity.ToString()[0]}{s2}";
+            string stopbits = (StopBits == StopBits.Two) ? "2" : "1";
+            return $"{PortName}:{BaudRate},{DataBits}{Parity.ToString()[0]}{stopbits}";
         }
 
         public string ToCOMStringAndAddress()
         {
-            string s2 = (StopBits == StopBits.Two) ? "2" : "1";
-            return $"{PortName}:{BaudRate},{DataBits}{Parity.ToString()[0]}{s2}, slave address {SlaveAddress}";
+            string stopbits = (StopBits == StopBits.Two) ? "2" : "1";
+            return $"{PortName}:{BaudRate},{DataBits}{Parity.ToString()[0]}{stopbits}, slave address {SlaveAddress}";
         }
 
         public void SetBaudRateByIndex(uint AIndex)

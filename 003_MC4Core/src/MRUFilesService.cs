@@ -92,11 +92,11 @@ namespace MC4Core
             CodeSite.Send("AddUpdateMRUList(" + AFilename + ", " + ATarget + ")");
 
             // set the file modifi time, but if not exist then 1.1.1900
-            DateTime fmt = new DateTime(1900, 1, 1);
+            DateTime fileModifyTime = new DateTime(1900, 1, 1);
             // A name that is not an existing file, such as a connection string, keeps the
             // 1900-01-01 placeholder time.
             if (File.Exists(AFilename))
-                fmt = File.GetLastWriteTime(AFilename);
+                fileModifyTime = File.GetLastWriteTime(AFilename);
 
             // An entry is identified by the pair FileName and TargetPlatform, both compared with
             // ordinal string equality. The same file under another target becomes a separate
@@ -107,7 +107,7 @@ namespace MC4Core
             else
                 MRUFileItems.Remove(fileItem);
 
-            fileItem.FileModifyTime = fmt; 
+            fileItem.FileModifyTime = fileModifyTime; 
             // Example with MaxItemCount 8 and eight items: a new entry makes nine, and the loop
             // drops the oldest one at index 8. A found entry was removed first, so the count stays
             // at eight and nothing is dropped.
@@ -133,16 +133,16 @@ namespace MC4Core
             if (AItem == null)
                 return;
 
-            DateTime fmt = new DateTime(1900, 1, 1);
+            DateTime fileModifyTime = new DateTime(1900, 1, 1);
             if (File.Exists(AItem.FileName))
-                fmt = File.GetLastWriteTime(AItem.FileName);
+                fileModifyTime = File.GetLastWriteTime(AItem.FileName);
 
             // Matching here goes through Contains and so uses MRUFileItem's own equality, not the
             // FileName and TargetPlatform match of AddUpdateMRUList.
             if (MRUFileItems.Contains(AItem))
                 MRUFileItems.Remove(AItem);
 
-            AItem.FileModifyTime = fmt;
+            AItem.FileModifyTime = fileModifyTime;
             MRUFileItems.Insert(0, AItem);
 
             while (MRUFileItems.Count > MaxItemCount)

@@ -10,7 +10,7 @@ namespace MC4CommCore.ExtensionMethods_Observable
         //----------------------------------
         public static IObservable<System.Reactive.EventPattern<BytesReceivedEventArgs>> ObservableBytesReceivedEvents(this BaseCommChannel channel)
         {
-            IObservable<System.Reactive.EventPattern<BytesReceivedEventArgs>> ob2 = Observable.FromEventPattern<BytesReceivedEventHandler, BytesReceivedEventArgs>(handler =>
+            IObservable<System.Reactive.EventPattern<BytesReceivedEventArgs>> bytesReceivedEvents = Observable.FromEventPattern<BytesReceivedEventHandler, BytesReceivedEventArgs>(handler =>
             {
                 CodeSite.Send("Event: BytesReceived");
                 return new BytesReceivedEventHandler(handler);
@@ -25,19 +25,19 @@ namespace MC4CommCore.ExtensionMethods_Observable
                                                                                        channel.BytesReceived -= handler;
                                                                                        CodeSite.Send("Stopped listening to BytesReceived event");
                                                                                    });
-            return ob2;
+            return bytesReceivedEvents;
         }
         //----------------------------------
         public static IObservable<byte> ObservableReceivedBytes(this BaseCommChannel channel)
         {
             // Observable that listens for the event
-            IObservable<System.Reactive.EventPattern<BytesReceivedEventArgs>> ob2 = ObservableBytesReceivedEvents(channel);
+            IObservable<System.Reactive.EventPattern<BytesReceivedEventArgs>> bytesReceivedEvents = ObservableBytesReceivedEvents(channel);
 
             // Observable that listens for the event and and is composed of the individual bytes in each binary stream,removing the wrapping event stream
-            IObservable<byte> ob3 = ob2.Where(args => args.EventArgs.Data != null)
+            IObservable<byte> receivedBytes = bytesReceivedEvents.Where(args => args.EventArgs.Data != null)
                                        .SelectMany(args => args.EventArgs.Data,
                                                    (args, databyte) => databyte);
-            return ob3;
+            return receivedBytes;
         }
     }
 }

@@ -26,8 +26,8 @@ namespace MC4Core.ExtensionMethods_Object
           [CallerMemberName] string callername = "")
       {
           StackTrace stackTrace = new StackTrace();   // get call stack
-          StackFrame stackFrame = stackTrace.GetFrame(1);  // get calling method name
-          StackFrame frame = stackTrace.GetFrame(2);
+          StackFrame currentFrame = stackTrace.GetFrame(1);  // get calling method name
+          StackFrame callerFrame = stackTrace.GetFrame(2);
           string retStr = "";
           // DevExpress POCO view models run as a generated subclass, so the base type's name is
           // used to report the declared view model class.
@@ -36,20 +36,20 @@ namespace MC4Core.ExtensionMethods_Object
               var baseType = obj.GetType().BaseType;
               if (baseType != null)
               {
-                  retStr = baseType.Name + "." + stackFrame.GetMethod().Name;
+                  retStr = baseType.Name + "." + currentFrame.GetMethod().Name;
               }
               else
-                  retStr = obj.GetType().Name + "." + stackFrame.GetMethod().Name;
+                  retStr = obj.GetType().Name + "." + currentFrame.GetMethod().Name;
               // GetFrame returns null past the top of the stack, so the caller part is left out
               // when there is no caller.
-              if (frame != null)
-                  retStr += ", caller: " + frame.GetMethod().Name;
+              if (callerFrame != null)
+                  retStr += ", caller: " + callerFrame.GetMethod().Name;
           }
           else
           {
-              retStr = obj.GetType().Name + "." + stackFrame.GetMethod().Name;
-              if (frame != null)
-                  retStr += ", caller: " + frame.GetMethod().Name;
+              retStr = obj.GetType().Name + "." + currentFrame.GetMethod().Name;
+              if (callerFrame != null)
+                  retStr += ", caller: " + callerFrame.GetMethod().Name;
           }
           
           // An example result is "MyViewModel.Loaded, caller: Invoke; callermembername: Loaded".
