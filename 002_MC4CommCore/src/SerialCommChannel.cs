@@ -414,7 +414,7 @@ namespace MC4CommCore
                                     if (swpackettime.ElapsedMilliseconds < minTxTime)
                                     {
                                         // to compensate for inaccuracy of serial port bandwidth
-                                        int iBlockTime = (int)minTxTime - (int)swpackettime.ElapsedMilliseconds;
+                                        int iBlockTime = minTxTime - (int)swpackettime.ElapsedMilliseconds;
                                         GlobalServices.DebugMessageService.Send( DebugMessageTag.CommDetail, $"   ==> additional blocking delay for baud rate, {iBlockTime} ms");
                                         if (canceltoken.IsCancellationRequested)
                                         {

@@ -12,12 +12,11 @@ namespace MC4Core {
   public static class ErrorDialogService {
     // Display given title
     public static void Show(Exception ex, string errtitle) {
-      string titleStr = errtitle;
       // Example: an InvalidOperationException with message "Bad state" gives "Exception type:
       // InvalidOperationException", a blank line, then "Bad state".
       string msgTxt = string.Format("Exception type: {0}\r\n\r\n{1}", ex.GetType().Name, ex.Message);
 
-      Messenger.Default.Send(new DialogServiceEventMessage(DialogServiceEventMessageType.ErrorDialog, titleStr, msgTxt,
+      Messenger.Default.Send(new DialogServiceEventMessage(DialogServiceEventMessageType.ErrorDialog, errtitle, msgTxt,
            DevExpress.Mvvm.MessageButton.OK, DevExpress.Mvvm.MessageIcon.Error));
     }
 
@@ -28,10 +27,9 @@ namespace MC4Core {
 
     // Display given title
     public static void Show(string exmsg, string errtitle) {
-      string titleStr = errtitle;
       // Any exception raised by the send is swallowed here, unlike in the Exception overloads.
       try {
-        Messenger.Default.Send(new DialogServiceEventMessage(DialogServiceEventMessageType.ErrorDialog, titleStr, exmsg,
+        Messenger.Default.Send(new DialogServiceEventMessage(DialogServiceEventMessageType.ErrorDialog, errtitle, exmsg,
              DevExpress.Mvvm.MessageButton.OK, DevExpress.Mvvm.MessageIcon.Error));
       }
       catch { }

@@ -10,9 +10,8 @@ namespace MC4Core {
   public static class InfoDialogService {
     // Display given title
     public static void Show(string ATitle, string AMsg) {
-      string  titleStr = ATitle;
       Messenger.Default.Send(new DialogServiceEventMessage(DialogServiceEventMessageType.InfoDialog,
-                 titleStr, AMsg));
+                 ATitle, AMsg));
     }
 
     // Assumes App title

@@ -32,7 +32,7 @@ namespace MC4Data_Host {
         }
 
         public override string GetHexByteString() {
-            return BitConverter.ToString(BitConverter.GetBytes(this.TypedValue).Reverse().ToArray()).ToString();
+            return BitConverter.ToString(BitConverter.GetBytes(this.TypedValue).Reverse().ToArray());
         }
 
         public override void SetValueFromString(string AValue) {

@@ -31,7 +31,7 @@ namespace MC4Data_Host {
 
         public override string GetHexByteString() {
 
-            return BitConverter.ToString(BitConverter.GetBytes(TypedValue).Reverse().ToArray()).ToString();
+            return BitConverter.ToString(BitConverter.GetBytes(TypedValue).Reverse().ToArray());
         }
 
         public override void SetValueFromString(string AValue) {

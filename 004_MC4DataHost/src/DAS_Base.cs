@@ -31,8 +31,7 @@ namespace MC4Data_Host {
 
         public UInt32 CalculateCRC() {
             var tempData = AsByteArray();
-            var tempResult = CRC32.CalcCRC(tempData, tempData.Length, UInt32.MaxValue);
-            return tempResult;
+            return CRC32.CalcCRC(tempData, tempData.Length, UInt32.MaxValue);
         }
         public List<byte> CheckPacketCRCs(List<UInt32> APacketCRCsFromDevice)
         {

@@ -29,13 +29,13 @@ namespace MC4Data_Host
         [System.ComponentModel.DefaultValue(@"C:\Prisania Data\NuFlo MC Synergy Interface")]
         public string DefaultSRFConfigFilesDirectory { get; set; }
         
-        [System.ComponentModel.DefaultValue((int)5)]
+        [System.ComponentModel.DefaultValue(5)]
         public int MRUListSize { get; set; }
 
-        [System.ComponentModel.DefaultValue((int)1)]
+        [System.ComponentModel.DefaultValue(1)]
         public int StartingConnectionMethodIndex { get; set; }
 
-        [System.ComponentModel.DefaultValue((int)0)]
+        [System.ComponentModel.DefaultValue(0)]
         public int StartingOfflineMethodIndex { get; set; }
 
 
@@ -43,20 +43,20 @@ namespace MC4Data_Host
         [System.ComponentModel.DefaultValue(true)]
         public bool UseRTSControl { get; set; }
 
-        [System.ComponentModel.DefaultValue((int)10)]
+        [System.ComponentModel.DefaultValue(10)]
         public int PresendDelay { get; set; }
 
-        [System.ComponentModel.DefaultValue((int)5000)]
+        [System.ComponentModel.DefaultValue(5000)]
         public int DeviceCommandTimeout { get; set; }
 
-        [System.ComponentModel.DefaultValue((int)5)]
+        [System.ComponentModel.DefaultValue(5)]
         public int DeviceCommandRetries { get; set; }
 
-        [System.ComponentModel.DefaultValue((int)2)]
+        [System.ComponentModel.DefaultValue(2)]
         public int AggregateOperationRetries { get; set; }
 
 
-        [System.ComponentModel.DefaultValue((bool)true)]
+        [System.ComponentModel.DefaultValue(true)]
         public bool UsePacketStreaming { get; set; }
 
 
@@ -65,18 +65,18 @@ namespace MC4Data_Host
         public string DefaultArchiveDataDownloadDirectory { get; set; }
 
 
-        [System.ComponentModel.DefaultValue((bool)true)]
+        [System.ComponentModel.DefaultValue(true)]
         public bool UseAutoNaming { get; set; }
 
 
-        [System.ComponentModel.DefaultValue((bool)true)]
+        [System.ComponentModel.DefaultValue(true)]
         public bool AddFileNamePrefix { get; set; }
 
         [System.ComponentModel.DefaultValue(@"ArchiveData")]
         public string FileNamePrefix { get; set; }
 
 
-        [System.ComponentModel.DefaultValue((bool)true)]
+        [System.ComponentModel.DefaultValue(true)]
         public bool AppendFileNameTimestamp { get; set; }
 
         [System.ComponentModel.DefaultValue("")]
@@ -87,7 +87,7 @@ namespace MC4Data_Host
 
 
         // Diagnostics
-        [System.ComponentModel.DefaultValue((bool)true)]
+        [System.ComponentModel.DefaultValue(true)]
         public bool CreateDebugLogs
         {
             get
@@ -103,7 +103,7 @@ namespace MC4Data_Host
         [System.ComponentModel.DefaultValue(@"C:\Prisania\logs")]
         public string DebugLogFilesDirectory { get; set; }
 
-        [System.ComponentModel.DefaultValue((bool)false)]
+        [System.ComponentModel.DefaultValue(false)]
         public virtual bool IsBatteryIndicatorTesting { get; set; }
 
         #region Add missed settings to UserSettingsHosts

@@ -32,7 +32,7 @@ namespace MC4CommCore.ExtensionMethods_Generics
         }
 
         //----------------------------------
-        public static List<T> Interleve<T>( this IEnumerable<T> list1, IEnumerable<T> list2 )
+        public static List<T> Interleave<T>( this IEnumerable<T> list1, IEnumerable<T> list2 )
         {
             var result = list1.Zip( list2, ( val1, val2 ) => new[] { val1, val2 } ).SelectMany( x => x );
 
@@ -42,8 +42,7 @@ namespace MC4CommCore.ExtensionMethods_Generics
         //----------------------------------
         public static bool In<T>( this T item, params T[] list )
         {
-            var xresult = list.Contains(item);
-            return xresult;
+            return list.Contains(item);
         }
     }
 }
