@@ -51,17 +51,17 @@ namespace MC4Data_Target
 
             uint data = 0;   
             // Build up a data word with bitfields inside, with shifts:
-            data = data.WriteBits( 0, 12, (uint)ReferencedCategory.CategoryIndex);// measurement category
+            data = data.WriteBits( Category_bstart, Category_blength, (uint)ReferencedCategory.CategoryIndex);// measurement category
 
             // USER-ADJUSTED UNITS:
-            data = data.WriteBits(30, 2, UserRateIndex); // Rate
-            data = data.WriteBits(20, 5, UserNumIndex);  // Num Units
-            data = data.WriteBits(25, 5, UserDenIndex);  // Den Units
+            data = data.WriteBits(RateIndex_bstart, RateIndex_blength, UserRateIndex); // Rate
+            data = data.WriteBits(NumIndex_bstart, NumIndex_blength, UserNumIndex);  // Num Units
+            data = data.WriteBits(DenIndex_bstart, DenIndex_blength, UserDenIndex);  // Den Units
             
-            data = data.WriteBits(16, 1, IsRate ? 1U : 0U); // IsRate == RS0
-            data = data.WriteBits(17, 3, UserDecimals); // Dec - subdivisions    
-            data = data.WriteBits(15, 1, IsStandardized ? 1U : 0U); // Std
-            data = data.WriteBits(14, 1, UserIsX1000 ? 1U : 0U); // IsX1000
+            data = data.WriteBits(IsRate_bindex, 1, IsRate ? 1U : 0U); // IsRate == RS0
+            data = data.WriteBits(Decimals_bstart, Decimals_blength, UserDecimals); // Dec - subdivisions    
+            data = data.WriteBits(IsStandardized_bindex, 1, IsStandardized ? 1U : 0U); // Std
+            data = data.WriteBits(IsX1000_bindex, 1, UserIsX1000 ? 1U : 0U); // IsX1000
 
             return data;
         }
@@ -72,15 +72,15 @@ namespace MC4Data_Target
             // the AData word.  This is used for generic UI units selector.
 
             // Parse out AData into sub-items;
-            int rateIndex = (int)AData.ReadBits(30, 2); // [31:30]
-            int denIndex = (int)AData.ReadBits(25, 5); // [29:25]
-            int numIndex = (int)AData.ReadBits(20, 5); // [24:20]
-            int decimals = (int)AData.ReadBits(17, 3); // [19:17]
-            int isRate = (int)AData.ReadBits(16, 1); // [16:16]
-            int isStd = (int)AData.ReadBits(15, 1); // [15:15]
-            int isX1000 = (int)AData.ReadBits(14, 1); // [14:14]
-            int dynamic = (int)(AData.ReadBits(11, 1)); // [11:11]
-            int catIndex = (int)AData.ReadBits(0, 12); // [11:0]
+            int rateIndex = (int)AData.ReadBits(RateIndex_bstart, RateIndex_blength); // [31:30]
+            int denIndex = (int)AData.ReadBits(DenIndex_bstart, DenIndex_blength); // [29:25]
+            int numIndex = (int)AData.ReadBits(NumIndex_bstart, NumIndex_blength); // [24:20]
+            int decimals = (int)AData.ReadBits(Decimals_bstart, Decimals_blength); // [19:17]
+            int isRate = (int)AData.ReadBits(IsRate_bindex, 1); // [16:16]
+            int isStd = (int)AData.ReadBits(IsStandardized_bindex, 1); // [15:15]
+            int isX1000 = (int)AData.ReadBits(IsX1000_bindex, 1); // [14:14]
+            int dynamic = (int)(AData.ReadBits(IsDyna_bindex, 1)); // [11:11]
+            int catIndex = (int)AData.ReadBits(Category_bstart, Category_blength); // [11:0]
             string aDataHex = BitConverter.ToString(BitConverter.GetBytes(AData).Reverse().ToArray());
 
             DebugLogsService.Default.Log_UnitsInit(2, $"DynamicEdit   Category {Name,-25} [{(uint)CategoryIndex:X4}] {CategoryIndex,-12} " +
@@ -88,7 +88,7 @@ namespace MC4Data_Target
                 $"RS: {rateIndex}, DEN: {denIndex}, NUM: {numIndex}, DEC: {decimals}, ISRATE: {isRate}, STD: {isStd}, IS1000: {isX1000}, " +
                 $"DYN: {dynamic}, CAT: {catIndex:X4} {(MeasurementCategoryIndex)catIndex}");
 
-            int referencedCategoryIndex = (int)AData.ReadBits(0, 12);
+            int referencedCategoryIndex = (int)AData.ReadBits(Category_bstart, Category_blength);
             if (!Enum.TryParse(referencedCategoryIndex.ToString(), out MeasurementCategoryIndex mcIndex) ||
                 !Enum.IsDefined(typeof(MeasurementCategoryIndex), mcIndex))
             {
@@ -105,15 +105,15 @@ namespace MC4Data_Target
             NumeratorUnitType = ReferencedCategory.NumeratorUnitType;
             DenominatorUnitType = ReferencedCategory.DenominatorUnitType;
 
-            UserRateIndex = (ushort)AData.ReadBits(30, 2);
-            UserNumIndex = (ushort)AData.ReadBits(20, 5);
-            UserDenIndex = (ushort)AData.ReadBits(25, 5);
+            UserRateIndex = (ushort)AData.ReadBits(RateIndex_bstart, RateIndex_blength);
+            UserNumIndex = (ushort)AData.ReadBits(NumIndex_bstart, NumIndex_blength);
+            UserDenIndex = (ushort)AData.ReadBits(DenIndex_bstart, DenIndex_blength);
             HasNum = true;
             HasDen = DenominatorUnitType.UnitTypeIndex != MeasurementUnitTypeIndex.NONE;
-            IsRate = AData.IsBitSet(16);
-            UserDecimals = (ushort)AData.ReadBits(17, 3);
-            IsStandardized = AData.IsBitSet(15);
-            UserIsX1000 = AData.IsBitSet(14);
+            IsRate = AData.IsBitSet(IsRate_bindex);
+            UserDecimals = (ushort)AData.ReadBits(Decimals_bstart, Decimals_blength);
+            IsStandardized = AData.IsBitSet(IsStandardized_bindex);
+            UserIsX1000 = AData.IsBitSet(IsX1000_bindex);
         }
 
         public void UpdateUnitData(MeasurementUnitsStore AUnitsStore, 
@@ -189,7 +189,7 @@ namespace MC4Data_Target
 
             uint data = 0;   
             // Build up a data word with bitfields inside, with shifts:
-            data = data.WriteBits(0, 12, (uint)CategoryIndex);// measurement category
+            data = data.WriteBits(Category_bstart, Category_blength, (uint)CategoryIndex);// measurement category
             
             return data;
         }

@@ -80,7 +80,7 @@ namespace MC4Data_Target
 
             uint data = 0;
             // Build up a data word with bitfields inside, with shifts:
-            data = data.WriteBits(0, 12, (uint)((ReferencedCategory?.CategoryIndex) ?? MeasurementCategoryIndex.NONE)); // measurement category
+            data = data.WriteBits(Category_bstart, Category_blength, (uint)((ReferencedCategory?.CategoryIndex) ?? MeasurementCategoryIndex.NONE)); // measurement category
 
             return data;
         }
@@ -91,15 +91,15 @@ namespace MC4Data_Target
             // the AData word.  This is used for generic UI units selector.
 
             // Parse out AData into sub-items;
-            int rateIndex = (int)AData.ReadBits(30, 2); // [31:30]
-            int denIndex = (int)AData.ReadBits(25, 5); // [29:25]
-            int numIndex = (int)AData.ReadBits(20, 5); // [24:20]
-            int decimals = (int)AData.ReadBits(17, 3); // [19:17]
-            int isRate = (int)AData.ReadBits(16, 1); // [16:16]
-            int isStd = (int)AData.ReadBits(15, 1); // [15:15]
-            int isX1000 = (int)AData.ReadBits(14, 1); // [14:14]
-            int dynamic = (int)(AData.ReadBits(11, 1)); // [11:11]
-            int catIndex = (int)AData.ReadBits(0, 12); // [11:0]
+            int rateIndex = (int)AData.ReadBits(RateIndex_bstart, RateIndex_blength); // [31:30]
+            int denIndex = (int)AData.ReadBits(DenIndex_bstart, DenIndex_blength); // [29:25]
+            int numIndex = (int)AData.ReadBits(NumIndex_bstart, NumIndex_blength); // [24:20]
+            int decimals = (int)AData.ReadBits(Decimals_bstart, Decimals_blength); // [19:17]
+            int isRate = (int)AData.ReadBits(IsRate_bindex, 1); // [16:16]
+            int isStd = (int)AData.ReadBits(IsStandardized_bindex, 1); // [15:15]
+            int isX1000 = (int)AData.ReadBits(IsX1000_bindex, 1); // [14:14]
+            int dynamic = (int)(AData.ReadBits(IsDyna_bindex, 1)); // [11:11]
+            int catIndex = (int)AData.ReadBits(Category_bstart, Category_blength); // [11:0]
             string aDataHex = BitConverter.ToString(BitConverter.GetBytes(AData).Reverse().ToArray());
 
             DebugLogsService.Default.Log_UnitsInit(2, $"DynamicSelect Category {Name,-25} [{(uint)CategoryIndex:X4}] {CategoryIndex,-12} " +
@@ -107,7 +107,7 @@ namespace MC4Data_Target
                 $"RS: {rateIndex}, DEN: {denIndex}, NUM: {numIndex}, DEC: {decimals}, IsRate: {isRate}, IsSTD: {isStd}, IsX1000: {isX1000}, " +
                 $"DYN: {dynamic}, CAT: {catIndex:X4} {(MeasurementCategoryIndex)catIndex}");
 
-            int referencedCategoryIndex = (int)AData.ReadBits(0, 12);
+            int referencedCategoryIndex = (int)AData.ReadBits(Category_bstart, Category_blength);
             if (!Enum.TryParse(referencedCategoryIndex.ToString(), out MeasurementCategoryIndex mcIndex) || !Enum.IsDefined(typeof(MeasurementCategoryIndex), mcIndex))
             {
                 DebugLogsService.Default.Log_UnitsInit(3, $"DynamicSelect Category {Name}: referenced category index {referencedCategoryIndex} not found");
@@ -174,7 +174,7 @@ namespace MC4Data_Target
 
             uint data = 0;
             // Build up a data word with bitfields inside, with shifts:
-            data = data.WriteBits(0, 12, (uint)ReferencedCategory.CategoryIndex);// measurement category
+            data = data.WriteBits(Category_bstart, Category_blength, (uint)ReferencedCategory.CategoryIndex);// measurement category
 
             return data;
         }

@@ -63,7 +63,7 @@ namespace MC4Data_Target
             DenominatorUnitType = MeasurementUnitsService.MeasurementUnitTypes[(MeasurementUnitTypeIndex)ADenTypeIndex];
 
             HasNum = true;
-            HasDen = DenominatorUnitType.UnitTypeIndex != 0;
+            HasDen = DenominatorUnitType.UnitTypeIndex != MeasurementUnitTypeIndex.NONE;
             IsRate = false;
 
             SIDefaultNumeratorIntegerIndex = ASIDefNumUnitIndex;
@@ -88,7 +88,7 @@ namespace MC4Data_Target
         public override uint ComposeSelectionUnitsData()
         {
             uint value = 0;
-            value = value.WriteBits( 0, 12, (uint)(this.CategoryIndex));
+            value = value.WriteBits( Category_bstart, Category_blength, (uint)(this.CategoryIndex));
             return value;
         }
 

@@ -287,7 +287,7 @@ namespace MC4Data_Target
             FieldDefinition fdef = pfinfo.FieldDef;
             if (fdef.RegMnemonic == RegisterIndex.Configuration_DeviceConfig_InputConfig_T1_AmplifierSetting)
             {
-                if (PulseInputType == 0) fdef.WriteUInt16(0, ADevDataStore);
+                if (PulseInputType == (ushort)TurbineInput_t.DigitalPulseInput) fdef.WriteUInt16(0, ADevDataStore);
                 else fdef.WriteUInt16((ushort)(InputThreshold + 1), ADevDataStore);
             }
         }
@@ -300,12 +300,12 @@ namespace MC4Data_Target
                 ushort read = fdef.ReadUInt16(ADevDataStore);
                 if (read == 0)
                 {
-                    PulseInputType = 0;
+                    PulseInputType = (ushort)TurbineInput_t.DigitalPulseInput;
                     InputThreshold = 0;
                 }
                 else
                 {
-                    PulseInputType = 1;
+                    PulseInputType = (ushort)TurbineInput_t.TurbineMagneticPickup;
                     InputThreshold = (ushort)(read - 1);
                 }
             }

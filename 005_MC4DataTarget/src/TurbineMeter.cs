@@ -153,16 +153,16 @@ namespace MC4Data_Target
             FieldDefinition def = pfinfo.FieldDef;
             if ( def.RegMnemonic == RegisterIndex.Configuration_DeviceConfig_InputConfig_T1_FactorType )
                 {
-                if ( KFactorType == 0 )
+                if ( KFactorType == (ushort)KFactor_t.Linear )
                     def.WriteUInt16( 1, ADevDataStore );
                 else
-                if ( KFactorType == 1 )
+                if ( KFactorType == (ushort)KFactor_t.Multipoint )
                     def.WriteUInt16( NumberOfKFPoints, ADevDataStore );
                 }
             else
             if ( def.RegMnemonic == RegisterIndex.Configuration_DeviceConfig_InputConfig_T1_Factor1 )
                 {
-                if ( KFactorType == 0 )
+                if ( KFactorType == (ushort)KFactor_t.Linear )
                     def.WriteFloat32( LinearKFactor, ADevDataStore );
                 else
                     def.WriteFloat32( KF1_Factor, ADevDataStore );
@@ -180,13 +180,13 @@ namespace MC4Data_Target
 
                 if ( factortype == 1 )
                     {
-                    KFactorType = 0; // linear
+                    KFactorType = (ushort)KFactor_t.Linear;
                     NumberOfKFPoints = factortype;
                     }
                 else
                 if ( factortype >= 2 && factortype <= 12)
                     {
-                    KFactorType = 1; // array
+                    KFactorType = (ushort)KFactor_t.Multipoint;
                     NumberOfKFPoints = factortype;
                     }
 

@@ -11,35 +11,35 @@ namespace MC4Data_Target
         {
 
             // Real Time Data
-            DDSRegisterCategory _cat = new DDSRegisterCategory("Real Time Data", 3, "Contents of RealTime group record in SRF/SDF file");
+            DDSRegisterCategory _cat = new DDSRegisterCategory("Real Time Data", (int)GroupRecordCategory.RealTime, "Contents of RealTime group record in SRF/SDF file");
             InitializeCategory_RTdata(_cat);
             AddRegisterCategory(_cat);
             // Configuration
-            _cat = new DDSRegisterCategory("Configuration", 0, "Contents of Configuration group record in SRF/SDF file.  Load Defaults affects this category.");
+            _cat = new DDSRegisterCategory("Configuration", (int)GroupRecordCategory.Configuration, "Contents of Configuration group record in SRF/SDF file.  Load Defaults affects this category.");
             InitializeCategory_Configuration(_cat);
             AddRegisterCategory(_cat);
             // Runtime Data
-            _cat = new DDSRegisterCategory("Runtime Data", 5, "Runtime counters and accumulators");
+            _cat = new DDSRegisterCategory("Runtime Data", (int)GroupRecordCategory.RuntimeData, "Runtime counters and accumulators");
             InitializeCategory_RUNdata(_cat);
             AddRegisterCategory(_cat);
             // Dynamic Categories
-            _cat = new DDSRegisterCategory("Dynamic Categories", 7, "This Category is auto generated from Dynamic Categories Table");
+            _cat = new DDSRegisterCategory("Dynamic Categories", (int)GroupRecordCategory.DynamicCategories, "This Category is auto generated from Dynamic Categories Table");
             InitializeCategory_DYNAcat(_cat);
             AddRegisterCategory(_cat);
             // Turbine Configuration Record Section
-            _cat = new DDSRegisterCategory("Turbine Configuration Record Section", 4, "Contents of TCR group record in SRF/SDF file");
+            _cat = new DDSRegisterCategory("Turbine Configuration Record Section", (int)GroupRecordCategory.TCR, "Contents of TCR group record in SRF/SDF file");
             InitializeCategory_TCR(_cat);
             AddRegisterCategory(_cat);
             // Communications
-            _cat = new DDSRegisterCategory("Communications", 0, "Maps containing communication settings. ");
+            _cat = new DDSRegisterCategory("Communications", (int)GroupRecordCategory.Configuration, "Maps containing communication settings. ");
             InitializeCategory_Comms(_cat);
             AddRegisterCategory(_cat);
             // Field Calibration
-            _cat = new DDSRegisterCategory("Field Calibration", 8, "Maps containing Field Calibrations. Each Table has an auto-generated Access Data Structure");
+            _cat = new DDSRegisterCategory("Field Calibration", (int)GroupRecordCategory.FieldCalibration, "Maps containing Field Calibrations. Each Table has an auto-generated Access Data Structure");
             InitializeCategory_FieldCal(_cat);
             AddRegisterCategory(_cat);
             // Factory Calibration
-            _cat = new DDSRegisterCategory("Factory Calibration", 6, "Maps containing device serialization and hardware calibraiton.");
+            _cat = new DDSRegisterCategory("Factory Calibration", (int)GroupRecordCategory.FactoryCalibration, "Maps containing device serialization and hardware calibraiton.");
             InitializeCategory_FactoryCal(_cat);
             AddRegisterCategory(_cat);
 
