@@ -873,11 +873,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_DisplayCyclePeriod;
+                return _DisplayCyclePeriod;
             }
             set
             {
-                _DisplayCyclePeriod = (ushort)value;
+                _DisplayCyclePeriod = value;
             }
         }
 
@@ -886,11 +886,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_LCDContrastSetting;
+                return _LCDContrastSetting;
             }
             set
             {
-                _LCDContrastSetting = (ushort)value;
+                _LCDContrastSetting = value;
             }
         }
 
@@ -899,11 +899,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_NumberOfDisplayItems;
+                return _NumberOfDisplayItems;
             }
             set
             {
-                _NumberOfDisplayItems = (ushort)value;
+                _NumberOfDisplayItems = value;
             }
         }
 
@@ -912,11 +912,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_LCDDisplayMode;
+                return _LCDDisplayMode;
             }
             set
             {
-                _LCDDisplayMode = (ushort)value;
+                _LCDDisplayMode = value;
             }
         }
 
@@ -929,7 +929,7 @@ namespace MC4Data_Target
             }
             set
             {
-                _LCDDisplayModeString = (string)value;
+                _LCDDisplayModeString = value;
             }
         }
 
@@ -940,11 +940,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_SuppressSystemAlarms;
+                return _SuppressSystemAlarms;
             }
             set
             {
-                _SuppressSystemAlarms = (ushort)value;
+                _SuppressSystemAlarms = value;
             }
         }
 
@@ -953,11 +953,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_SuppressTurbineAlarms;
+                return _SuppressTurbineAlarms;
             }
             set
             {
-                _SuppressTurbineAlarms = (ushort)value;
+                _SuppressTurbineAlarms = value;
             }
         }
 
@@ -966,11 +966,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_SuppressUserAlarms;
+                return _SuppressUserAlarms;
             }
             set
             {
-                _SuppressUserAlarms = (ushort)value;
+                _SuppressUserAlarms = value;
             }
         }
 
@@ -979,11 +979,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_KeypadLockCode;
+                return _KeypadLockCode;
             }
             set
             {
-                _KeypadLockCode = (ushort)value;
+                _KeypadLockCode = value;
             }
         }
 
@@ -992,11 +992,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_EnableKeypadLock;
+                return _EnableKeypadLock;
             }
             set
             {
-                _EnableKeypadLock = (ushort)value;
+                _EnableKeypadLock = value;
             }
         }
 
@@ -1005,11 +1005,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_EnableCardReaderTCR;
+                return _EnableCardReaderTCR;
             }
             set
             {
-                _EnableCardReaderTCR = (ushort)value;
+                _EnableCardReaderTCR = value;
             }
         }
 
@@ -1018,11 +1018,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_KeypadSensitivity;
+                return _KeypadSensitivity;
             }
             set
             {
-                _KeypadSensitivity = (ushort)value;
+                _KeypadSensitivity = value;
             }
         }
 
@@ -1035,7 +1035,7 @@ namespace MC4Data_Target
             }
             set
             {
-                _KeypadSensitivityString = (string)value;
+                _KeypadSensitivityString = value;
             }
         }
 
@@ -1046,11 +1046,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_DisableAutoRateDecimal;
+                return _DisableAutoRateDecimal;
             }
             set
             {
-                _DisableAutoRateDecimal = (ushort)value;
+                _DisableAutoRateDecimal = value;
             }
         }
 
@@ -1059,11 +1059,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_EnableClearTotals;
+                return _EnableClearTotals;
             }
             set
             {
-                _EnableClearTotals = (ushort)value;
+                _EnableClearTotals = value;
             }
         }
 
@@ -1072,11 +1072,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_EnableAckAlarms;
+                return _EnableAckAlarms;
             }
             set
             {
-                _EnableAckAlarms = (ushort)value;
+                _EnableAckAlarms = value;
             }
         }
 
@@ -1085,11 +1085,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_EnableCreateArchivePartials;
+                return _EnableCreateArchivePartials;
             }
             set
             {
-                _EnableCreateArchivePartials = (ushort)value;
+                _EnableCreateArchivePartials = value;
             }
         }
 
@@ -1098,11 +1098,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_EnablePublishPolling;
+                return _EnablePublishPolling;
             }
             set
             {
-                _EnablePublishPolling = (ushort)value;
+                _EnablePublishPolling = value;
             }
         }
 
@@ -1113,11 +1113,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_Display1_Enabled;
+                return _Display1_Enabled;
             }
             set
             {
-                _Display1_Enabled = (ushort)value;
+                _Display1_Enabled = value;
             }
         }
 
@@ -1126,11 +1126,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (regaddr)_Display1_RegisterSelection;
+                return _Display1_RegisterSelection;
             }
             set
             {
-                _Display1_RegisterSelection = (regaddr)value;
+                _Display1_RegisterSelection = value;
             }
         }
 
@@ -1143,7 +1143,7 @@ namespace MC4Data_Target
             }
             set
             {
-                _Display1_RegisterSelectionName = (string)value;
+                _Display1_RegisterSelectionName = value;
             }
         }
 
@@ -1156,7 +1156,7 @@ namespace MC4Data_Target
             }
             set
             {
-                _Display1_ItemLabel = (string)value;
+                _Display1_ItemLabel = value;
             }
         }
 
@@ -1165,11 +1165,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_Display1_DecimalPosition;
+                return _Display1_DecimalPosition;
             }
             set
             {
-                _Display1_DecimalPosition = (ushort)value;
+                _Display1_DecimalPosition = value;
             }
         }
 
@@ -1178,11 +1178,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_Display2_Enabled;
+                return _Display2_Enabled;
             }
             set
             {
-                _Display2_Enabled = (ushort)value;
+                _Display2_Enabled = value;
             }
         }
 
@@ -1191,11 +1191,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (regaddr)_Display2_RegisterSelection;
+                return _Display2_RegisterSelection;
             }
             set
             {
-                _Display2_RegisterSelection = (regaddr)value;
+                _Display2_RegisterSelection = value;
             }
         }
 
@@ -1208,7 +1208,7 @@ namespace MC4Data_Target
             }
             set
             {
-                _Display2_RegisterSelectionName = (string)value;
+                _Display2_RegisterSelectionName = value;
             }
         }
 
@@ -1221,7 +1221,7 @@ namespace MC4Data_Target
             }
             set
             {
-                _Display2_ItemLabel = (string)value;
+                _Display2_ItemLabel = value;
             }
         }
 
@@ -1230,11 +1230,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_Display2_DecimalPosition;
+                return _Display2_DecimalPosition;
             }
             set
             {
-                _Display2_DecimalPosition = (ushort)value;
+                _Display2_DecimalPosition = value;
             }
         }
 
@@ -1243,11 +1243,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_Display3_Enabled;
+                return _Display3_Enabled;
             }
             set
             {
-                _Display3_Enabled = (ushort)value;
+                _Display3_Enabled = value;
             }
         }
 
@@ -1256,11 +1256,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (regaddr)_Display3_RegisterSelection;
+                return _Display3_RegisterSelection;
             }
             set
             {
-                _Display3_RegisterSelection = (regaddr)value;
+                _Display3_RegisterSelection = value;
             }
         }
 
@@ -1273,7 +1273,7 @@ namespace MC4Data_Target
             }
             set
             {
-                _Display3_RegisterSelectionName = (string)value;
+                _Display3_RegisterSelectionName = value;
             }
         }
 
@@ -1286,7 +1286,7 @@ namespace MC4Data_Target
             }
             set
             {
-                _Display3_ItemLabel = (string)value;
+                _Display3_ItemLabel = value;
             }
         }
 
@@ -1295,11 +1295,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_Display3_DecimalPosition;
+                return _Display3_DecimalPosition;
             }
             set
             {
-                _Display3_DecimalPosition = (ushort)value;
+                _Display3_DecimalPosition = value;
             }
         }
 
@@ -1308,11 +1308,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_Display4_Enabled;
+                return _Display4_Enabled;
             }
             set
             {
-                _Display4_Enabled = (ushort)value;
+                _Display4_Enabled = value;
             }
         }
 
@@ -1321,11 +1321,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (regaddr)_Display4_RegisterSelection;
+                return _Display4_RegisterSelection;
             }
             set
             {
-                _Display4_RegisterSelection = (regaddr)value;
+                _Display4_RegisterSelection = value;
             }
         }
 
@@ -1338,7 +1338,7 @@ namespace MC4Data_Target
             }
             set
             {
-                _Display4_RegisterSelectionName = (string)value;
+                _Display4_RegisterSelectionName = value;
             }
         }
 
@@ -1351,7 +1351,7 @@ namespace MC4Data_Target
             }
             set
             {
-                _Display4_ItemLabel = (string)value;
+                _Display4_ItemLabel = value;
             }
         }
 
@@ -1360,11 +1360,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_Display4_DecimalPosition;
+                return _Display4_DecimalPosition;
             }
             set
             {
-                _Display4_DecimalPosition = (ushort)value;
+                _Display4_DecimalPosition = value;
             }
         }
 
@@ -1373,11 +1373,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_Display5_Enabled;
+                return _Display5_Enabled;
             }
             set
             {
-                _Display5_Enabled = (ushort)value;
+                _Display5_Enabled = value;
             }
         }
 
@@ -1386,11 +1386,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (regaddr)_Display5_RegisterSelection;
+                return _Display5_RegisterSelection;
             }
             set
             {
-                _Display5_RegisterSelection = (regaddr)value;
+                _Display5_RegisterSelection = value;
             }
         }
 
@@ -1403,7 +1403,7 @@ namespace MC4Data_Target
             }
             set
             {
-                _Display5_RegisterSelectionName = (string)value;
+                _Display5_RegisterSelectionName = value;
             }
         }
 
@@ -1416,7 +1416,7 @@ namespace MC4Data_Target
             }
             set
             {
-                _Display5_ItemLabel = (string)value;
+                _Display5_ItemLabel = value;
             }
         }
 
@@ -1425,11 +1425,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_Display5_DecimalPosition;
+                return _Display5_DecimalPosition;
             }
             set
             {
-                _Display5_DecimalPosition = (ushort)value;
+                _Display5_DecimalPosition = value;
             }
         }
 
@@ -1438,11 +1438,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_Display6_Enabled;
+                return _Display6_Enabled;
             }
             set
             {
-                _Display6_Enabled = (ushort)value;
+                _Display6_Enabled = value;
             }
         }
 
@@ -1451,11 +1451,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (regaddr)_Display6_RegisterSelection;
+                return _Display6_RegisterSelection;
             }
             set
             {
-                _Display6_RegisterSelection = (regaddr)value;
+                _Display6_RegisterSelection = value;
             }
         }
 
@@ -1468,7 +1468,7 @@ namespace MC4Data_Target
             }
             set
             {
-                _Display6_RegisterSelectionName = (string)value;
+                _Display6_RegisterSelectionName = value;
             }
         }
 
@@ -1481,7 +1481,7 @@ namespace MC4Data_Target
             }
             set
             {
-                _Display6_ItemLabel = (string)value;
+                _Display6_ItemLabel = value;
             }
         }
 
@@ -1490,11 +1490,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_Display6_DecimalPosition;
+                return _Display6_DecimalPosition;
             }
             set
             {
-                _Display6_DecimalPosition = (ushort)value;
+                _Display6_DecimalPosition = value;
             }
         }
 
@@ -1503,11 +1503,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_Display7_Enabled;
+                return _Display7_Enabled;
             }
             set
             {
-                _Display7_Enabled = (ushort)value;
+                _Display7_Enabled = value;
             }
         }
 
@@ -1516,11 +1516,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (regaddr)_Display7_RegisterSelection;
+                return _Display7_RegisterSelection;
             }
             set
             {
-                _Display7_RegisterSelection = (regaddr)value;
+                _Display7_RegisterSelection = value;
             }
         }
 
@@ -1533,7 +1533,7 @@ namespace MC4Data_Target
             }
             set
             {
-                _Display7_RegisterSelectionName = (string)value;
+                _Display7_RegisterSelectionName = value;
             }
         }
 
@@ -1546,7 +1546,7 @@ namespace MC4Data_Target
             }
             set
             {
-                _Display7_ItemLabel = (string)value;
+                _Display7_ItemLabel = value;
             }
         }
 
@@ -1555,11 +1555,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_Display7_DecimalPosition;
+                return _Display7_DecimalPosition;
             }
             set
             {
-                _Display7_DecimalPosition = (ushort)value;
+                _Display7_DecimalPosition = value;
             }
         }
 
@@ -1568,11 +1568,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_Display8_Enabled;
+                return _Display8_Enabled;
             }
             set
             {
-                _Display8_Enabled = (ushort)value;
+                _Display8_Enabled = value;
             }
         }
 
@@ -1581,11 +1581,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (regaddr)_Display8_RegisterSelection;
+                return _Display8_RegisterSelection;
             }
             set
             {
-                _Display8_RegisterSelection = (regaddr)value;
+                _Display8_RegisterSelection = value;
             }
         }
 
@@ -1598,7 +1598,7 @@ namespace MC4Data_Target
             }
             set
             {
-                _Display8_RegisterSelectionName = (string)value;
+                _Display8_RegisterSelectionName = value;
             }
         }
 
@@ -1611,7 +1611,7 @@ namespace MC4Data_Target
             }
             set
             {
-                _Display8_ItemLabel = (string)value;
+                _Display8_ItemLabel = value;
             }
         }
 
@@ -1620,11 +1620,11 @@ namespace MC4Data_Target
         {
             get
             {
-                return (ushort)_Display8_DecimalPosition;
+                return _Display8_DecimalPosition;
             }
             set
             {
-                _Display8_DecimalPosition = (ushort)value;
+                _Display8_DecimalPosition = value;
             }
         }
     }

@@ -193,7 +193,7 @@ namespace MC4Data_Target.DataAccessStructures
         CodeSite.SendError(errstring);
         throw new Exception(errstring);
         }
-      reg.Value = (float)value;
+      reg.Value = value;
       }
     /////////////////////////////////////////////////////////////////////////
     /////////////////////////  ReadFloat32AtDASRegisterIndex  ////////////////
