@@ -387,7 +387,7 @@ namespace MC4Data_Target
     }// End:PackToDeviceDataStore
 
     // raw dumper based on generic link list
-    public void LogToDefaultsFile( string AFileName )
+    public void LogToDebugFile( string AFileName )
     {
       // get type and property limk list
       Type type = GetType();
@@ -412,7 +412,7 @@ namespace MC4Data_Target
 
       }// next link
 
-    }// End:LogToDefaultsFile
+    }// End:LogToDebugFile
 
 
     /// =======================================================
@@ -1215,21 +1215,21 @@ namespace MC4Data_Target
         }
 
         regaddr rega = GetPropInfoValue<regaddr>( fielddef.FieldRefs[0] );
-        uint uintega = (uint)rega;
+        uint address = (uint)rega;
 
-        if (uintega == 0)
+        if (address == 0)
         {
             p.SetValue( this, "" );
             return;
         }
 
-        if (!DeviceRegisterSelections.Default.RegisterSelectionItems.Keys.Contains( uintega ))
+        if (!DeviceRegisterSelections.Default.RegisterSelectionItems.Keys.Contains( address ))
         {
-            p.SetValue( this, $"unknown register address: {uintega}" );
+            p.SetValue( this, $"unknown register address: {address}" );
             return;
         }
 
-        string tempname = DeviceRegisterSelections.Default.RegisterSelectionItems[uintega].ResolvedAltDisplayName;
+        string tempname = DeviceRegisterSelections.Default.RegisterSelectionItems[address].ResolvedAltDisplayName;
 
         // this dependent property will have already it's content set and may have additional limits on string length than the resolve string may have
         int itemlen = Math.Min( tempname.Length, Convert.ToInt32( fielddef.DataHigh ) );
@@ -1287,21 +1287,21 @@ namespace MC4Data_Target
         }
 
         regaddr rega = GetPropInfoValue<regaddr>( fielddef.FieldRefs[0] );
-        uint uintega = (uint)rega;
+        uint address = (uint)rega;
 
-        if (uintega == 0)
+        if (address == 0)
         {
             p.SetValue( this, "" );
             return;
         }
 
-        if (!DeviceRegisterSelections.Default.RegisterSelectionItems.Keys.Contains( uintega ))
+        if (!DeviceRegisterSelections.Default.RegisterSelectionItems.Keys.Contains( address ))
         {
-            p.SetValue( this, $"unknown register address: {uintega}" );
+            p.SetValue( this, $"unknown register address: {address}" );
             return;
         }
 
-        string tempnamearch = DeviceRegisterSelections.Default.RegisterSelectionItems[uintega].ResolvedArchDisplayName;
+        string tempnamearch = DeviceRegisterSelections.Default.RegisterSelectionItems[address].ResolvedArchDisplayName;
 
         int itemlen = Math.Min( tempnamearch.Length, Convert.ToInt32( fielddef.DataHigh ) );
         p.SetValue( this, tempnamearch.Substring( 0, itemlen ) );
@@ -1457,12 +1457,12 @@ namespace MC4Data_Target
             switch (fielddef.DataType)
             {
                 case FieldDataType.dt_ushort: p.SetValue( this, (ushort)0 ); break;
-                case FieldDataType.dt_uint: p.SetValue( this, (uint)0u ); break;
-                case FieldDataType.dt_float: p.SetValue( this, (float)0f ); break;
-                case FieldDataType.dt_bool: p.SetValue( this, (bool)false ); break;
-                case FieldDataType.dt_string: p.SetValue( this, (string)"" ); break;
+                case FieldDataType.dt_uint: p.SetValue( this, 0u ); break;
+                case FieldDataType.dt_float: p.SetValue( this, 0f ); break;
+                case FieldDataType.dt_bool: p.SetValue( this, false ); break;
+                case FieldDataType.dt_string: p.SetValue( this, "" ); break;
                 case FieldDataType.dt_regaddr: p.SetValue( this, (regaddr)(ushort)0 ); break;
-                case FieldDataType.dt_datetime: p.SetValue( this, (DateTime)new DateTime(2000, 1, 1, 0, 0, 0) ); break;
+                case FieldDataType.dt_datetime: p.SetValue( this, new DateTime(2000, 1, 1, 0, 0, 0) ); break;
             }
 
         }// next link
@@ -1481,16 +1481,16 @@ namespace MC4Data_Target
 
     public FieldDefinition GetFieldDefByName( string AFieldName )
     {
-        FieldDefinition guid = LocalPFLinks.Where(p => p.Value.FieldDef.Name == AFieldName).Select(x => x.Value.FieldDef).FirstOrDefault();  // must match; Entries enumeration was modified during enumeration
+        FieldDefinition fielddef = LocalPFLinks.Where(p => p.Value.FieldDef.Name == AFieldName).Select(x => x.Value.FieldDef).FirstOrDefault();  // must match; Entries enumeration was modified during enumeration
 
-        return guid;
+        return fielddef;
     }
 
     public PropertyInfo GetPropInfoByName(string APropertyName)
     {
-        PropertyInfo guid = LocalPFLinks.Where(p => p.Value.Propinfo.Name == APropertyName).Select(x => x.Value.Propinfo).FirstOrDefault();  // must match; Entries enumeration was modified during enumeration
+        PropertyInfo propinfo = LocalPFLinks.Where(p => p.Value.Propinfo.Name == APropertyName).Select(x => x.Value.Propinfo).FirstOrDefault();  // must match; Entries enumeration was modified during enumeration
 
-        return guid;
+        return propinfo;
     }
 
     public Type GetPropInfoType(Guid AGuid)
@@ -1506,10 +1506,10 @@ namespace MC4Data_Target
 
     public T GetPropInfoValue<T>(string APropertyName)
     {
-      PropertyInfo guid = LocalPFLinks.Where(p => p.Value.Propinfo.Name == APropertyName).Select(x => x.Value.Propinfo).FirstOrDefault();  // must match; Entries enumeration was modified during enumeration
+      PropertyInfo propinfo = LocalPFLinks.Where(p => p.Value.Propinfo.Name == APropertyName).Select(x => x.Value.Propinfo).FirstOrDefault();  // must match; Entries enumeration was modified during enumeration
 
-      if (guid != null)
-        return (T)guid.GetValue( this );
+      if (propinfo != null)
+        return (T)propinfo.GetValue( this );
       else
         return default;
     }
@@ -1726,15 +1726,15 @@ namespace MC4Data_Target
 
     public void ConvertInboundToDevice(DataObject dstobj)
     {
-      DataObject tgt = this;
-      DataObject src = dstobj;
+      DataObject source = this;
+      DataObject destination = dstobj;
 
-      if (tgt.GetType() != src.GetType()) return;
+      if (source.GetType() != destination.GetType()) return;
 
-      foreach (PFLink link in src.LocalPFLinks.Values)
+      foreach (PFLink link in destination.LocalPFLinks.Values)
       {
         PropertyInfo srcprop = link.Propinfo;
-        object propvalue = srcprop.GetValue( tgt );
+        object propvalue = srcprop.GetValue( source );
 
         // convert results as appropriate
         if (link.FieldDef.RegEncoding == RegisterEncoding.direct &&
@@ -1748,7 +1748,7 @@ namespace MC4Data_Target
           if (workingCategory == null)
           {
             // no working category then just copy the value
-            srcprop.SetValue( src, propvalue );
+            srcprop.SetValue( destination, propvalue );
             continue;
           }
 
@@ -1761,18 +1761,18 @@ namespace MC4Data_Target
             object cvtValue = MeasurementUnitsService.Convert(propvalue, cspec, tspec, "DATAOBJ TO DEVICE" );
 
             // set the value as the unit property arg
-            srcprop.SetValue( src, cvtValue );
+            srcprop.SetValue( destination, cvtValue );
           }
           catch (Exception ex)
           {
               CodeSite.SendException( ex );
-              srcprop.SetValue(src, propvalue);
+              srcprop.SetValue(destination, propvalue);
           }
 
 
         }
 
-        else srcprop.SetValue( src, propvalue );
+        else srcprop.SetValue( destination, propvalue );
 
 
       }// next link
@@ -1789,7 +1789,7 @@ namespace MC4Data_Target
     {
         Type type = GetType();
 
-        List<String> ListTest = new List<String>();
+        List<String> lines = new List<String>();
 
         // iterate thru all the property links
         foreach (PFLink link in LocalPFLinks.Values)
@@ -1799,11 +1799,11 @@ namespace MC4Data_Target
             String txtrow = String.Format("{0,-25} {1,-30} {2,-50} [{3,-20}] {4}",
                             p.PropertyType, type.Name, p.Name, p.GetValue(this),fielddef.RegMnemonic);
 
-            ListTest.Add(txtrow);
+            lines.Add(txtrow);
 
         }
 
-        return ListTest;
+        return lines;
 
     }// End:GetAllPropertiesInfoList
 

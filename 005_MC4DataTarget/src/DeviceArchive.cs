@@ -227,217 +227,217 @@ namespace MC4Data_Target
 
         public int PopulateFrom(byte[] data, int dataindex)
         {
-            int read_status = 0;
+            int offset = 0;
 
-            ContractHour = System.BitConverter.ToUInt16(data, dataindex + read_status);
-            read_status += sizeof(System.UInt16);
+            ContractHour = System.BitConverter.ToUInt16(data, dataindex + offset);
+            offset += sizeof(System.UInt16);
 
-            System.Array.Copy(data, dataindex + read_status, ContractHourString_bytes, 0, ContractHourString_bytes.Length);
+            System.Array.Copy(data, dataindex + offset, ContractHourString_bytes, 0, ContractHourString_bytes.Length);
             ContractHourString = System.Text.Encoding.UTF8.GetString(ContractHourString_bytes).TrimEnd('\0');
-            read_status += ContractHourString_bytes.Length;
+            offset += ContractHourString_bytes.Length;
 
-            IntervalPeriod = System.BitConverter.ToUInt16(data, dataindex + read_status);
-            read_status += sizeof(System.UInt16);
+            IntervalPeriod = System.BitConverter.ToUInt16(data, dataindex + offset);
+            offset += sizeof(System.UInt16);
 
-            System.Array.Copy(data, dataindex + read_status, IntervalPeriodString_bytes, 0, IntervalPeriodString_bytes.Length);
+            System.Array.Copy(data, dataindex + offset, IntervalPeriodString_bytes, 0, IntervalPeriodString_bytes.Length);
             IntervalPeriodString = System.Text.Encoding.UTF8.GetString(IntervalPeriodString_bytes).TrimEnd('\0');
-            read_status += IntervalPeriodString_bytes.Length;
+            offset += IntervalPeriodString_bytes.Length;
 
-            DailyRecordsTotal = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            DailyRecordsTotal = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            IntervalRecordsTotal = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            IntervalRecordsTotal = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            MonthlyRecordsTotal = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            MonthlyRecordsTotal = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            EventRecordsTotal = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            EventRecordsTotal = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            AlarmRecordsTotal = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            AlarmRecordsTotal = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            Archive1_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + read_status);
-            read_status += regaddr.SizeOf;
+            Archive1_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + offset);
+            offset += regaddr.SizeOf;
 
-            System.Array.Copy(data, dataindex + read_status, Archive1_RegisterSelectionName_bytes, 0, Archive1_RegisterSelectionName_bytes.Length);
+            System.Array.Copy(data, dataindex + offset, Archive1_RegisterSelectionName_bytes, 0, Archive1_RegisterSelectionName_bytes.Length);
             Archive1_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive1_RegisterSelectionName_bytes).TrimEnd('\0');
-            read_status += Archive1_RegisterSelectionName_bytes.Length;
+            offset += Archive1_RegisterSelectionName_bytes.Length;
 
-            Archive2_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + read_status);
-            read_status += regaddr.SizeOf;
+            Archive2_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + offset);
+            offset += regaddr.SizeOf;
 
-            System.Array.Copy(data, dataindex + read_status, Archive2_RegisterSelectionName_bytes, 0, Archive2_RegisterSelectionName_bytes.Length);
+            System.Array.Copy(data, dataindex + offset, Archive2_RegisterSelectionName_bytes, 0, Archive2_RegisterSelectionName_bytes.Length);
             Archive2_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive2_RegisterSelectionName_bytes).TrimEnd('\0');
-            read_status += Archive2_RegisterSelectionName_bytes.Length;
+            offset += Archive2_RegisterSelectionName_bytes.Length;
 
-            Archive3_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + read_status);
-            read_status += regaddr.SizeOf;
+            Archive3_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + offset);
+            offset += regaddr.SizeOf;
 
-            System.Array.Copy(data, dataindex + read_status, Archive3_RegisterSelectionName_bytes, 0, Archive3_RegisterSelectionName_bytes.Length);
+            System.Array.Copy(data, dataindex + offset, Archive3_RegisterSelectionName_bytes, 0, Archive3_RegisterSelectionName_bytes.Length);
             Archive3_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive3_RegisterSelectionName_bytes).TrimEnd('\0');
-            read_status += Archive3_RegisterSelectionName_bytes.Length;
+            offset += Archive3_RegisterSelectionName_bytes.Length;
 
-            Archive4_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + read_status);
-            read_status += regaddr.SizeOf;
+            Archive4_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + offset);
+            offset += regaddr.SizeOf;
 
-            System.Array.Copy(data, dataindex + read_status, Archive4_RegisterSelectionName_bytes, 0, Archive4_RegisterSelectionName_bytes.Length);
+            System.Array.Copy(data, dataindex + offset, Archive4_RegisterSelectionName_bytes, 0, Archive4_RegisterSelectionName_bytes.Length);
             Archive4_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive4_RegisterSelectionName_bytes).TrimEnd('\0');
-            read_status += Archive4_RegisterSelectionName_bytes.Length;
+            offset += Archive4_RegisterSelectionName_bytes.Length;
 
-            Archive5_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + read_status);
-            read_status += regaddr.SizeOf;
+            Archive5_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + offset);
+            offset += regaddr.SizeOf;
 
-            System.Array.Copy(data, dataindex + read_status, Archive5_RegisterSelectionName_bytes, 0, Archive5_RegisterSelectionName_bytes.Length);
+            System.Array.Copy(data, dataindex + offset, Archive5_RegisterSelectionName_bytes, 0, Archive5_RegisterSelectionName_bytes.Length);
             Archive5_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive5_RegisterSelectionName_bytes).TrimEnd('\0');
-            read_status += Archive5_RegisterSelectionName_bytes.Length;
+            offset += Archive5_RegisterSelectionName_bytes.Length;
 
-            Archive6_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + read_status);
-            read_status += regaddr.SizeOf;
+            Archive6_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + offset);
+            offset += regaddr.SizeOf;
 
-            System.Array.Copy(data, dataindex + read_status, Archive6_RegisterSelectionName_bytes, 0, Archive6_RegisterSelectionName_bytes.Length);
+            System.Array.Copy(data, dataindex + offset, Archive6_RegisterSelectionName_bytes, 0, Archive6_RegisterSelectionName_bytes.Length);
             Archive6_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive6_RegisterSelectionName_bytes).TrimEnd('\0');
-            read_status += Archive6_RegisterSelectionName_bytes.Length;
+            offset += Archive6_RegisterSelectionName_bytes.Length;
 
-            Archive7_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + read_status);
-            read_status += regaddr.SizeOf;
+            Archive7_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + offset);
+            offset += regaddr.SizeOf;
 
-            System.Array.Copy(data, dataindex + read_status, Archive7_RegisterSelectionName_bytes, 0, Archive7_RegisterSelectionName_bytes.Length);
+            System.Array.Copy(data, dataindex + offset, Archive7_RegisterSelectionName_bytes, 0, Archive7_RegisterSelectionName_bytes.Length);
             Archive7_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive7_RegisterSelectionName_bytes).TrimEnd('\0');
-            read_status += Archive7_RegisterSelectionName_bytes.Length;
+            offset += Archive7_RegisterSelectionName_bytes.Length;
 
-            Archive8_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + read_status);
-            read_status += regaddr.SizeOf;
+            Archive8_RegisterSelection = (regaddr)System.BitConverter.ToUInt16(data, dataindex + offset);
+            offset += regaddr.SizeOf;
 
-            System.Array.Copy(data, dataindex + read_status, Archive8_RegisterSelectionName_bytes, 0, Archive8_RegisterSelectionName_bytes.Length);
+            System.Array.Copy(data, dataindex + offset, Archive8_RegisterSelectionName_bytes, 0, Archive8_RegisterSelectionName_bytes.Length);
             Archive8_RegisterSelectionName = System.Text.Encoding.UTF8.GetString(Archive8_RegisterSelectionName_bytes).TrimEnd('\0');
-            read_status += Archive8_RegisterSelectionName_bytes.Length;
+            offset += Archive8_RegisterSelectionName_bytes.Length;
 
-            IntervalHead = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            IntervalHead = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            IntervalTail = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            IntervalTail = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            IntervalEnron = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            IntervalEnron = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            IntervalTotalRec = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            IntervalTotalRec = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            IntervalRecStored = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            IntervalRecStored = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            DailyHead = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            DailyHead = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            DailyTail = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            DailyTail = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            DailyEnron = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            DailyEnron = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            DailyTotalRec = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            DailyTotalRec = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            DailyRecStored = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            DailyRecStored = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            MonthlyHead = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            MonthlyHead = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            MonthlyTail = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            MonthlyTail = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            MonthlyEnron = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            MonthlyEnron = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            MonthlyTotalRec = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            MonthlyTotalRec = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            MonthlyRecStored = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            MonthlyRecStored = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            EventHead = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            EventHead = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            EventTail = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            EventTail = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            EventTail_COM1 = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            EventTail_COM1 = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            EventTail_COM2 = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            EventTail_COM2 = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            EventTail_TCP1 = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            EventTail_TCP1 = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            EventTail_TCP2 = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            EventTail_TCP2 = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            EventID = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            EventID = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            EventTotalRec = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            EventTotalRec = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            EventRecStored = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            EventRecStored = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            AlarmHead = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            AlarmHead = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            AlarmTail = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            AlarmTail = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            AlarmTail_COM1 = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            AlarmTail_COM1 = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            AlarmTail_COM2 = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            AlarmTail_COM2 = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            AlarmTail_TCP1 = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            AlarmTail_TCP1 = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            AlarmTail_TCP2 = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            AlarmTail_TCP2 = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            AlarmID = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            AlarmID = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            AlarmTotalRec = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            AlarmTotalRec = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            AlarmRecStored = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            AlarmRecStored = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            Events_Daily = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            Events_Daily = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            Events_Hourly = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            Events_Hourly = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            Events_Monthly = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            Events_Monthly = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            Events_Polling = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            Events_Polling = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            Events_Previous_Day = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            Events_Previous_Day = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            Events_Previous_Hour = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            Events_Previous_Hour = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            Events_Previous_Month = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            Events_Previous_Month = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            Events_Previous_Polling = System.BitConverter.ToUInt32(data, dataindex + read_status);
-            read_status += sizeof(System.UInt32);
+            Events_Previous_Polling = System.BitConverter.ToUInt32(data, dataindex + offset);
+            offset += sizeof(System.UInt32);
 
-            return read_status;
+            return offset;
         }
 
         public void CopyFrom(DeviceArchive source)

@@ -165,18 +165,18 @@ namespace MC4Data_Target
 
             string[] dataParts = UserOptionsHostService.Default.UserSettings.SelectedStoragePathItemsList.Split(';');
 
-            string AddressPath = UserOptionsHostService.Default.UserSettings.DefaultArchiveDataDownloadDirectory;
+            string storagePath = UserOptionsHostService.Default.UserSettings.DefaultArchiveDataDownloadDirectory;
 
             foreach (var item in dataParts)
             {
                 var namingItem = ArchFields.Where(x => x.SampleText == item).FirstOrDefault();
                 if (namingItem != null)
                 {
-                    AddressPath = Path.Combine(AddressPath, namingItem.ToString());
+                    storagePath = Path.Combine(storagePath, namingItem.ToString());
                 }
             }
 
-            return AddressPath;
+            return storagePath;
         }
 
 

@@ -3,7 +3,7 @@ using System.ComponentModel;
 
 namespace MC4Data_Target
   {
-  // DataStoreDataSource and DataStoreEventMessageType stand once, in MC4DataStoreCollection.cs.
+  // DataStoreDataSource and DataStoreEventMessageType stand once, in MC4DataStoreService.cs.
 
   #region SENSOR BOARD
   // MC4OS\sensorboard.h

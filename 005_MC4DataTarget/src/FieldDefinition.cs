@@ -119,11 +119,11 @@ namespace MC4Data_Target
                     FieldRefs.Add(System.Guid.Parse(regencodingparam));
                     break;
                 case RegisterEncoding.dateMM_YYYY:
-                    String[] by = regencodingparam.Split(',');
-                    if (by.Length == 2)
+                    String[] monthyearuids = regencodingparam.Split(',');
+                    if (monthyearuids.Length == 2)
                     {
-                        FieldRefs.Add(System.Guid.Parse(by[0]));
-                        FieldRefs.Add(System.Guid.Parse(by[1]));
+                        FieldRefs.Add(System.Guid.Parse(monthyearuids[0]));
+                        FieldRefs.Add(System.Guid.Parse(monthyearuids[1]));
                     }
                     break;
                 case RegisterEncoding.unitsdata:
@@ -142,13 +142,13 @@ namespace MC4Data_Target
                     }
                     break;
                 case RegisterEncoding.ipaddress4uid:
-                    String[] err = regencodingparam.Split(',');
-                    if (err.Length == 4)
+                    String[] octetuids = regencodingparam.Split(',');
+                    if (octetuids.Length == 4)
                     {
-                        FieldRefs.Add(System.Guid.Parse(err[0]));
-                        FieldRefs.Add(System.Guid.Parse(err[1]));
-                        FieldRefs.Add(System.Guid.Parse(err[2]));
-                        FieldRefs.Add(System.Guid.Parse(err[3]));
+                        FieldRefs.Add(System.Guid.Parse(octetuids[0]));
+                        FieldRefs.Add(System.Guid.Parse(octetuids[1]));
+                        FieldRefs.Add(System.Guid.Parse(octetuids[2]));
+                        FieldRefs.Add(System.Guid.Parse(octetuids[3]));
                     }
                     break;
             }
@@ -510,7 +510,7 @@ namespace MC4Data_Target
         /// </summary>
         public float ReadConvertFloat(DeviceDataStore ADevDataStore = null)
         {
-            var valueS = (double)(ReadFloat32(ADevDataStore) * this.RegScale + this.RegOffset);
+            var valueS = ReadFloat32(ADevDataStore) * this.RegScale + this.RegOffset;
             return System.Convert.ToSingle(valueS);
         }
 
@@ -519,7 +519,7 @@ namespace MC4Data_Target
         /// </summary>
         public void WriteConvertUShort(ushort value, DeviceDataStore ADevDataStore = null)  // must be UINT16
         {
-            var valueS = (double)(value - RegOffset) / RegScale;
+            var valueS = (value - RegOffset) / RegScale;
             WriteUInt16(System.Convert.ToUInt16(valueS), ADevDataStore);
         }
 
@@ -528,7 +528,7 @@ namespace MC4Data_Target
         /// </summary>
         public ushort ReadConvertUShort(DeviceDataStore ADevDataStore = null)
         {
-            var valueS = (double)(ReadUInt16(ADevDataStore) * this.RegScale + this.RegOffset);
+            var valueS = ReadUInt16(ADevDataStore) * this.RegScale + this.RegOffset;
             return System.Convert.ToUInt16(valueS);
         }
 
@@ -537,7 +537,7 @@ namespace MC4Data_Target
         /// </summary>
         public void WriteConvertUInt(uint value, DeviceDataStore ADevDataStore = null)  // must be UINT32
         {
-            var valueS = (double)(value - RegOffset) / RegScale;
+            var valueS = (value - RegOffset) / RegScale;
             WriteUInt32(System.Convert.ToUInt32(valueS), ADevDataStore);
         }
 
@@ -546,7 +546,7 @@ namespace MC4Data_Target
         /// </summary>
         public uint ReadConvertUInt(DeviceDataStore ADevDataStore = null)
         {
-            var valueS = (double)(ReadUInt32(ADevDataStore) * this.RegScale + this.RegOffset);
+            var valueS = ReadUInt32(ADevDataStore) * this.RegScale + this.RegOffset;
             return System.Convert.ToUInt32(valueS);
         }
 
@@ -555,7 +555,7 @@ namespace MC4Data_Target
         /// </summary>
         public void WriteConvertFloatUShort(float value, DeviceDataStore ADevDataStore = null)
         {
-            var valueS = (double)(value - RegOffset) / RegScale;
+            var valueS = (value - RegOffset) / RegScale;
             WriteUInt16(System.Convert.ToUInt16(valueS), ADevDataStore);
         }
 
@@ -564,7 +564,7 @@ namespace MC4Data_Target
         /// </summary>
         public float ReadConvertFloatUShort(DeviceDataStore ADevDataStore = null)
         {
-            var valueS = (double)(ReadUInt16(ADevDataStore) * this.RegScale + this.RegOffset);
+            var valueS = ReadUInt16(ADevDataStore) * this.RegScale + this.RegOffset;
             return System.Convert.ToSingle(valueS);
         }
 
@@ -660,10 +660,10 @@ namespace MC4Data_Target
             if (String.IsNullOrEmpty(this.EnumType)) return null;
             // get the specified enumerated type
             var assembly = Assembly.GetExecutingAssembly();
-            System.Type type1 = assembly.GetType(@"MC4Data_Target." + this.EnumType);
-            if (type1 == null) return null;
-            if (!type1.IsEnum) return null;
-            return type1;
+            System.Type enumtype = assembly.GetType(@"MC4Data_Target." + this.EnumType);
+            if (enumtype == null) return null;
+            if (!enumtype.IsEnum) return null;
+            return enumtype;
         }
 
         /// <summary>
@@ -709,7 +709,7 @@ namespace MC4Data_Target
             if (!this.HasValidEnumType)
                 return "<null enum type>";
             // get the specified enumerated type
-            var arrType = this.GetEnumType();
+            var enumtype = this.GetEnumType();
             string strInput = "";
             if (ADevDataStore.RegistersDictionary[this.RegMnemonic] as DASRegister_uint16 != null)
             {
@@ -722,7 +722,7 @@ namespace MC4Data_Target
             }
             if (strInput == "")
                 return "<error>";
-            var currentEnum = Enum.Parse(arrType, strInput);
+            var currentEnum = Enum.Parse(enumtype, strInput);
             string resolved = ((Enum)currentEnum).GetEnumDescription("ResolveEnum");
             if (resolved == "enum out of range!")
                 CodeSite.Send("-- field: " + this.Name);

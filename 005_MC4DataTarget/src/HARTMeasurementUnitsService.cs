@@ -424,26 +424,26 @@ namespace MC4Data_Target {
             else
                 item = cat.NumeratorUnitType.Items.First().Value; // should not happen
 
-            var oldOffset = item.MC4Category;  // working mcat converted to T1 units
-            var oldScaleFactor = item.MC4NumIndex;
+            var fromCategoryIndex = item.MC4Category;  // working mcat converted to T1 units
+            var fromUnitIndex = item.MC4NumIndex;
             var oldTimeScalar = item.MC4RateScalar;
 
-            var fromMCat = MeasurementUnitsService.Working.MeasurementCategories[oldOffset];
-            var fromUnit = fromMCat.NumeratorUnitType.Items[oldScaleFactor];
+            var fromMCat = MeasurementUnitsService.Working.MeasurementCategories[fromCategoryIndex];
+            var fromUnit = fromMCat.NumeratorUnitType.Items[fromUnitIndex];
 
 
-            HARTMeasurementUnitItem item2;
+            HARTMeasurementUnitItem newItem;
             if (cat.NumeratorUnitType.Items.ContainsKey((HARTMeasurementUnitItemIndex)ANewHARTRateIndex))
-                item2 = cat.NumeratorUnitType.Items[(HARTMeasurementUnitItemIndex)ANewHARTRateIndex];
+                newItem = cat.NumeratorUnitType.Items[(HARTMeasurementUnitItemIndex)ANewHARTRateIndex];
             else
-                item2 = cat.NumeratorUnitType.Items.First().Value; // should not happen
+                newItem = cat.NumeratorUnitType.Items.First().Value; // should not happen
 
-            var newOffset = item2.MC4Category;
-            var newScaleFactor = item2.MC4NumIndex;
-            var newTimeScalar = item2.MC4RateScalar;
+            var toCategoryIndex = newItem.MC4Category;
+            var toUnitIndex = newItem.MC4NumIndex;
+            var newTimeScalar = newItem.MC4RateScalar;
 
-            var toMCat = MeasurementUnitsService.Working.MeasurementCategories[newOffset];
-            var toUnit = toMCat.NumeratorUnitType.Items[newScaleFactor];
+            var toMCat = MeasurementUnitsService.Working.MeasurementCategories[toCategoryIndex];
+            var toUnit = toMCat.NumeratorUnitType.Items[toUnitIndex];
 
             double convertedValue = AValue;
             convertedValue = (convertedValue / fromUnit.ScaleFactor) - fromUnit.Offset;
@@ -470,12 +470,12 @@ namespace MC4Data_Target {
             else
                 item = cat.NumeratorUnitType.Items.First().Value; // should not happen
 
-            var oldOffset = item.MC4Category;  // working mcat converted to T1 units
-            var oldScaleFactor = item.MC4NumIndex;
+            var fromCategoryIndex = item.MC4Category;  // working mcat converted to T1 units
+            var fromUnitIndex = item.MC4NumIndex;
             var oldTimeScalar = item.MC4RateScalar;
 
-            var fromMCat = MeasurementUnitsService.Working.MeasurementCategories[oldOffset];
-            var fromUnit = fromMCat.NumeratorUnitType.Items[oldScaleFactor];
+            var fromMCat = MeasurementUnitsService.Working.MeasurementCategories[fromCategoryIndex];
+            var fromUnit = fromMCat.NumeratorUnitType.Items[fromUnitIndex];
 
             var toMCat = MeasurementUnitsService.Working.MeasurementCategories[MeasurementCategoryIndex.T1_METER];
             var toUnit = toMCat.NumeratorUnitType.GetMeasurementUnitItemByIntegerIndex(toMCat.UserNumIndex);

@@ -294,7 +294,7 @@ namespace MC4Data_Target
             
             foreach (DataObject dataobj in DataObjects)
             {
-                dataobj.LogToDefaultsFile(AFileName);
+                dataobj.LogToDebugFile(AFileName);
             }
 
             MC4DebugLogs.DebugLogsService.Default.LogEnd_CustomData(AFileName);

@@ -33,9 +33,9 @@ namespace MC4Data_Target
                     foreach (object myatt in prop.GetCustomAttributes(false))
                     {
                         // Test if the attribute is one of UID attributes
-                        UIDAttribute mySeq = myatt as UIDAttribute;
+                        UIDAttribute uidattr = myatt as UIDAttribute;
                         // If we find it, return it
-                        if (mySeq != null) { return mySeq.UID; }
+                        if (uidattr != null) { return uidattr.UID; }
                     }
                 }
             }
@@ -112,13 +112,13 @@ namespace MC4Data_Target
                 foreach (object myatt in prop.GetCustomAttributes(false))
                 {
                     // Test is the attribute is a UID
-                    UIDAttribute mySeq = myatt as UIDAttribute;
-                    if (mySeq != null)
+                    UIDAttribute uidattr = myatt as UIDAttribute;
+                    if (uidattr != null)
                     {
                         // Find the default DataObject with the same UID
-                        DataObject tmp = MC4DataStoreService.Defaults.FindDataObjectByFieldUID(mySeq.UID);
+                        DataObject defaultsobject = MC4DataStoreService.Defaults.FindDataObjectByFieldUID(uidattr.UID);
                         // Get the value for that property
-                        object inVal = tmp.GetPropInfoValue(mySeq.UID);
+                        object inVal = defaultsobject.GetPropInfoValue(uidattr.UID);
                         // Assign the value to the This
                         prop.SetValue(this, inVal);
                     }

@@ -222,12 +222,12 @@ namespace MC4Data_Target
 
     protected void Initialize_FixedCategory_DeviceUnits(FixedMeasurementCategory ACategory, string AUnits)
       {
-      string Temp = string.Format("* UnitsSpec: set from Fixed MCat [{0:X4} {1}] for DeviceUnits (Units = {2})",
+      string logmessage = string.Format("* UnitsSpec: set from Fixed MCat [{0:X4} {1}] for DeviceUnits (Units = {2})",
                                   (uint)ACategory.CategoryIndex, ACategory.CategoryIndex, AUnits);
 
-      Temp += NoConvert ? ": NOCONVERT" : "";
-      MC4DebugLogs.DebugLogsService.Default.Log_UnitsData(3, Temp);
-      MC4DebugLogs.DebugLogsService.Default.Log_UnitsConvert(3, Temp);
+      logmessage += NoConvert ? ": NOCONVERT" : "";
+      MC4DebugLogs.DebugLogsService.Default.Log_UnitsData(3, logmessage);
+      MC4DebugLogs.DebugLogsService.Default.Log_UnitsConvert(3, logmessage);
 
       SubjectCategory = ACategory;
 
@@ -254,12 +254,12 @@ namespace MC4Data_Target
 
     protected void Initialize_FixedCategory_DisplayUnits(FixedMeasurementCategory ACategory, string ADispUnits)
       {
-      string Temp = string.Format("* UnitsSpec: set from Fixed MCat [{0:X4} {1}] for DisplayUnits (DispUnits = {2})",
+      string logmessage = string.Format("* UnitsSpec: set from Fixed MCat [{0:X4} {1}] for DisplayUnits (DispUnits = {2})",
                                   (uint)ACategory.CategoryIndex, ACategory.CategoryIndex, ADispUnits);
 
-      Temp += NoConvert ? ": NOCONVERT" : "";
-      MC4DebugLogs.DebugLogsService.Default.Log_UnitsData(3, Temp);
-      MC4DebugLogs.DebugLogsService.Default.Log_UnitsConvert(3, Temp);
+      logmessage += NoConvert ? ": NOCONVERT" : "";
+      MC4DebugLogs.DebugLogsService.Default.Log_UnitsData(3, logmessage);
+      MC4DebugLogs.DebugLogsService.Default.Log_UnitsConvert(3, logmessage);
 
       SubjectCategory = ACategory;
 
@@ -293,12 +293,12 @@ namespace MC4Data_Target
 
     protected void Initialize_DynamicEditCategory_DeviceUnits(DynamicEditMeasurementCategory ACategory, string AUnits)
       {
-      string Temp = string.Format("* UnitsSpec: set from DynamicEdit MCat [{0:X4} {1}] for DeviceUnits (Units = {2})",
+      string logmessage = string.Format("* UnitsSpec: set from DynamicEdit MCat [{0:X4} {1}] for DeviceUnits (Units = {2})",
                                   (uint)ACategory.CategoryIndex, ACategory.CategoryIndex, AUnits);
 
-      Temp += NoConvert ? ": NOCONVERT" : "";
-      MC4DebugLogs.DebugLogsService.Default.Log_UnitsData(3, Temp);
-      MC4DebugLogs.DebugLogsService.Default.Log_UnitsConvert(3, Temp);
+      logmessage += NoConvert ? ": NOCONVERT" : "";
+      MC4DebugLogs.DebugLogsService.Default.Log_UnitsData(3, logmessage);
+      MC4DebugLogs.DebugLogsService.Default.Log_UnitsConvert(3, logmessage);
 
       SubjectCategory = ACategory;
 
@@ -336,12 +336,12 @@ namespace MC4Data_Target
 
     protected void Initialize_DynamicEditCategory_DisplayUnits(DynamicEditMeasurementCategory ACategory, string ADispUnits)
       {
-      string Temp = string.Format("* UnitsSpec: set from DynamicEdit MCat [{0:X4} {1}] for DisplayUnits (DispUnits = {2})",
+      string logmessage = string.Format("* UnitsSpec: set from DynamicEdit MCat [{0:X4} {1}] for DisplayUnits (DispUnits = {2})",
                                   (uint)ACategory.CategoryIndex, ACategory.CategoryIndex, ADispUnits);
 
-      Temp += NoConvert ? ": NOCONVERT" : "";
-      MC4DebugLogs.DebugLogsService.Default.Log_UnitsData(3, Temp);
-      MC4DebugLogs.DebugLogsService.Default.Log_UnitsConvert(3, Temp);
+      logmessage += NoConvert ? ": NOCONVERT" : "";
+      MC4DebugLogs.DebugLogsService.Default.Log_UnitsData(3, logmessage);
+      MC4DebugLogs.DebugLogsService.Default.Log_UnitsConvert(3, logmessage);
 
       SubjectCategory = ACategory;
       DynamicEditMeasurementCategory Temp_EditCategory = SubjectCategory as DynamicEditMeasurementCategory;
@@ -377,12 +377,12 @@ namespace MC4Data_Target
 
     protected void Initialize_FixedCategory_NoOverrides(FixedMeasurementCategory ACategory)
       {
-      string Temp = string.Format("* UnitsSpec: set from Fixed MCat [{0:X4} {1}] for {2}",
+      string logmessage = string.Format("* UnitsSpec: set from Fixed MCat [{0:X4} {1}] for {2}",
                                   (uint)ACategory.CategoryIndex, ACategory.CategoryIndex, SpecSource);
 
-      Temp += NoConvert ? ": NOCONVERT" : "";
-      MC4DebugLogs.DebugLogsService.Default.Log_UnitsData(3, Temp);
-      MC4DebugLogs.DebugLogsService.Default.Log_UnitsConvert(3, Temp);
+      logmessage += NoConvert ? ": NOCONVERT" : "";
+      MC4DebugLogs.DebugLogsService.Default.Log_UnitsData(3, logmessage);
+      MC4DebugLogs.DebugLogsService.Default.Log_UnitsConvert(3, logmessage);
 
       SubjectCategory = ACategory;
 
@@ -401,12 +401,12 @@ namespace MC4Data_Target
 
     protected void Initialize_DynamicEditCategory_NoOverrides(DynamicEditMeasurementCategory ACategory)
       {
-      string Temp = string.Format("* UnitsSpec: set from DynamicEdit MCat [{0:X4} {1}] for {2}",
+      string logmessage = string.Format("* UnitsSpec: set from DynamicEdit MCat [{0:X4} {1}] for {2}",
                                   (uint)ACategory.CategoryIndex, ACategory.CategoryIndex, SpecSource);
 
-      Temp += NoConvert ? ": NOCONVERT" : "";
-      MC4DebugLogs.DebugLogsService.Default.Log_UnitsData(3, Temp);
-      MC4DebugLogs.DebugLogsService.Default.Log_UnitsConvert(3, Temp);
+      logmessage += NoConvert ? ": NOCONVERT" : "";
+      MC4DebugLogs.DebugLogsService.Default.Log_UnitsData(3, logmessage);
+      MC4DebugLogs.DebugLogsService.Default.Log_UnitsConvert(3, logmessage);
 
       SubjectCategory = ACategory;
 
@@ -427,12 +427,12 @@ namespace MC4Data_Target
 
     protected void Initialize_DynamicSelectCategory_NoOverrides(DynamicSelectMeasurementCategory ACategory)
       {
-      string Temp = string.Format("* UnitsSpec: set from DynamicSelect MCat [{0:X4} {1}] for {2}",
+      string logmessage = string.Format("* UnitsSpec: set from DynamicSelect MCat [{0:X4} {1}] for {2}",
                                   (uint)ACategory.CategoryIndex, ACategory.CategoryIndex, SpecSource);
 
-      Temp += NoConvert ? ": NOCONVERT" : "";
-      MC4DebugLogs.DebugLogsService.Default.Log_UnitsData(3, Temp);
-      MC4DebugLogs.DebugLogsService.Default.Log_UnitsConvert(3, Temp);
+      logmessage += NoConvert ? ": NOCONVERT" : "";
+      MC4DebugLogs.DebugLogsService.Default.Log_UnitsData(3, logmessage);
+      MC4DebugLogs.DebugLogsService.Default.Log_UnitsConvert(3, logmessage);
 
       SubjectCategory = ACategory;
 
@@ -462,12 +462,12 @@ namespace MC4Data_Target
 
     protected void Initialize_DynamicSelectCategory_DeviceUnits(DynamicSelectMeasurementCategory ACategory)
       {
-      string Temp = string.Format("* UnitsSpec: set from DynamicSelect MCat [{0:X4} {1}] for DeviceUnits",
+      string logmessage = string.Format("* UnitsSpec: set from DynamicSelect MCat [{0:X4} {1}] for DeviceUnits",
                                   (uint)ACategory.CategoryIndex, ACategory.CategoryIndex);
 
-      Temp += NoConvert ? ": NOCONVERT" : "";
-      MC4DebugLogs.DebugLogsService.Default.Log_UnitsData(3, Temp);
-      MC4DebugLogs.DebugLogsService.Default.Log_UnitsConvert(3, Temp);
+      logmessage += NoConvert ? ": NOCONVERT" : "";
+      MC4DebugLogs.DebugLogsService.Default.Log_UnitsData(3, logmessage);
+      MC4DebugLogs.DebugLogsService.Default.Log_UnitsConvert(3, logmessage);
 
       SubjectCategory = ACategory;
       ReferencedCategory = ACategory.ReferencedCategory;
@@ -496,12 +496,12 @@ namespace MC4Data_Target
 
     protected void Initialize_DynamicSelectCategory_DisplayUnits(DynamicSelectMeasurementCategory ACategory)
       {
-      string Temp = string.Format("* UnitsSpec: set from DynamicSelect MCat [{0:X4} {1}] for DisplayUnits",
+      string logmessage = string.Format("* UnitsSpec: set from DynamicSelect MCat [{0:X4} {1}] for DisplayUnits",
                                   (uint)ACategory.CategoryIndex, ACategory.CategoryIndex);
 
-      Temp += NoConvert ? ": NOCONVERT" : "";
-      MC4DebugLogs.DebugLogsService.Default.Log_UnitsData(3, Temp);
-      MC4DebugLogs.DebugLogsService.Default.Log_UnitsConvert(3, Temp);
+      logmessage += NoConvert ? ": NOCONVERT" : "";
+      MC4DebugLogs.DebugLogsService.Default.Log_UnitsData(3, logmessage);
+      MC4DebugLogs.DebugLogsService.Default.Log_UnitsConvert(3, logmessage);
 
       SubjectCategory = ACategory;
 

@@ -14,11 +14,11 @@ namespace MC4Data_Target.ExtensionMethods_DASRegisterBase
 
         public static void LogToDebugFile(this DASRegisterBase ARegister, string AFileName)
         {
-            Type BaseType = ARegister.GetType();
-            PropertyInfo tPInfo = BaseType.GetProperty("Value");
-            string StrVal = string.Format("[{0}]", tPInfo.GetValue(ARegister));
+            Type registertype = ARegister.GetType();
+            PropertyInfo valueproperty = registertype.GetProperty("Value");
+            string StrVal = string.Format("[{0}]", valueproperty.GetValue(ARegister));
             string HexStr = "[" + ARegister.GetHexByteString() + "]";
-            ARegister.Log_DebugFile(AFileName, string.Format("{0,-20} {1,-100} {2,-16} {3,-16} {4}", BaseType.Name, ARegister.GetMetaData().RegIndex, StrVal, HexStr, ARegister.Name));
+            ARegister.Log_DebugFile(AFileName, string.Format("{0,-20} {1,-100} {2,-16} {3,-16} {4}", registertype.Name, ARegister.GetMetaData().RegIndex, StrVal, HexStr, ARegister.Name));
         }
     }
 }

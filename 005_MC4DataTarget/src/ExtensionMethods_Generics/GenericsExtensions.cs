@@ -25,7 +25,7 @@ namespace MC4Data_Target.ExtensionMethods_Generics
             return !enumerable.Any();
         }
 
-        public static List<T> Interleve<T>(this IEnumerable<T> list1, IEnumerable<T> list2)
+        public static List<T> Interleave<T>(this IEnumerable<T> list1, IEnumerable<T> list2)
         {
             return list1.Zip(list2, (val1, val2) => new[] { val1, val2 })
                 .SelectMany(x => x).ToList();

@@ -11,25 +11,25 @@ namespace MC4Data_Target.ExtensionMethods_Object
             [CallerMemberName] String callername = "")
         {
             var trace = new StackTrace();
-            var stackFrame = trace.GetFrame(1);//[0] is this extension method itself
-            var stackFrame2 = trace.GetFrame(2);//[2] is the caller's caller
+            var currentFrame = trace.GetFrame(1);//[0] is this extension method itself
+            var callerFrame = trace.GetFrame(2);//[2] is the caller's caller
             string s = "";
             if (isPOCOViewModel)
             {
                 //for DevExpress POCOViewModel
-                Type ConfigPageBaseClassType = obj.GetType().BaseType;
-                if (ConfigPageBaseClassType != null)
-                    s = ConfigPageBaseClassType.Name + "." + stackFrame.GetMethod().Name;
+                Type baseType = obj.GetType().BaseType;
+                if (baseType != null)
+                    s = baseType.Name + "." + currentFrame.GetMethod().Name;
                 else
-                    s = obj.GetType().Name + "." + stackFrame.GetMethod().Name;
-                if (stackFrame2 != null)
-                    s += ", caller: " + stackFrame2.GetMethod().Name;
+                    s = obj.GetType().Name + "." + currentFrame.GetMethod().Name;
+                if (callerFrame != null)
+                    s += ", caller: " + callerFrame.GetMethod().Name;
             }
             else
             {
-                s = obj.GetType().Name + "." + stackFrame.GetMethod().Name;
-                if (stackFrame2 != null)
-                    s += ", caller: " + stackFrame2.GetMethod().Name;
+                s = obj.GetType().Name + "." + currentFrame.GetMethod().Name;
+                if (callerFrame != null)
+                    s += ", caller: " + callerFrame.GetMethod().Name;
             }
 
             //[CallerMemberName]

@@ -34,7 +34,7 @@ namespace MC4Views_Host.ExtensionMethods_Generics
       return !enumerable.Any();
     }
 
-    public static List<T> Interleve<T>(this IEnumerable<T> list1, IEnumerable<T> list2)
+    public static List<T> Interleave<T>(this IEnumerable<T> list1, IEnumerable<T> list2)
     {
       // Zip stops at the shorter sequence, so extra items are dropped: [1,2,3] with [a,b] gives
       // [1,a,2,b].

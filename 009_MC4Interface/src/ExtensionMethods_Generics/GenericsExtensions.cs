@@ -34,7 +34,7 @@ namespace MC4Interface.ExtensionMethods_Generics
         /// Zip stops at the shorter sequence, so {1,2,3} with {10,20} gives {1,10,2,20} and the 3
         /// is dropped.
         /// </summary>
-        public static List<T> Interleve<T>(this IEnumerable<T> list1, IEnumerable<T> list2)
+        public static List<T> Interleave<T>(this IEnumerable<T> list1, IEnumerable<T> list2)
         {
             return list1.Zip(list2, (val1, val2) => new[] { val1, val2 })
                         .SelectMany(x => x)
