@@ -724,10 +724,10 @@ namespace MC4Views_Host
                 serialport.Read(data, 0, count);
                 lock(receiveddatalock)
                 {
-                    foreach (Byte but in data)
+                    foreach (Byte receivedbyte in data)
                     {
-                        ReceivedData += ((char)but).ToString();
-                        CodeSite.Send(CodeSiteMsgType.Blue, $"{(char)but}");
+                        ReceivedData += ((char)receivedbyte).ToString();
+                        CodeSite.Send(CodeSiteMsgType.Blue, $"{(char)receivedbyte}");
                     }
                 }
             }

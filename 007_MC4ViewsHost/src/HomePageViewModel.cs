@@ -31,9 +31,9 @@ namespace MC4Views_Host
         {
             get
             {
-                string build = MC4AssemblyInfo.EntryAssemblyInfo.Version;
+                string versiontext = MC4AssemblyInfo.EntryAssemblyInfo.Version;
                 // version in form 1.9.9.2 with 1.9 as ver.rel. 9 as build # and 2 as revision #
-                string[] versionArray = build.Trim().Split('.');
+                string[] versionArray = versiontext.Trim().Split('.');
                 return "Version " + versionArray[0] + "." + versionArray[1] + "." + versionArray[2] + " build " + versionArray[3];
             }
             set { }

@@ -244,14 +244,14 @@ namespace MC4Views_Host
 
     private void SaveArchiveListBoxData()
       {
-      List<string> tmplist = new List<string>();
-      List<string> tmplist2 = new List<string>();
+      List<string> storagepathtexts = new List<string>();
+      List<string> datafilenametexts = new List<string>();
       foreach (ArchiveFileNamingItem it in SelectedStoragePathItems)
-        tmplist.Add(it.SampleText);
-      SelectedStoragePathItemsList = string.Join(";", tmplist);
+        storagepathtexts.Add(it.SampleText);
+      SelectedStoragePathItemsList = string.Join(";", storagepathtexts);
       foreach (ArchiveFileNamingItem it in SelectedDataFileNameItems)
-        tmplist2.Add(it.SampleText);
-      SelectedDataFileNameItemsList = string.Join(";", tmplist2);
+        datafilenametexts.Add(it.SampleText);
+      SelectedDataFileNameItemsList = string.Join(";", datafilenametexts);
       }
 
     public void AddFilePrefixChanged()

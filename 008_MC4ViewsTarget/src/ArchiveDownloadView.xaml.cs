@@ -16,10 +16,10 @@ namespace MC4Views_Target
         {
             InitializeComponent();
 
-            Messenger.Default.Register<FrameContentEventMessage>(this, msg => ProcessFrameContentEventMesssage(msg));
+            Messenger.Default.Register<FrameContentEventMessage>(this, msg => ProcessFrameContentEventMessage(msg));
         }
 
-        private void ProcessFrameContentEventMesssage(FrameContentEventMessage msg)
+        private void ProcessFrameContentEventMessage(FrameContentEventMessage msg)
         {
             switch (msg.MsgType)
             {

@@ -161,7 +161,7 @@ namespace MC4Views_Target
                 IsVisible = true,
             };
 
-            ObservableCollection<BaseMenuItemInfo> mii = actionsMenu.MenuItems;
+            ObservableCollection<BaseMenuItemInfo> actionsmenuitems = actionsMenu.MenuItems;
 
             MenuItemInfo item = null;
 
@@ -173,7 +173,7 @@ namespace MC4Views_Target
             item.SmallGlyph = MainMenuService.GetDXOffice2013ImageSource("Next_16x16");
             item.LargeGlyph = MainMenuService.GetDXOffice2013ImageSource("Next_32x32");
             item.Command = () => { DownloadArchives(); };
-            mii.Add(item);
+            actionsmenuitems.Add(item);
 
             return actionsMenu;
         }

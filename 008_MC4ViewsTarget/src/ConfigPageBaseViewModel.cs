@@ -61,8 +61,8 @@ namespace MC4Views_Target
             DebugLogsService.Default.Log_UnitsData(1, "Resolved object: " + configType.Name);
 
             //Get Each property
-            PropertyInfo[] pleList = configType.GetProperties();
-            foreach (PropertyInfo pi in pleList)
+            PropertyInfo[] propinfoarray = configType.GetProperties();
+            foreach (PropertyInfo pi in propinfoarray)
             {
                 if (pi.PropertyType.IsGenericType &&
                     (pi.PropertyType.GetGenericTypeDefinition() == typeof(List<>) ||
@@ -102,7 +102,7 @@ namespace MC4Views_Target
                         } 
                     }//end foreach CustomAttributes
                 }//end else
-            } //end for (PropertyInfo pi in pleList)
+            } //end for (PropertyInfo pi in propinfoarray)
 
             if (targetobj is BaseNotifyPropertyChanged)
                 (targetobj as BaseNotifyPropertyChanged).ForcePropertiesChanged();
@@ -158,8 +158,8 @@ namespace MC4Views_Target
             DebugLogsService.Default.Log_UnitsData(1, "Resolved object: " + configType.Name);
 
             //Get Each property
-            PropertyInfo[] pleList = configType.GetProperties();
-            foreach (PropertyInfo pi in pleList)
+            PropertyInfo[] propinfoarray = configType.GetProperties();
+            foreach (PropertyInfo pi in propinfoarray)
             {
                 if (pi.PropertyType.IsGenericType &&
                     (pi.PropertyType.GetGenericTypeDefinition() == typeof(List<>) ||
@@ -252,7 +252,7 @@ namespace MC4Views_Target
             if (fi != null)
             {
                 string Name = (string)fi.GetValue(this);
-                Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.DoUpdateLayout, (object)Name));
+                Messenger.Default.Send<MainWindowCommandMessage>(new MainWindowCommandMessage(MainWindowCommandMessageType.DoUpdateLayout, Name));
             }
 
         }
@@ -305,11 +305,11 @@ namespace MC4Views_Target
             {
                 try
                 {
-                    List<MC4Core.BaseMenuItemInfo> mecList = new List<MC4Core.BaseMenuItemInfo>();
-                    mecList.Add(CreateNavigationMenu());
-                    mecList.Add(CreatePagesMenu());
-                    mecList.Add(CreateActionsMenu());
-                    MainMenuService.Default.UpdateMainMenuCollection(mecList);
+                    List<MC4Core.BaseMenuItemInfo> menugroups = new List<MC4Core.BaseMenuItemInfo>();
+                    menugroups.Add(CreateNavigationMenu());
+                    menugroups.Add(CreatePagesMenu());
+                    menugroups.Add(CreateActionsMenu());
+                    MainMenuService.Default.UpdateMainMenuCollection(menugroups);
 
                 }
                 finally

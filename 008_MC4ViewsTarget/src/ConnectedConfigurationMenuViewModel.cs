@@ -130,7 +130,7 @@ namespace MC4Views_Target
         public ConnectedConfigurationMenuViewModel() : base()
         {
             Messenger.Default.Register<ConfigMenuCommandMessage>(this, msg => ProcessConfigMenuCommandMessage(msg));
-            Messenger.Default.Register<DeviceServiceEventMessage>(this, msg => ProcessDeviceServiceEventMessagee(msg));
+            Messenger.Default.Register<DeviceServiceEventMessage>(this, msg => ProcessDeviceServiceEventMessage(msg));
         }
 
         public virtual string Title { get => "MC Synergy Configuration Menu"; }
@@ -150,14 +150,14 @@ namespace MC4Views_Target
             }
         }
 
-        private void ProcessDeviceServiceEventMessagee(DeviceServiceEventMessage msg)
+        private void ProcessDeviceServiceEventMessage(DeviceServiceEventMessage msg)
         {
             switch (msg.MsgType)
             {
                 case DeviceServiceEventMessageType.ValueChanged: // when something in the host service changed
                     if (msg.Argument1 is ConnectedModeFrameViewModel)
                     {
-                        CodeSite.Send(CodeSiteMsgType.Note, "ConfigurationMenuViewModel.ProcessDeviceServiceEventMessagee " + Enum.GetName(typeof(DeviceServiceEventMessageType), msg.MsgType));
+                        CodeSite.Send(CodeSiteMsgType.Note, "ConfigurationMenuViewModel.ProcessDeviceServiceEventMessage " + Enum.GetName(typeof(DeviceServiceEventMessageType), msg.MsgType));
                         this.UpdatePageChangeStates();
                     }
 

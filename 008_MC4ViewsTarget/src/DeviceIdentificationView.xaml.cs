@@ -40,7 +40,7 @@ namespace MC4Views_Target
 		/// For WPF, the FwkElement is the "Prism.Mvvm.IView" (not the other way around).
 		/// So we need to add a "View" property to the FrameworkElement here.
 		/// </summary>
-		public UserControl View {get { return this as UserControl; }}
+		public UserControl View {get { return this; }}
 
 		#endregion
 

@@ -31,7 +31,7 @@ namespace MC4Views_Target
 
             var measCatT1Meter = MeasurementUnitsService.Device.MeasurementCategories[MeasurementCategoryIndex.T1_METER] as DynamicEditMeasurementCategory;
 
-            MeasurementUnitItem numUnitItem = (MeasurementUnitItem)measCatT1Meter.NumeratorUnitType.GetMeasurementUnitItemByIntegerIndex(measCatT1Meter.UserNumIndex);
+            MeasurementUnitItem numUnitItem = measCatT1Meter.NumeratorUnitType.GetMeasurementUnitItemByIntegerIndex(measCatT1Meter.UserNumIndex);
 
             ushort rateIndex = measCatT1Meter.UserRateIndex;
 
@@ -39,7 +39,7 @@ namespace MC4Views_Target
 
             var measCatT1Rate = MeasurementUnitsService.Working.MeasurementCategories[MeasurementCategoryIndex.T1_RATE] as DynamicEditMeasurementCategory;
 
-            MeasurementUnitItem numUnitItem2 = (MeasurementUnitItem)measCatT1Rate.NumeratorUnitType.GetMeasurementUnitItemByIntegerIndex(measCatT1Rate.UserNumIndex);
+            MeasurementUnitItem numUnitItem2 = measCatT1Rate.NumeratorUnitType.GetMeasurementUnitItemByIntegerIndex(measCatT1Rate.UserNumIndex);
 
             ushort rateIndex2 = measCatT1Rate.UserRateIndex;
 

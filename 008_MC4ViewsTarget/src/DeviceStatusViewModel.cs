@@ -423,13 +423,13 @@ namespace MC4Views_Target
             //Naming conventions in DeviceAlarms.cs are (Ack=Acknowledged/Cleared, Inst=Instantaneous/Active - latched status)
             if (alarmActiveInst)
             {
-                if (((ushort)statusRaw).IsBitSet(13))
+                if (statusRaw.IsBitSet(13))
                     result = StatusGlyphType.HighHigh;
-                else if (((ushort)statusRaw).IsBitSet(12))
+                else if (statusRaw.IsBitSet(12))
                     result = StatusGlyphType.High;
-                else if (((ushort)statusRaw).IsBitSet(11))
+                else if (statusRaw.IsBitSet(11))
                     result = StatusGlyphType.Low;
-                else if (((ushort)statusRaw).IsBitSet(10))
+                else if (statusRaw.IsBitSet(10))
                     result = StatusGlyphType.LowLow;
                 else
                     result = StatusGlyphType.Red;

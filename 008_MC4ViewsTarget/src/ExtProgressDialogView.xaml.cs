@@ -28,14 +28,14 @@ namespace MC4Views_Target
 
             // The registration is made in the constructor, so every message sent after the view is
             // created is seen, whichever view model sent it.
-            Messenger.Default.Register<ExtProgressDialogEventMessage>(this, msg => ProcessExtProgressDialogEventMesssage(msg));
+            Messenger.Default.Register<ExtProgressDialogEventMessage>(this, msg => ProcessExtProgressDialogEventMessage(msg));
         }
 
         /// <summary>
         /// Process ExtProgressDialogEventMessage
         /// </summary>
         /// <param name="msg"></param>
-        private void ProcessExtProgressDialogEventMesssage(ExtProgressDialogEventMessage msg)
+        private void ProcessExtProgressDialogEventMessage(ExtProgressDialogEventMessage msg)
         {
             // Only OutputTextAppended is handled here; other message types fall through the switch
             // untouched.

@@ -82,7 +82,7 @@ namespace MC4Views_Target
             Messenger.Default.Unregister(this);
             // Commands from elsewhere in the program that show the activate prompt or close the
             // dialog.
-            MessengerExtensions.Register<ExtProgressDialogCommandMesssage>(Messenger.Default, this, msg => ProcessExtProgressDialogCommandMesssage(msg));
+            MessengerExtensions.Register<ExtProgressDialogCommandMesssage>(Messenger.Default, this, msg => ProcessExtProgressDialogCommandMessage(msg));
 
             // Progress bar position and start or stop events.
             MessengerExtensions.Register<ProgressEventMessage>(Messenger.Default, this, msg => ProcessProgressEventMessage(msg));
@@ -202,9 +202,9 @@ namespace MC4Views_Target
         /// Process ExtProgressDialogCommandMesssage messages
         /// </summary>
         /// <param name="msg"></param>
-        private void ProcessExtProgressDialogCommandMesssage(ExtProgressDialogCommandMesssage msg)
+        private void ProcessExtProgressDialogCommandMessage(ExtProgressDialogCommandMesssage msg)
         {
-                Raize.CodeSiteLogging.CodeSite.Send(Raize.CodeSiteLogging.CodeSiteMsgType.Note, $"ExtProgressDialogViewModel.ProcessExtProgressDialogCommandMesssage {msg.MsgType}");
+                Raize.CodeSiteLogging.CodeSite.Send(Raize.CodeSiteLogging.CodeSiteMsgType.Note, $"ExtProgressDialogViewModel.ProcessExtProgressDialogCommandMessage {msg.MsgType}");
             switch(msg.MsgType)
             {
                 // Yes and No are re-enabled each time the prompt is shown, because an earlier

@@ -16,8 +16,8 @@ namespace MC4Views_Target
             this.InitializeComponent();
 
 
-            Messenger.Default.Register<FieldsInspectorComamndMessage>(this, msg => ProcessFieldsInpectorCommandMessage(msg));
-            Messenger.Default.Register<FieldsInspectorEventMessage>(this, msg => ProcessFieldsInpectorEventMessage(msg));
+            Messenger.Default.Register<FieldsInspectorComamndMessage>(this, msg => ProcessFieldsInspectorCommandMessage(msg));
+            Messenger.Default.Register<FieldsInspectorEventMessage>(this, msg => ProcessFieldsInspectorEventMessage(msg));
             Messenger.Default.Register<DataStoreEventMessage>(this, msg => ProcessDataStoreEventMessage(msg));
 
         }
@@ -25,7 +25,7 @@ namespace MC4Views_Target
         int DDSfocusedrowhandle;
         int FLfocusedrowhandle;
 
-        private void ProcessFieldsInpectorCommandMessage(FieldsInspectorComamndMessage message)
+        private void ProcessFieldsInspectorCommandMessage(FieldsInspectorComamndMessage message)
         {
             switch (message.MsgType)
             {
@@ -105,7 +105,7 @@ namespace MC4Views_Target
 
         }
 
-        private void ProcessFieldsInpectorEventMessage(FieldsInspectorEventMessage message)
+        private void ProcessFieldsInspectorEventMessage(FieldsInspectorEventMessage message)
         {
             switch (message.MsgType)
             {

@@ -149,16 +149,16 @@ namespace MC4Views_Target
             SelectionItems = new ObservableCollection<HARTSelectionItem>();
 
             HARTTotalUnitSelections = new ObservableCollection<HARTMeasurementUnitItem>();
-            List<HARTMeasurementUnitItem> olist1 = HARTMeasurementUnitsService.MeasurementUnitTypes[HARTMeasurementUnitTypeIndex.HARTtotalUnits].GetMeasurementUnitItemsList();
-            foreach (HARTMeasurementUnitItem item in olist1) HARTTotalUnitSelections.Add(item);
+            List<HARTMeasurementUnitItem> totalunititems = HARTMeasurementUnitsService.MeasurementUnitTypes[HARTMeasurementUnitTypeIndex.HARTtotalUnits].GetMeasurementUnitItemsList();
+            foreach (HARTMeasurementUnitItem item in totalunititems) HARTTotalUnitSelections.Add(item);
 
             HARTRateUnitSelections = new ObservableCollection<HARTMeasurementUnitItem>();
-            List<HARTMeasurementUnitItem> olist2 = HARTMeasurementUnitsService.MeasurementUnitTypes[HARTMeasurementUnitTypeIndex.HARTrateUnits].GetMeasurementUnitItemsList();
-            foreach (HARTMeasurementUnitItem item in olist2) HARTRateUnitSelections.Add(item);
+            List<HARTMeasurementUnitItem> rateunititems = HARTMeasurementUnitsService.MeasurementUnitTypes[HARTMeasurementUnitTypeIndex.HARTrateUnits].GetMeasurementUnitItemsList();
+            foreach (HARTMeasurementUnitItem item in rateunititems) HARTRateUnitSelections.Add(item);
 
             HARTTemperatureUnitSelections = new ObservableCollection<HARTMeasurementUnitItem>();
-            List<HARTMeasurementUnitItem> olist3 = HARTMeasurementUnitsService.MeasurementUnitTypes[HARTMeasurementUnitTypeIndex.HARTtempUnits].GetMeasurementUnitItemsList();
-            foreach (HARTMeasurementUnitItem item in olist3) HARTTemperatureUnitSelections.Add(item);
+            List<HARTMeasurementUnitItem> temperatureunititems = HARTMeasurementUnitsService.MeasurementUnitTypes[HARTMeasurementUnitTypeIndex.HARTtempUnits].GetMeasurementUnitItemsList();
+            foreach (HARTMeasurementUnitItem item in temperatureunititems) HARTTemperatureUnitSelections.Add(item);
 
             Messenger.Default.Register<FrameViewStateChangeMessage>(this, (FrameViewStateChangeMessage msg) =>
             {

@@ -82,7 +82,7 @@ namespace MC4Views_Target
 
             // Get its property list.
             PropertyInfo[] propinfoarray = objtype.GetProperties();
-            bool isdeviceststusviewmodel = targetobj is DeviceStatusViewModel;
+            bool isdevicestatusviewmodel = targetobj is DeviceStatusViewModel;
             foreach (PropertyInfo pi in propinfoarray)
             {
                 object[] customattrarray = pi.GetCustomAttributes(true);
@@ -103,7 +103,7 @@ namespace MC4Views_Target
 
                         // Convert the field value to its display representation and set it into the property.
                         MeasurementUnitsServiceHelper.SetModelViewPropertyFromMC4DataStoreWithConversion(
-                            pi, targetobj, pflink, isdeviceststusviewmodel);
+                            pi, targetobj, pflink, isdevicestatusviewmodel);
                     }
                 }
             }

@@ -26,13 +26,13 @@ namespace MC4Views_Target
             InitializeComponent();
 
             // register messages for Progress Dialogs
-            Messenger.Default.Register<ExtProgressDialogEventMessage>(this, msg => ProcessExtProgressDialogEventMesssage(msg));
+            Messenger.Default.Register<ExtProgressDialogEventMessage>(this, msg => ProcessExtProgressDialogEventMessage(msg));
         }
 
         //=========================================================================
         // process any crafted messages coming from View Model
         //
-        void ProcessExtProgressDialogEventMesssage(ExtProgressDialogEventMessage msg)
+        void ProcessExtProgressDialogEventMessage(ExtProgressDialogEventMessage msg)
         {
             switch (msg.MsgType)
             {

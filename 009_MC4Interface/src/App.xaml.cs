@@ -71,7 +71,7 @@ namespace MC4Interface
       base.OnStartup(e);
       AppDomain.CurrentDomain.UnhandledException += CurrentDomain_UnhandledException;
       System.Threading.Tasks.TaskScheduler.UnobservedTaskException += TaskScheduler_UnobservedTaskException;
-      IntializeLogging();
+      InitializeLogging();
       CodeSite.ExitMethod("app.xml.cs.OnStartup");
     }
 
@@ -191,7 +191,7 @@ namespace MC4Interface
       }
       return false;
     }
-    void IntializeLogging()
+    void InitializeLogging()
     {
       // Clean up Temp folder for CodeSite log files.
       var logFiles = Directory.GetFiles(Path.GetTempPath() ?? "", "~*.txt");

@@ -1093,15 +1093,15 @@ namespace MC4Interface
             // is reused for the life of this view model and never removed. A new page is made with
             // Activator.CreateInstance, which needs a public parameterless constructor.
             UserControl result = null;
-            string Index = AViewType.Name;
-            if (PageCache.ContainsKey(Index))
+            string ViewTypeName = AViewType.Name;
+            if (PageCache.ContainsKey(ViewTypeName))
             {
-                result = PageCache[Index];
+                result = PageCache[ViewTypeName];
             }
             else
             {
                 result = (UserControl)Activator.CreateInstance(AViewType);
-                PageCache.Add(Index, result);
+                PageCache.Add(ViewTypeName, result);
             }
             return result;
         }

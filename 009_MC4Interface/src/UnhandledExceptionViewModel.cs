@@ -44,10 +44,10 @@ namespace MC4Interface
             // Registers this instance for every UnhandledExceptionMessenger sent through
             // Messenger.Default, including messages sent from worker threads.
             Messenger.Default.Register<UnhandledExceptionMessenger>(this, msg => AddToCollection(msg));
-            InitializateDesignTimeData();
+            InitializeDesignTimeData();
         }
 
-        void InitializateDesignTimeData()
+        void InitializeDesignTimeData()
         {
             // The sample data is built only inside the designer, so the running window starts with
             // an empty list.

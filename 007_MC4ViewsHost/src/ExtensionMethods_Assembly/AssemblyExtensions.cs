@@ -13,17 +13,17 @@ namespace MC4Views_Host.ExtensionMethods_Assembly
         public static TargetDevice NameToTargetDevice(this Assembly asm)
         {
             // Expects a simple name whose last two underscore parts hold the ID, e.g. X_00400001_1
-            // or X_Target_00400001_1: hex 0040 gives 64, 0001 gives 1, and the section is 1; short
+            // or X_Target_00400001_1: hex 0040 gives 64, 0001 gives 1, and the registerTableNumber is 1; short
             // or non-hex text throws.
             var name = asm.GetName().ToString().Split(',')[0].Split('_');
             var str = name[name.Length - 2].Substring(0, 4);
-            ushort ventype = UInt16.Parse(str, System.Globalization.NumberStyles.HexNumber);
+            ushort productCode = UInt16.Parse(str, System.Globalization.NumberStyles.HexNumber);
 
             str = name[name.Length - 2].Substring(4, 4);
-            var mtype = UInt16.Parse(str, System.Globalization.NumberStyles.HexNumber);
+            var productRev = UInt16.Parse(str, System.Globalization.NumberStyles.HexNumber);
 
-            var section = UInt16.Parse(name[name.Length - 1]);
-            return new TargetDevice(ventype, mtype, section);
+            var registerTableNumber = UInt16.Parse(name[name.Length - 1]);
+            return new TargetDevice(productCode, productRev, registerTableNumber);
         }
 
         public static T GetInstanceOf<T>(this Assembly assembly)

@@ -15,11 +15,11 @@ namespace MC4Views_Target.ExtensionMethods_Assembly
             // Example: MC4Config_Target_00640001_0006
 
             // Calc product/version/revision
-            ushort ProdVersion = UInt16.Parse(AssyNameElements[2].Substring(0, 4), System.Globalization.NumberStyles.HexNumber);
-            ushort MinorApprovalRev = UInt16.Parse(AssyNameElements[2].Substring(4, 4), System.Globalization.NumberStyles.HexNumber);
-            ushort UniqueQualifier = UInt16.Parse(AssyNameElements[3]);
+            ushort ProductCode = UInt16.Parse(AssyNameElements[2].Substring(0, 4), System.Globalization.NumberStyles.HexNumber);
+            ushort ProductRev = UInt16.Parse(AssyNameElements[2].Substring(4, 4), System.Globalization.NumberStyles.HexNumber);
+            ushort RegisterTableNumber = UInt16.Parse(AssyNameElements[3]);
 
-            return new TargetDevice(ProdVersion, MinorApprovalRev, UniqueQualifier);
+            return new TargetDevice(ProductCode, ProductRev, RegisterTableNumber);
         }
 
         // Polymorphic GetInstanceOf()
@@ -40,9 +40,9 @@ namespace MC4Views_Target.ExtensionMethods_Assembly
             // The build number is the minor revision padded to 3 digits
             // e.g., 0 -> 000; 1 -> 001; 144 -> 144
             // Build numbers 0 - 999
-            short TheBuild = assembly.GetName().Version.MinorRevision;
+            short MinorRevision = assembly.GetName().Version.MinorRevision;
             // Translate to decimal value for percents, 0.000 to 0.999
-            float ret = (float)TheBuild / 1000.0f;
+            float ret = (float)MinorRevision / 1000.0f;
             return ret;
         }
     }

@@ -17,12 +17,13 @@ namespace MC4Interface.ExtensionMethods_Assembly
         {
             // Takes the simple name before the first comma and splits it on underscores; the last
             // two parts hold the ID. For example, "X_00120034_5" (or "X_Target_00120034_5") gives
-            // projId 0x0012 = 18 and devId 0x0034 = 52 from hex, and authority 5 from decimal.
-            string[] nameParts = asm.GetName().ToString().ToString().Split(',')[0].Split('_');
-            ushort projId = ushort.Parse(nameParts[nameParts.Length - 2].Substring(0, 4), NumberStyles.HexNumber);
-            ushort devId = ushort.Parse(nameParts[nameParts.Length - 2].Substring(4, 4), NumberStyles.HexNumber);
-            ushort authority = ushort.Parse(nameParts[nameParts.Length - 1]);
-            return new TargetDevice(projId, devId, authority);
+            // productCode 0x0012 = 18 and productRev 0x0034 = 52 from hex, and registerTableNumber 5
+            // from decimal.
+            string[] nameParts = asm.GetName().ToString().Split(',')[0].Split('_');
+            ushort productCode = ushort.Parse(nameParts[nameParts.Length - 2].Substring(0, 4), NumberStyles.HexNumber);
+            ushort productRev = ushort.Parse(nameParts[nameParts.Length - 2].Substring(4, 4), NumberStyles.HexNumber);
+            ushort registerTableNumber = ushort.Parse(nameParts[nameParts.Length - 1]);
+            return new TargetDevice(productCode, productRev, registerTableNumber);
         }
 
         // assembly must contain only one type with interface

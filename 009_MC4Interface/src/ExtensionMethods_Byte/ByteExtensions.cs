@@ -39,16 +39,16 @@ namespace MC4Interface.ExtensionMethods_Byte
         // Out: "55 AA 56 0F"
         public static string ToByteString(this Byte[] aBytes)
         {
-            string IOStr = "";
-            int Bytes = Buffer.ByteLength(aBytes);
-            for (int i = 0; i < Bytes; i++)
+            string HexStr = "";
+            int ByteCount = Buffer.ByteLength(aBytes);
+            for (int i = 0; i < ByteCount; i++)
             {
-                IOStr += string.Format("{0:X2}", Buffer.GetByte(aBytes, i));
+                HexStr += string.Format("{0:X2}", Buffer.GetByte(aBytes, i));
                 // The test puts no space after the last byte, so three bytes give "55 AA 0F".
-                if (i < (Bytes - 1)) 
-                    IOStr += " ";
+                if (i < (ByteCount - 1)) 
+                    HexStr += " ";
             }
-            return IOStr;
+            return HexStr;
         }
     }
 }
