@@ -388,13 +388,13 @@ namespace MC4Views_Target
         [BindableProperty(true)]
         public virtual bool IsDisplayItemsShowing
         {
-            get { return LCDDisplayMode == 1 || IsInDesignMode; }
+            get { return LCDDisplayMode == (ushort)LCDDisplayMode_t.DisplayItems || IsInDesignMode; }
             set { }
         }
         [BindableProperty(true)]
         public virtual bool IsTotalAndRateShowing
         {
-            get { return LCDDisplayMode == 0 || IsInDesignMode; }
+            get { return LCDDisplayMode == (ushort)LCDDisplayMode_t.TotalRate || IsInDesignMode; }
             set { }
         }
 

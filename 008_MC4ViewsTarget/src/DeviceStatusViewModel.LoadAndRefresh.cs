@@ -564,11 +564,11 @@ namespace MC4Views_Target
             if (IPv4AddressString == "0.0.0.0")
                 IPv4AddressString = IPv4AddressString + " (Address not yet assigned)";
 
-            IsNetworkStatusVisible = ExpansionBoardType == 45088;
-            IsHARTDataVisible = ExpansionBoardType == 45072;
+            IsNetworkStatusVisible = ExpansionBoardType == (ushort)ExpansionBoard_t.POE;
+            IsHARTDataVisible = ExpansionBoardType == (ushort)ExpansionBoard_t.AOC;
 
-            IsPulseOutput1StatusMode = PulseOutput1Mode == 3;
-            IsPulseOutput2StatusMode = PulseOutput2Mode == 3;
+            IsPulseOutput1StatusMode = PulseOutput1Mode == (ushort)DigitalOuputMode_t.StatusOutput;
+            IsPulseOutput2StatusMode = PulseOutput2Mode == (ushort)DigitalOuputMode_t.StatusOutput;
 
             IsBattery1Visible = Battery1Voltage >= 1.75;
             IsBattery2Visible = Battery2Voltage >= 1.75;

@@ -161,11 +161,11 @@ namespace MC4Views_Target
             TurbineAlarms_HasAlarms = (TurbineAlarms_Inst + TurbineAlarms_Ack) > 0;
             
             if (TurbineAlarms_Inst > 0)
-                TurbineAlarms_StatusSelect = 3;
+                TurbineAlarms_StatusSelect = (ushort)StatusGlyphType.Red;
             else if (TurbineAlarms_Ack > 0)
-                TurbineAlarms_StatusSelect = 2;
+                TurbineAlarms_StatusSelect = (ushort)StatusGlyphType.Amber;
             else
-                TurbineAlarms_StatusSelect = 1;
+                TurbineAlarms_StatusSelect = (ushort)StatusGlyphType.Green;
 
                 
             SystemAlarms_CurrentDay = (ushort)(
@@ -208,11 +208,11 @@ namespace MC4Views_Target
             SystemAlarms_HasAlarms = (SystemAlarms_Inst + SystemAlarms_Ack) > 0;
             
             if (SystemAlarms_Inst > 0)
-                SystemAlarms_StatusSelect = 3;
+                SystemAlarms_StatusSelect = (ushort)StatusGlyphType.Red;
             else if (SystemAlarms_Ack > 0)
-                SystemAlarms_StatusSelect = 2;
+                SystemAlarms_StatusSelect = (ushort)StatusGlyphType.Amber;
             else
-                SystemAlarms_StatusSelect = 1;
+                SystemAlarms_StatusSelect = (ushort)StatusGlyphType.Green;
 
             UserAlarms_CurrentDay = (ushort)(
                 UserAlarm1_CurrentDay + UserAlarm2_CurrentDay + UserAlarm3_CurrentDay +
@@ -253,11 +253,11 @@ namespace MC4Views_Target
             UserAlarms_HasAlarms = (UserAlarms_Inst + UserAlarms_Ack) > 0;
 
             if (UserAlarms_Inst > 0)
-                UserAlarms_StatusSelect = 3;
+                UserAlarms_StatusSelect = (ushort)StatusGlyphType.Red;
             else if (UserAlarms_Ack > 0)
-                UserAlarms_StatusSelect = 2;
+                UserAlarms_StatusSelect = (ushort)StatusGlyphType.Amber;
             else
-                UserAlarms_StatusSelect = 1;
+                UserAlarms_StatusSelect = (ushort)StatusGlyphType.Green;
         }
 
         private void UpdateStatusGlyphs()

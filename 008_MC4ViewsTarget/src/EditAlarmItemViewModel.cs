@@ -56,10 +56,10 @@ namespace MC4Views_Target
                 WarningDialogService.Show("Validation Warning", "No Register Selection has been made.");
                 return false;
             }
-            // Only ThresholdType 2 and 5 compare the setpoints, and Low must be strictly below
-            // High. For example, Low 10 with High 10 fails, while Low 9.5 with High 10 passes; all
-            // other types skip this check.
-            if((ThresholdType == 2 || ThresholdType == 5) && LowThreshold >= HighThreshold)
+            // Only the High/Low and HighHigh/LowLow types compare the setpoints, and Low must be
+            // strictly below High. For example, Low 10 with High 10 fails, while Low 9.5 with High 10
+            // passes; all other types skip this check.
+            if((ThresholdType == (ushort)AlarmThreshold_t.HighLow || ThresholdType == (ushort)AlarmThreshold_t.HighHighLowLow) && LowThreshold >= HighThreshold)
             {
                 WarningDialogService.Show("Validation Warning", "'High Setpoint' must be greater than 'Low Setpoint'.");
                 return false;

@@ -308,7 +308,7 @@ namespace MC4Views_Target
         {
             get
             {
-                return HARTMode == 1 || ViewModelBase.IsInDesignMode;
+                return HARTMode == (ushort)HARTMode_t.Loop4To20mA || ViewModelBase.IsInDesignMode;
             }
             set
             {
