@@ -75,7 +75,7 @@ namespace MC4.Tests
   }
 
   /// <summary>
-  /// UserOptionsHostService finds the dialog's base by this name; the real one (007) is not in the build yet.
+  /// UserOptionsHostService finds the dialog's base by this name; the real one (MC4Views_Host) is not in the build yet.
   /// </summary>
   public class DialogBaseViewModel : ViewModelBase
   {
