@@ -85,6 +85,7 @@ namespace MC4Views_Target
                 {
                     ErrorDialogService.Show(ex, "Error on saving SRF file");
                     Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Error during save"));
+                    return false;
                 }
 
                 MRUFilesService.Default.MaxItemCount = UserOptionsHostService.Default.UserSettings.MRUListSize;
@@ -150,6 +151,7 @@ namespace MC4Views_Target
                 {
                     ErrorDialogService.Show(ex, "Error on saving SRF file");
                     Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Error during save"));
+                    return false;
                 }
 
                 MRUFilesService.Default.MaxItemCount = UserOptionsHostService.Default.UserSettings.MRUListSize;

@@ -107,6 +107,11 @@ namespace MC4.Tests
         Assert.True(await MC4DeviceProxyService.DownloadARCHImageAsync());
         await proxy.DisconnectDeviceAsync();
 
+        // a name that cannot be written (a folder): the data file is not saved
+        Assert.False(await SDFFileServiceHelper.SaveDataStoreToSDFFile(folder.Path, proxy.ArchiveData));
+        Assert.Single(dialogs);
+        dialogs.Clear();
+
         Assert.True(await SDFFileServiceHelper.SaveDataStoreToSDFFile(folder.File(Path.Combine("archives", "meter.sdf")), proxy.ArchiveData));
 
         SDFFileService.LoadFileFromDisk(folder.File(Path.Combine("archives", "meter.sdf")));

@@ -102,6 +102,13 @@ namespace MC4.Tests
 
       Assert.Equal((ushort)3600, Object<DeviceArchive>().IntervalPeriod);
 
+      // a name that cannot be written (a folder): the save fails and the file is not listed as saved
+      SDFFileService.File.FileName = folder.Path;
+      Assert.False(await SDFFileServiceHelper.SaveDataStoreToSRFFile(SDFFileService.FileSource, false));
+      Assert.DoesNotContain(MRUFilesService.Default.MRUFileItems, i => i.FileName == folder.Path);
+      Assert.Single(dialogs);
+      dialogs.Clear();
+
       // the name the save dialog gives
       SDFFileService.File.FileName = folder.File("new.srf");
       Assert.True(await SDFFileServiceHelper.SaveDataStoreToSRFFile(SDFFileService.FileSource, false));
