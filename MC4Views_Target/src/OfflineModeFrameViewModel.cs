@@ -1,4 +1,5 @@
 using System;
+using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
@@ -414,7 +415,7 @@ namespace MC4Views_Target
 
     /// <summary>Process application event commands.
     /// </summary>
-    private void ProcessApplicationEventMessage(ApplicationEventMessage msg)
+    private async void ProcessApplicationEventMessage(ApplicationEventMessage msg)
       {
         CodeSite.Send(CodeSiteMsgType.Note, String.Format("OfflineModeFrameViewModel.ProcessApplicationEventMessage {0}", msg.MsgType));
         switch (msg.MsgType)
@@ -449,7 +450,7 @@ namespace MC4Views_Target
 
               //Check if unsaved changes exist
               if ((MC4DataStoreService.HasUserChanges) || (SDFFileService.FileSource == SDFFileSource.NewFileFromNothing))
-                PromptUserToSaveUnsavedChanges();
+                await PromptUserToSaveUnsavedChanges();
               break;
             case ApplicationEventMessageType.ApplicationShutdown:
               if (FrameContentViewModel != null)
@@ -549,7 +550,7 @@ namespace MC4Views_Target
           }
       }
 
-    private MessageResult PromptUserToSaveUnsavedChanges()
+    private async Task<MessageResult> PromptUserToSaveUnsavedChanges()
       {
         var Result = PromptYesNoCancelDialogService.ShowAlert("Configuration changes have not been saved to disk.\r\n\r\n" +
                                                          "Save the file before closing?");
@@ -560,20 +561,28 @@ namespace MC4Views_Target
         else
         if (Result == MessageResult.Yes)
           {
-            InternalSaveSRFFile(SDFFileService.FileSource == SDFFileSource.NewFileFromNothing);
+            // A failed save, or a cancelled name prompt, keeps the file open; it ends before the
+            // save's first await, so closing is still cancelled in time
+            if (!await InternalSaveSRFFile(SDFFileService.FileSource == SDFFileSource.NewFileFromNothing))
+              {
+                Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoCancelClosing, null));
+                Result = MessageResult.Cancel;
+              }
           } // if
 
         return Result;
       }
 
-    private async void InternalSaveSRFFile(bool ADoPromptForFilename)
+    private async Task<bool> InternalSaveSRFFile(bool ADoPromptForFilename)
       {
-        await SDFFileServiceHelper.SaveDataStoreToSRFFile(SDFFileService.FileSource, ADoPromptForFilename);
+        bool saved = await SDFFileServiceHelper.SaveDataStoreToSRFFile(SDFFileService.FileSource, ADoPromptForFilename);
         UpdateChangeStatus();
 
         Messenger.Default.Send(new ConfigMenuCommandMessage(ConfigMenuCommandMessageType.DoUpdateChangeStatus, this));
 
-        Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Configuration file saved"));
+        if (saved)
+          Messenger.Default.Send(new MainWindowCommandMessage(MainWindowCommandMessageType.DoSetStatusMsg, "Configuration file saved"));
+        return saved;
       }
 
     private void UpdateChangeStatus()
@@ -601,29 +610,29 @@ namespace MC4Views_Target
       {
         return (!InConfiguration);
       }
-    public void SaveSRFFile()
+    public async void SaveSRFFile()
       {
-        InternalSaveSRFFile(SDFFileService.FileSource == SDFFileSource.NewFileFromNothing /* No previous filename */);
+        await InternalSaveSRFFile(SDFFileService.FileSource == SDFFileSource.NewFileFromNothing /* No previous filename */);
       }
 
     public bool CanSaveSRFFileAs()
       {
         return (!InConfiguration);
       }
-    public void SaveSRFFileAs()
+    public async void SaveSRFFileAs()
       {
-        InternalSaveSRFFile(true);
+        await InternalSaveSRFFile(true);
       }
 
     public bool CanCloseConfigurationFile()
       {
         return (!InConfiguration);
       }
-    public void CloseConfigurationFile()
+    public async void CloseConfigurationFile()
       {
         if ((MC4DataStoreService.HasUserChanges) || (SDFFileService.FileSource == SDFFileSource.NewFileFromNothing))
           {
-            var Result = PromptUserToSaveUnsavedChanges();
+            var Result = await PromptUserToSaveUnsavedChanges();
             if (Result == MessageResult.Cancel)
               return;
           }
