@@ -197,7 +197,14 @@ namespace MC4Interface
       var logFiles = Directory.GetFiles(Path.GetTempPath() ?? "", "~*.txt");
       foreach (string logFile in logFiles)
       {
-        File.Delete(logFile);
+        try
+        {
+          File.Delete(logFile);
+        }
+        catch (IOException)
+        {
+          // still held by a running program: left for a later start
+        }
       }
       // Only the path is built here; the timestamp to the second makes each run's name distinct
       // unless two runs start in the same second.
