@@ -685,8 +685,10 @@ namespace MC4Views_Host
 
                 InternalBluetoothConnect(bluetoothparams);
             }
-            finally
+            catch
             {
+                WaitIndicatorService.HideIndicator();
+                throw;
             }
         }
 
