@@ -352,7 +352,7 @@ namespace MC4Views_Target
 			});
 			switch ((MC4Data_Target.FlowCorrection_t)CorrectionMode)
 			{
-				case MC4Data_Target.FlowCorrection_t.None:
+				case MC4Data_Target.FlowCorrection_t.Liquid_API_MPMS_Ch11_1_2004:
 					Menu_Parameters.MenuItems.Add(new MC4Core.MenuSeparatorInfo());
 					Menu_Parameters.MenuItems.Add(new MC4Core.MenuItemInfo
 					{
@@ -383,7 +383,7 @@ namespace MC4Views_Target
 					break;
 				case MC4Data_Target.FlowCorrection_t.Gas_ManualCorrection:
 					break;
-				case MC4Data_Target.FlowCorrection_t.Liquid_API_MPMS_Ch11_1_2004:
+				case MC4Data_Target.FlowCorrection_t.None:
 					break;
 				case MC4Data_Target.FlowCorrection_t.Liquid_ManualCorrection:
 					break;
