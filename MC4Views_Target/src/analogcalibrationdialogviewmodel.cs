@@ -221,6 +221,8 @@ namespace MC4Views_Target
             RaiseShield();
             bool success = await MC4DeviceProxyService.SendDeviceCommand(MC4DeviceCommandType.CALIBRATE_ANALOG_OUTPUT, new ushort[] { 1, 0x0FA0 });
             LowerShield();
+            if (!success)
+                Cancel();
             RaisePropertiesChanged();
         }
 
@@ -240,6 +242,8 @@ namespace MC4Views_Target
             ushort loword = BitConverter.ToUInt16(arBytes, 2);
             bool success = await MC4DeviceCoreService.SendDeviceCommandCore(MC4DeviceCommandType.CALIBRATE_ANALOG_OUTPUT_VALIDATE_LOW, new ushort[] { hiword, loword });
             LowerShield();
+            if (!success)
+                Cancel();
             RaisePropertiesChanged();
         }
 
@@ -266,6 +270,8 @@ namespace MC4Views_Target
             RaiseShield();
             bool success = await MC4DeviceCoreService.SendDeviceCommandCore(MC4DeviceCommandType.CALIBRATE_ANALOG_OUTPUT, new ushort[] { 1, 0x4E20 });
             LowerShield();
+            if (!success)
+                Cancel();
             RaisePropertiesChanged();
         }
 
@@ -285,6 +291,8 @@ namespace MC4Views_Target
             ushort loword = BitConverter.ToUInt16(arBytes, 2);
             bool success = await MC4DeviceCoreService.SendDeviceCommandCore(MC4DeviceCommandType.CALIBRATE_ANALOG_OUTPUT_VALIDATE_HIGH, new ushort[] { hiword, loword });
             LowerShield();
+            if (!success)
+                Cancel();
             RaisePropertiesChanged();
         }
 
@@ -307,6 +315,8 @@ namespace MC4Views_Target
             RaiseShield();
             bool success = await MC4DeviceCoreService.SendDeviceCommandCore(MC4DeviceCommandType.CALIBRATE_ANALOG_OUTPUT, new ushort[] { 0, 0 });
             LowerShield();
+            if (!success)
+                Cancel();
             RaisePropertiesChanged();
         }
 
