@@ -92,8 +92,10 @@ namespace MC4Views_Target {
 		[UILabel("IPv4 Secondary DNS")]
 		public virtual string IPv4SecondaryDNSString { get; set; }
 
-		[UID("0fcaf605-ca4c-4c35-9494-9b41c2c58c76")]
+		[UID("f58af4f5-884b-4107-a748-7da0724d2964")]
 		[UILabel("Ethernet Link Status")]
+		public virtual ushort EthernetLinkStatusCode { get; set; }
+
 		public virtual string EthernetLinkStatus { get; set; }
 
 		static readonly double[] timescalarfactors = {1.0, 60.0, 3600.0, 86400.0};

@@ -9,6 +9,7 @@ using DevExpress.Mvvm.DataAnnotations;
 using MC4Core;
 using MC4Data_Host;
 using MC4Data_Target;
+using MC4Data_Target.ExtensionMethods_Enum;
 using MC4Device_Host;
 using MC4Device_Target;
 using MC4DebugLogs;
@@ -563,6 +564,7 @@ namespace MC4Views_Target
 
             if (IPv4AddressString == "0.0.0.0")
                 IPv4AddressString = IPv4AddressString + " (Address not yet assigned)";
+            EthernetLinkStatus = ((EthernetLinkStatus_t)EthernetLinkStatusCode).GetEnumDescription();
 
             IsNetworkStatusVisible = ExpansionBoardType == (ushort)ExpansionBoard_t.POE;
             IsHARTDataVisible = ExpansionBoardType == (ushort)ExpansionBoard_t.AOC;

@@ -2,13 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using DevExpress.Mvvm;
+using DevExpress.Mvvm.POCO;
 using MC4Core;
 using MC4Data_Host;
 using MC4Data_Target;
 using MC4Device_Host;
 using MC4Device_Target;
+using MC4Views_Target;
 using Xunit;
 
 namespace MC4.Tests
@@ -77,6 +80,19 @@ namespace MC4.Tests
         Assert.False(MC4DeviceProxyService.Device.IsConnected);
         Assert.True(await MC4DeviceProxyService.DownloadSoftwareRealtimeAsync(this, "test"));
         Assert.Equal(0f, Object<DeviceRealTimeData>().T1GrandTotal);
+
+        // the Device Status page's read: the link status shows as read, not the IPv4 address
+        var status = ViewModelSource.Create(() => new DeviceStatusViewModel());
+        try
+        {
+          foreach (string step in new[] { "ReadModelViewValuesFromMC4DataStore", "UpdatePageAfterReadFromDataStore" })
+            typeof(DeviceStatusViewModel).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(status, null);
+          Assert.Equal("Up", status.EthernetLinkStatus);
+        }
+        finally
+        {
+          Messenger.Default.Unregister(status);
+        }
       }
     }
 
